@@ -82,7 +82,7 @@ namespace PELNOZA
             // Only 0 maps to read-only; every other unsigned value maps to read-write.
             if (name == "BacnetOptional" && LibHelper.IsUnsign(value))
                 RWOpt = (Convert.ToUInt32(value.Trim()) == 0 ?
-                    BNRWDataMap.RWOpt.RO : BNRWDataMap.RWOpt.RW);
+                    BNRWDataMap.RWOpt.O_READ : BNRWDataMap.RWOpt.O_WRITE);
 
             if (name == "ObjectIdentifier" && LibHelper.IsUnsign(value))
                 OptId = Convert.ToUInt32(value);

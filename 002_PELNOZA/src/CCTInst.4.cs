@@ -1080,7 +1080,7 @@ namespace PELNOZA
                         // input's data type and compared with the input: 0/1 for a BOOL port,
                         // iEnum for any other type.
                         if (xx[portstr[i]] != null && xx[portstr[i]].ToString() != "*" && CCTUnitMgr.GetInstance().GetType2Value((CCTUnitMgr.DATA_TYPE)(inports[i].DataType), xx[portstr[i]].ToString())
-                            != ((inports[i].DataType == ((int)CCTUnitMgr.DATA_TYPE.BOOL)) ? bsrcmatch : inports[i].prevalue.iEnum))
+                            != ((inports[i].DataType == ((int)CCTUnitMgr.DATA_TYPE.DT_BOOL)) ? bsrcmatch : inports[i].prevalue.iEnum))
                         {
                             // On the first field that differs, i stops short of Count-1, which
                             // marks the row as not matching.
@@ -1095,7 +1095,7 @@ namespace PELNOZA
                 {
                     // The output's own data type decides whether PresentValue is read as a boolean
                     // or turned into an enum value.
-                    if (outports[0].DataType == ((int)CCTUnitMgr.DATA_TYPE.BOOL))
+                    if (outports[0].DataType == ((int)CCTUnitMgr.DATA_TYPE.DT_BOOL))
                     {
                         // An empty PresentValue leaves the output as it was, so a matching row can
                         // also hold the previous value. A non-empty value on a BOOL output must be
@@ -1279,7 +1279,7 @@ namespace PELNOZA
                 // A row applies when its "Inputs" text, converted for the selector's data type,
                 // equals the selector value. Rows without "Inputs" never apply.
                 if (xx["Inputs"] != null
-                    && CCTUnitMgr.GetInstance().GetType2Value((CCTUnitMgr.DATA_TYPE)(inports[0].DataType), xx["Inputs"].ToString()) == ((inports[0].DataType == ((int)CCTUnitMgr.DATA_TYPE.BOOL)) ? bsrcmatch : inports[0].prevalue.iEnum))
+                    && CCTUnitMgr.GetInstance().GetType2Value((CCTUnitMgr.DATA_TYPE)(inports[0].DataType), xx["Inputs"].ToString()) == ((inports[0].DataType == ((int)CCTUnitMgr.DATA_TYPE.DT_BOOL)) ? bsrcmatch : inports[0].prevalue.iEnum))
                 {
                     // "Mode" names the input port whose value is passed through. The lookup is by
                     // port name, so renaming a port breaks every row that refers to it.
@@ -1291,7 +1291,7 @@ namespace PELNOZA
                         {
                             // The type of the chosen port, not the type of the output, decides
                             // whether bBool or iEnum is copied.
-                            if (port.DataType == ((int)CCTUnitMgr.DATA_TYPE.BOOL))
+                            if (port.DataType == ((int)CCTUnitMgr.DATA_TYPE.DT_BOOL))
                                 outports[0].prevalue.bBool = port.prevalue.bBool;
                             else
                                 outports[0].prevalue.iEnum = port.prevalue.iEnum;
@@ -1478,7 +1478,7 @@ namespace PELNOZA
                 // A row applies when its "Inputs" value, converted for the selector's type, equals
                 // the selector.
                 if (xx["Inputs"] != null
-                    && CCTUnitMgr.GetInstance().GetType2Value((CCTUnitMgr.DATA_TYPE)(inports[0].DataType), xx["Inputs"].ToString()) == ((inports[0].DataType == ((int)CCTUnitMgr.DATA_TYPE.BOOL)) ? bsrcmatch : inports[0].prevalue.iEnum))
+                    && CCTUnitMgr.GetInstance().GetType2Value((CCTUnitMgr.DATA_TYPE)(inports[0].DataType), xx["Inputs"].ToString()) == ((inports[0].DataType == ((int)CCTUnitMgr.DATA_TYPE.DT_BOOL)) ? bsrcmatch : inports[0].prevalue.iEnum))
                 {
                     foreach (PortUnit port in inports)
                     {

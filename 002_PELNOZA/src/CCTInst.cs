@@ -1084,8 +1084,8 @@ namespace PELNOZA
                 {
                     // A BOOL input becomes 1 or 0, an INT input uses its float slot, and any other
                     // type uses its enum slot.
-                    double value = ((inports[i - 1].prevalue.DataType == (uint)HLCommon.VarLaterType.BOOL)) ? (inports[i - 1].prevalue.bBool ? 1 : 0) :
-                        ((inports[i - 1].prevalue.DataType == (uint)HLCommon.VarLaterType.INT)) ? (inports[i - 1].prevalue.dFloat) : inports[i - 1].prevalue.iEnum;
+                    double value = ((inports[i - 1].prevalue.DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_BOOL)) ? (inports[i - 1].prevalue.bBool ? 1 : 0) :
+                        ((inports[i - 1].prevalue.DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_FLOAT)) ? (inports[i - 1].prevalue.dFloat) : inports[i - 1].prevalue.iEnum;
                     // The number is formatted with the current culture, and each placeholder is
                     // replaced everywhere it occurs in the formula.
                     formula = formula.Replace("$" + (i - 1), value.ToString());
@@ -1125,8 +1125,8 @@ namespace PELNOZA
                 // expression block.
                 for (int i = inports.Count; i > 0; i--)
                 {
-                    double value = ((inports[i - 1].prevalue.DataType == (uint)HLCommon.VarLaterType.BOOL)) ? (inports[i - 1].prevalue.bBool ? 1 : 0) :
-                        ((inports[i - 1].prevalue.DataType == (uint)HLCommon.VarLaterType.INT)) ? (inports[i - 1].prevalue.dFloat) : inports[i - 1].prevalue.iEnum;
+                    double value = ((inports[i - 1].prevalue.DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_BOOL)) ? (inports[i - 1].prevalue.bBool ? 1 : 0) :
+                        ((inports[i - 1].prevalue.DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_FLOAT)) ? (inports[i - 1].prevalue.dFloat) : inports[i - 1].prevalue.iEnum;
                     formula = formula.Replace("$" + (i - 1), value.ToString());
                 }
             }

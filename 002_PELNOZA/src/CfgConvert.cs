@@ -190,7 +190,7 @@ namespace PELNOZA
 
             // The table name follows the fixed header, so the row data starts at 16 plus the name
             // reference plus the column references.
-            List<byte> tblName = GenStringRef(table.TableName, (byte)StringContentType.SCT_K);
+            List<byte> tblName = GenStringRef(table.TableName, (byte)ContentType.SCT_K);
             head_Start += (uint)tblName.Count;
             tblBytes.AddRange(tblName);
 
@@ -199,18 +199,18 @@ namespace PELNOZA
             // This maps column CLR types to type codes. A column of any other type, such as
             // DateTime, makes the lookup throw KeyNotFoundException.
             Dictionary<Type, byte> dic = new Dictionary<Type, byte>();
-            dic.Add(typeof(bool), (byte)ValueType.VT_BOOL);
-            dic.Add(typeof(byte), (byte)ValueType.VT_UINT8);
-            dic.Add(typeof(char), (byte)ValueType.VT_INT8);
-            dic.Add(typeof(ushort), (byte)ValueType.VT_UINT16);
-            dic.Add(typeof(short), (byte)ValueType.VT_INT16);
-            dic.Add(typeof(uint), (byte)ValueType.VT_UINT32);
-            dic.Add(typeof(int), (byte)ValueType.VT_INT32);
-            dic.Add(typeof(ulong), (byte)ValueType.VT_UINT64);
-            dic.Add(typeof(long), (byte)ValueType.VT_INT64);
-            dic.Add(typeof(double), (byte)ValueType.VT_DOUBLE);
-            dic.Add(typeof(String), (byte)ValueType.VT_STRING);
-            dic.Add(typeof(Byte[]), (byte)ValueType.VT_BYTES);
+            dic.Add(typeof(bool), (byte)ContentType.TYPE_BOOL);
+            dic.Add(typeof(byte), (byte)ContentType.TYPE_UINT8);
+            dic.Add(typeof(char), (byte)ContentType.TYPE_INT8);
+            dic.Add(typeof(ushort), (byte)ContentType.TYPE_UINT16);
+            dic.Add(typeof(short), (byte)ContentType.TYPE_INT16);
+            dic.Add(typeof(uint), (byte)ContentType.TYPE_UINT32);
+            dic.Add(typeof(int), (byte)ContentType.TYPE_INT32);
+            dic.Add(typeof(ulong), (byte)ContentType.TYPE_UINT64);
+            dic.Add(typeof(long), (byte)ContentType.TYPE_INT64);
+            dic.Add(typeof(double), (byte)ContentType.TYPE_DOUBLE);
+            dic.Add(typeof(String), (byte)ContentType.TYPE_STRING);
+            dic.Add(typeof(Byte[]), (byte)ContentType.TYPE_BYTES);
             //列数据
             foreach (DataColumn dc in table.Columns)
             {
@@ -606,7 +606,7 @@ namespace PELNOZA
         /// 编码字符串引用,不含前缀
         /// </summary>
         /// <param name="type">引用类型</param>
-        public List<byte> GenStringRef(String value, byte type = (byte)StringContentType.SCT_K)
+        public List<byte> GenStringRef(String value, byte type = (byte)ContentType.SCT_K)
         {
             List<byte> buf = new List<byte>();
             if (!string.IsNullOrEmpty(value))

@@ -7,7 +7,6 @@ using CALTATIA;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Net.NetworkInformation;
-using PELNOZA.DataMng;
 
 namespace PELNOZA
 {

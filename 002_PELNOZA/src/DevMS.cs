@@ -1,5 +1,5 @@
 using SYLETIX;
-using SYLETIX.ObjHelper;
+using static SYLETIX.ObjHelper;
 using System;
 
 namespace PELNOZA

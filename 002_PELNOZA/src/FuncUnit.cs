@@ -286,7 +286,7 @@ namespace PELNOZA {
             if (rect == null)
                 return;
             for (int i = 0; i < rect.ports.Count; i++) {
-                if (rect.ports[i].action == EPortType.Input && rect.ports[i].InCellId != null) {
+                if (rect.ports[i].action == PortUnit.Action.ACTION_IN && rect.ports[i].InCellId != null) {
                     var sprect = FindRectById(rect.ports[i].InCellId);
                     // The Contains check stops repeat visits, which also ends recursion on cycles.
                     // An upstream block already placed after rect is not moved.

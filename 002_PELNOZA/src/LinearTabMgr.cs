@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using SYLETIX;
-using SYLETIX.ObjHelper;
+using static SYLETIX.ObjHelper;
 
 namespace PELNOZA
 {

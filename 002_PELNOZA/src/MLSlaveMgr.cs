@@ -6,7 +6,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using SYLETIX;
-using SYLETIX.ObjHelper;
+using static SYLETIX.ObjHelper;
 
 namespace PELNOZA
 {

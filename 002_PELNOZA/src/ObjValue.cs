@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 
 using SYLETIX;
-using SYLETIX.BacEnum;
+using static SYLETIX.BacEnum;
 using static SYLETIX.ObjHelper;
 
 namespace PELNOZA

@@ -8,6 +8,17 @@ namespace PELNOZA
     /// </summary>
     public class PIDA_PIDI_Logic
     {
+        /// <summary>
+        /// Values of the block's MODE input: 1 follows the valve position, 2 runs the controller,
+        /// 3 drives to UMax, 4 to UMin.
+        /// </summary>
+        public enum PIDA_PIDI_MODE_OPT
+        {
+            PIDA_MODE_OPT1 = 1,
+            PIDA_MODE_OPT2 = 2,
+            PIDA_MODE_OPT3 = 3,
+            PIDA_MODE_OPT4 = 4,
+        }
 
         /*      设定值 */
         public double SP = 0;

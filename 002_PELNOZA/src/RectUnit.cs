@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Drawing;
-using PELNOZA.lightcct;
 using System.Text.RegularExpressions;
 
 using Newtonsoft.Json;

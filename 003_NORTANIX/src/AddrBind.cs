@@ -92,7 +92,7 @@ namespace NORTANIX
         {
             // Configuration permission is checked first. Without it the login dialog is shown and
             // nothing changes.
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.CONFIG, "")) { AuthCheck aeu = new AuthCheck("", PermissionEnum.CONFIG, 0, 0); aeu.ShowDialog(); return; };
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, "")) { AuthCheck aeu = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0); aeu.ShowDialog(); return; };
 
             // An invalid field is only logged, and the action stops without any change.
             if (!LibHelper.IsUnsign(textEditABDevid.Text.Trim())) { LogHelper.Error(typeof(AddrBind), "The device number is incorrect, please check"); return; }
@@ -135,7 +135,7 @@ namespace NORTANIX
 
         private void simpleButtonABDelete_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.CONFIG, "")) { AuthCheck aeu = new AuthCheck("", PermissionEnum.CONFIG, 0, 0); aeu.ShowDialog(); return; };
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, "")) { AuthCheck aeu = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0); aeu.ShowDialog(); return; };
 
             int[] selectedRows = this.gridViewAB.GetSelectedRows();
             if (selectedRows.Length == 0) return;
@@ -171,7 +171,7 @@ namespace NORTANIX
 
         private void simpleButtonABSave_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.CONFIG, "")) { AuthCheck aeu = new AuthCheck("", PermissionEnum.CONFIG, 0, 0); aeu.ShowDialog(); return; };
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, "")) { AuthCheck aeu = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0); aeu.ShowDialog(); return; };
 
             SysInfo.GetInstance().Save("BACnetAddressBind");
             dataChanged(ObjHelper.DATAEVT.BAC_ADDR_SAVE);

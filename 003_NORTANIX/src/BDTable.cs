@@ -82,9 +82,9 @@ namespace NORTANIX
         {
             if (mBRcd == null)
             {
-                if (SysInfo.GetInstance().AuthCheck("", PermissionEnum.Set, "") == false)
+                if (SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, "") == false)
                 {
-                    var form = new AuthCheck("", PermissionEnum.Set, 0, 0, false);
+                    var form = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                     form.ShowDialog();
                     return;
                 }
@@ -156,9 +156,9 @@ namespace NORTANIX
         {
             if (mBRcd == null)
             {
-                if (SysInfo.GetInstance().AuthCheck("", PermissionEnum.Set, "") == false)
+                if (SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, "") == false)
                 {
-                    var form = new AuthCheck("", PermissionEnum.Set, 0, 0, false);
+                    var form = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                     form.ShowDialog();
                     return;
                 }
@@ -199,9 +199,9 @@ namespace NORTANIX
         {
             if (mBRcd == null)
             {
-                if (SysInfo.GetInstance().AuthCheck("", PermissionEnum.Set, "") == false)
+                if (SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, "") == false)
                 {
-                    var form = new AuthCheck("", PermissionEnum.Set, 0, 0, false);
+                    var form = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                     form.ShowDialog();
                     return;
                 }

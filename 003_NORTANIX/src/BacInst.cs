@@ -269,9 +269,9 @@ namespace NORTANIX
             {
                 // Editing requires audit permission. Without it the permission dialog is shown and
                 // nothing else happens.
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Audit))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
                 {
-                    AuthCheck ac = new AuthCheck("", PermissionEnum.Audit);
+                    AuthCheck ac = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                     ac.ShowDialog();
                     return;
                 }
@@ -504,9 +504,9 @@ namespace NORTANIX
             // Nothing happens without a selection, before any permission prompt.
             if (treeListDevs.Selection.Count <= 0) return;   //没选中
 
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Audit))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
             {
-                AuthCheck ac = new AuthCheck("", PermissionEnum.Audit);
+                AuthCheck ac = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                 ac.ShowDialog();
                 return;
             }
@@ -566,9 +566,9 @@ namespace NORTANIX
         {
             try
             {
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Audit))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
                 {
-                    AuthCheck ac = new AuthCheck("", PermissionEnum.Audit);
+                    AuthCheck ac = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                     ac.ShowDialog();
                     return;
                 }
@@ -584,9 +584,9 @@ namespace NORTANIX
         private void simpleButtonImport_Click(object sender, EventArgs e)
         {
 
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Audit))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
             {
-                AuthCheck ac = new AuthCheck("", PermissionEnum.Audit);
+                AuthCheck ac = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                 ac.ShowDialog();
                 return;
             }

@@ -266,9 +266,9 @@ namespace NORTANIX
         {
             // Without write permission, the login dialog is shown and the action ends, so the user
             // has to click again afterwards.
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Write))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
             {
-                AuthCheck aa = new AuthCheck("", PermissionEnum.Write);
+                AuthCheck aa = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                 aa.ShowDialog();
                 return;
             }
@@ -481,9 +481,9 @@ namespace NORTANIX
 
         private void simpleButtonBNDelete_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Write))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
             {
-                AuthCheck aa = new AuthCheck("", PermissionEnum.Write);
+                AuthCheck aa = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                 aa.ShowDialog();
                 return;
             }
@@ -564,9 +564,9 @@ namespace NORTANIX
         /// <summary>保存数据</summary>
         private void simpleButtonBNSave_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Write))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
             {
-                AuthCheck aa = new AuthCheck("", PermissionEnum.Write);
+                AuthCheck aa = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                 aa.ShowDialog();
                 return;
             }

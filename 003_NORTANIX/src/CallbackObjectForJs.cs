@@ -119,15 +119,15 @@ namespace NORTANIX
                 }
 
 
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Admin))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
                 {
-                    AuthCheck authCheck = new AuthCheck("", PermissionEnum.Admin);
+                    AuthCheck authCheck = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                     authCheck.ShowDialog();
                 }
                 // The check is repeated after the dialog, so the save only goes ahead if the
                 // dialog granted administrator rights; otherwise the unchanged id comes back as
                 // plain JSON rather than the objid/message object.
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Admin))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
                 {
                     return Newtonsoft.Json.JsonConvert.SerializeObject(objID);
                 }
@@ -192,9 +192,9 @@ namespace NORTANIX
 
             // When rights are missing the dialog is shown but nothing is deleted in this call,
             // even if the user then logs in.
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Admin))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
             {
-                AuthCheck authCheck = new AuthCheck("", PermissionEnum.Admin);
+                AuthCheck authCheck = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                 authCheck.ShowDialog();
             }
             else

@@ -290,7 +290,7 @@ namespace NORTANIX
                 if (!DevMgr.GetInstance().CheckDDCDBUploadAuth(devId, fileInstance, ""))
                 {
                     waitFrm.ProgressScreen_HideMe(this);
-                    AuthCheck authChk = new AuthCheck("", PermissionEnum.PERMISSION_EDIT, devId, fileInstance, false);
+                    AuthCheck authChk = new AuthCheck("", PermissionEnum.PermissionProjectUpload, devId, fileInstance, false);
                     var result = authChk.ShowDialog();
                     if (result == DialogResult.OK)
                         waitFrm.ProgressScreen_HideMe(this);

@@ -442,9 +442,9 @@ namespace NORTANIX
             {
                 // Changes need factory permission. Without it the permission dialog is shown and
                 // the click does nothing else.
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.K_P_FACTORY, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck frm = new AuthCheck("", PermissionEnum.K_P_FACTORY);
+                    AuthCheck frm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                     frm.ShowDialog();
                     return;
                 }
@@ -896,9 +896,9 @@ namespace NORTANIX
         {
             if (treeListDevs.Selection.Count <= 0)
                 return;
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.K_P_FACTORY, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck frm = new AuthCheck("", PermissionEnum.K_P_FACTORY);
+                AuthCheck frm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                 frm.ShowDialog();
                 return;
             }
@@ -994,9 +994,9 @@ namespace NORTANIX
         {
             try
             {
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.K_P_FACTORY, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck frm = new AuthCheck("", PermissionEnum.K_P_FACTORY);
+                    AuthCheck frm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                     frm.ShowDialog();
                     return;
                 }
@@ -1113,9 +1113,9 @@ namespace NORTANIX
 
         private void simpleButtonImport_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.K_P_FACTORY, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck frm = new AuthCheck("", PermissionEnum.K_P_FACTORY);
+                AuthCheck frm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                 frm.ShowDialog();
                 return;
             }

@@ -301,9 +301,9 @@ namespace NORTANIX
         {
             try
             {
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.ADMIN, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck authFrm = new AuthCheck("", PermissionEnum.ADMIN, 0, 0, false);
+                    AuthCheck authFrm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                     authFrm.ShowDialog();
                     return;
                 }
@@ -337,9 +337,9 @@ namespace NORTANIX
             {
                 // Repeats the permission check so that this method never runs without admin
                 // rights, whichever caller reaches it.
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.ADMIN, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck authFrm = new AuthCheck("", PermissionEnum.ADMIN, 0, 0, false);
+                    AuthCheck authFrm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                     authFrm.ShowDialog();
                     return;
                 }
@@ -570,9 +570,9 @@ namespace NORTANIX
             if (treeListDevs.Selection.Count <= 0)
                 return;
 
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.ADMIN, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authFrm = new AuthCheck("", PermissionEnum.ADMIN, 0, 0, false);
+                AuthCheck authFrm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 authFrm.ShowDialog();
                 return;
             }
@@ -676,9 +676,9 @@ namespace NORTANIX
 
         private void simpleButtonImport_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.ADMIN, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authFrm = new AuthCheck("", PermissionEnum.ADMIN, 0, 0, false);
+                AuthCheck authFrm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 authFrm.ShowDialog();
                 return;
             }
@@ -787,9 +787,9 @@ namespace NORTANIX
 
         private void simpleButtonSave_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.ADMIN, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authFrm = new AuthCheck("", PermissionEnum.ADMIN, 0, 0, false);
+                AuthCheck authFrm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 authFrm.ShowDialog();
                 return;
             }

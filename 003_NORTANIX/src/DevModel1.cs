@@ -77,8 +77,8 @@ namespace NORTANIX {
         }
 
         private void simpleButtonAction_Click(object sender, EventArgs e) {
-            if (!SysInfo.GetInstance().AuthCheck("",PermissionEnum.DETAIL_MODIFY,"")) {
-                AuthCheck ac = new AuthCheck("", PermissionEnum.DETAIL_MODIFY, 0, 0, false);
+            if (!SysInfo.GetInstance().AuthCheck("",PermissionEnum.PermissionProjectWriteAndCopy,"")) {
+                AuthCheck ac = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 ac.ShowDialog();
                 return;
             }
@@ -155,8 +155,8 @@ namespace NORTANIX {
                 return;
             }
 
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.DETAIL_MODIFY, "")) {
-                AuthCheck ac = new AuthCheck("", PermissionEnum.DETAIL_MODIFY, 0, 0, false);
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, "")) {
+                AuthCheck ac = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 ac.ShowDialog();
                 return;
             }
@@ -196,8 +196,8 @@ namespace NORTANIX {
         }
 
         private void simpleButtonSave_Click(object sender, EventArgs e) {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.DETAIL_MODIFY, "")) {
-                AuthCheck ac = new AuthCheck("", PermissionEnum.DETAIL_MODIFY, 0, 0, false);
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, "")) {
+                AuthCheck ac = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 ac.ShowDialog();
                 return;
             }

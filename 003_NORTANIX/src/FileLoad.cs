@@ -133,7 +133,7 @@ namespace NORTANIX
                 wait.ProgressScreen_HideMe(this);
                 AuthCheck auth = new AuthCheck(
                     "",
-                    PermissionEnum.ddc_upload,
+                    PermissionEnum.PermissionProjectUpload,
                     mDevId,
                     mCfgFileId,
                     false);
@@ -301,7 +301,7 @@ namespace NORTANIX
                 wait.ProgressScreen_HideMe(this);
                 AuthCheck auth = new AuthCheck(
                     "",
-                    PermissionEnum.ddc_download,
+                    PermissionEnum.PermissionPorjectDownload,
                     mDevId,
                     mCfgFileId,
                     false);

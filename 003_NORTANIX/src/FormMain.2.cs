@@ -763,7 +763,7 @@ namespace NORTANIX
                 UInt32 fileId = DevMgr.GetInstance().GetFileId(devid, "ddc.db");
                 if (!DevMgr.GetInstance().CheckDDCDBDownloadAuth(devid, fileId, ""))
                 {
-                    AuthCheck ac = new AuthCheck("", PermissionEnum.Configuration, devid, fileId, false);
+                    AuthCheck ac = new AuthCheck("", PermissionEnum.PermissionPorjectDownload, devid, fileId, false);
                     DialogResult r = ac.ShowDialog();
                     if (r == DialogResult.OK)
                     {

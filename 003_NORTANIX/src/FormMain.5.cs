@@ -249,9 +249,9 @@ namespace NORTANIX
                 // node is a project (level 0).
                 string proName = mRightClickedNode == null ? SysInfo.GetInstance().GetCurProName() : mRightClickedNode[ObjHelper.Localize("名称")].ToString();
 
-                if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.Edit, ""))
+                if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.Edit);
+                    AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy);
                     authCheck.ShowDialog();
                     return;
                 }
@@ -293,9 +293,9 @@ namespace NORTANIX
             // With nothing right-clicked, added files go into the "Single Configs" group.
             string proName = mRightClickedNode == null ? LanguageHelper.Globalization("Single Configs") : mRightClickedNode[ObjHelper.Localize("名称")].ToString();
 
-            if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.Edit, ""))
+            if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.Edit);
+                AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy);
                 authCheck.ShowDialog();
                 return;
             }
@@ -332,7 +332,7 @@ namespace NORTANIX
             string proName = mRightClickedNode.ParentNode[ObjHelper.Localize("名称")].ToString();
             // Opening only needs View rights. The AuthCheck dialog is shown for that and the open
             // is cancelled without retrying.
-            if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.View, ""))
+            if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.PermissionProjectRead, ""))
             {
                 AuthCheck authCheck = new AuthCheck(proName);
                 authCheck.ShowDialog();
@@ -512,9 +512,9 @@ namespace NORTANIX
             // The "Single Configs" group is not a real project and cannot be renamed.
             if (proName == LanguageHelper.Globalization("Single Configs")) return;
 
-            if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.Edit, ""))
+            if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.Edit);
+                AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy);
                 authCheck.ShowDialog();
                 return;
             }
@@ -529,9 +529,9 @@ namespace NORTANIX
             if (mRightClickedNode.Level != 1) return;
             string proName = mRightClickedNode.ParentNode[ObjHelper.Localize("名称")].ToString().Trim();
 
-            if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.Edit, ""))
+            if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.Edit);
+                AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy);
                 authCheck.ShowDialog();
                 return;
             }
@@ -596,9 +596,9 @@ namespace NORTANIX
                     // and copies made before it stay.
                     if (itemNode.Level != 0) continue;
                     string proName = itemNode[ObjHelper.Localize("名称")].ToString();
-                    if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.Edit, ""))
+                    if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy, ""))
                     {
-                        AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.Edit);
+                        AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy);
                         authCheck.ShowDialog();
                         return;
                     }
@@ -620,9 +620,9 @@ namespace NORTANIX
                 if (mRightClickedNode.Level != 0) return;
                 string proName = mRightClickedNode[ObjHelper.Localize("名称")].ToString();
 
-                if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.Edit, ""))
+                if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.Edit, 0, 0, true);
+                    AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, true);
 
                     //只有授权成功了再继续编辑本地编辑界面
                     if (authCheck.ShowDialog() != DialogResult.OK)
@@ -666,9 +666,9 @@ namespace NORTANIX
                     string proName = itemNode.ParentNode[ObjHelper.Localize("名称")].ToString();
                     string cfgName = itemNode[ObjHelper.Localize("名称")].ToString();
 
-                    if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.Edit, ""))
+                    if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy, ""))
                     {
-                        AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.Edit);
+                        AuthCheck authCheck = new AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy);
                         authCheck.ShowDialog();
                         return;
                     }

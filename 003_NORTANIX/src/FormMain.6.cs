@@ -212,9 +212,9 @@ namespace NORTANIX
 
             // Switching ports requires the export permission; without it the permission dialog is
             // shown instead.
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.eExport, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck dlg = new AuthCheck("", PermissionEnum.eExport, 0u, 0u, false);
+                AuthCheck dlg = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0u, 0u, false);
                 dlg.ShowDialog();
                 return;
             }
@@ -373,9 +373,9 @@ namespace NORTANIX
                 TreeListNode firstNode = treeListProList.Selection[0];
                 string proName = firstNode.ParentNode[ObjHelper.Localize("名称")].ToString();
                 List<string> cfgList = new List<string>();
-                if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.eExport, ""))
+                if (!SysInfo.GetInstance().AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck dlg = new AuthCheck(proName, PermissionEnum.eExport, 0u, 0u, false);
+                    AuthCheck dlg = new AuthCheck(proName, PermissionEnum.PermissionProjectWriteAndCopy, 0u, 0u, false);
                     dlg.ShowDialog();
                     return;
                 }
@@ -503,9 +503,9 @@ namespace NORTANIX
             if (!NodeChosen(node, true))
                 return;
 
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.eExport, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck dlg = new AuthCheck("", PermissionEnum.eExport, 0u, 0u, false);
+                AuthCheck dlg = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0u, 0u, false);
                 dlg.ShowDialog();
                 return;
             }
@@ -561,9 +561,9 @@ namespace NORTANIX
             {
                 // Offline-data sync needs export permission and, unlike download, no
                 // unsaved-change prompt comes first.
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.eExport, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck dlg = new AuthCheck("", PermissionEnum.eExport, 0u, 0u, false);
+                    AuthCheck dlg = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0u, 0u, false);
                     dlg.ShowDialog();
                     return;
                 }
@@ -711,10 +711,10 @@ namespace NORTANIX
                 e.CanCheck = false;
             if (e.CanCheck)
             {
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.eExport, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
                     e.CanCheck = false;
-                    AuthCheck dlg = new AuthCheck("", PermissionEnum.eExport, 0u, 0u, false);
+                    AuthCheck dlg = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0u, 0u, false);
                     dlg.ShowDialog();
                     return;
                 }

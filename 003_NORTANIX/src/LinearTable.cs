@@ -89,9 +89,9 @@ namespace NORTANIX
         {
             try
             {
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Engineering, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck auchk = new AuthCheck("", PermissionEnum.Engineering, 0, 0, false);
+                    AuthCheck auchk = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                     auchk.ShowDialog();
                     return;
                 }
@@ -174,9 +174,9 @@ namespace NORTANIX
             {
                 return;
             }
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Engineering, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck auchk = new AuthCheck("", PermissionEnum.Engineering, 0, 0, false);
+                AuthCheck auchk = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 auchk.ShowDialog();
                 return;
             }
@@ -243,9 +243,9 @@ namespace NORTANIX
 
         private void simpleButtonSave_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Engineering, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck auchk = new AuthCheck("", PermissionEnum.Engineering, 0, 0, false);
+                AuthCheck auchk = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 auchk.ShowDialog();
                 return;
             }
@@ -261,9 +261,9 @@ namespace NORTANIX
 
         private void simpleButtonImport_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Engineering, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck auchk = new AuthCheck("", PermissionEnum.Engineering, 0, 0, false);
+                AuthCheck auchk = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 auchk.ShowDialog();
                 return;
             }

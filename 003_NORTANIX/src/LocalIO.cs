@@ -164,9 +164,9 @@ namespace NORTANIX
             // the I/O change. No I/O entry is written unless every field passed.
             try{
                 // 权限不足时需要弹出确认页面
-                if (!SysInfo.GetInstance().AuthCheck(String.Empty, PermissionEnum.Subsection, String.Empty))
+                if (!SysInfo.GetInstance().AuthCheck(String.Empty, PermissionEnum.PermissionProjectWriteAndCopy, String.Empty))
                 {
-                    AuthCheck authCheck = new AuthCheck(String.Empty, PermissionEnum.Subsection);
+                    AuthCheck authCheck = new AuthCheck(String.Empty, PermissionEnum.PermissionProjectWriteAndCopy);
                     authCheck.ShowDialog();
                     return;
                 }
@@ -326,9 +326,9 @@ namespace NORTANIX
             try
             {
                 /* 权限不足时需要弹出确认页面 */
-                if (!SysInfo.GetInstance().AuthCheck(String.Empty, PermissionEnum.Subsection, String.Empty))
+                if (!SysInfo.GetInstance().AuthCheck(String.Empty, PermissionEnum.PermissionProjectWriteAndCopy, String.Empty))
                 {
-                    AuthCheck authCheck = new AuthCheck(String.Empty, PermissionEnum.Subsection);
+                    AuthCheck authCheck = new AuthCheck(String.Empty, PermissionEnum.PermissionProjectWriteAndCopy);
                     authCheck.ShowDialog();
                     return;
                 }
@@ -358,9 +358,9 @@ namespace NORTANIX
                 return;
 
             /* 权限不足时需要弹出确认页面 */
-            if (!SysInfo.GetInstance().AuthCheck(String.Empty, PermissionEnum.Subsection, String.Empty))
+            if (!SysInfo.GetInstance().AuthCheck(String.Empty, PermissionEnum.PermissionProjectWriteAndCopy, String.Empty))
             {
-                AuthCheck authCheck = new AuthCheck(String.Empty, PermissionEnum.Subsection);
+                AuthCheck authCheck = new AuthCheck(String.Empty, PermissionEnum.PermissionProjectWriteAndCopy);
                 authCheck.ShowDialog();
             }
             else

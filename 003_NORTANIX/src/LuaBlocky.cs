@@ -13,7 +13,7 @@ using System.Threading;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList;
 using System.Drawing;
-using SYLETIX.BacEnum;
+using static SYLETIX.BacEnum;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Docking;
 using System.ComponentModel;

@@ -774,9 +774,9 @@ namespace NORTANIX
                 if (mCurDoc == null)
                     return;
 
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PERMISSION_PROGRAM))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
                 {
-                    AuthCheck dlgAuthCheck = new AuthCheck("", PermissionEnum.PERMISSION_PROGRAM);
+                    AuthCheck dlgAuthCheck = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                     dlgAuthCheck.ShowDialog();
                     return;
                 }
@@ -1794,9 +1794,9 @@ namespace NORTANIX
                     string strNewPgm = (doc as EditableDocumentBase).Document.Text;
                     if (!File.Exists(doc.FileName))
                     {
-                        if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PERMISSION_PROGRAM))
+                        if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
                         {
-                            AuthCheck dlgAuthCheck = new AuthCheck("", PermissionEnum.PERMISSION_PROGRAM);
+                            AuthCheck dlgAuthCheck = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                             dlgAuthCheck.ShowDialog();
                             return;
                         }

@@ -323,9 +323,9 @@ namespace NORTANIX
         {
             // Without permission the dialog is shown and nothing is added. The user has to click
             // Add again.
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Left1, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authCheck = new AuthCheck("", PermissionEnum.Left1, 0, 0, false);
+                AuthCheck authCheck = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 authCheck.ShowDialog();
                 return;
             }
@@ -693,9 +693,9 @@ namespace NORTANIX
             // An empty selection returns before any permission prompt.
             if (rows.Length == 0) return;
 
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Left1, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authCheck = new AuthCheck("", PermissionEnum.Left1, 0, 0, false);
+                AuthCheck authCheck = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 authCheck.ShowDialog();
             }
             else
@@ -806,9 +806,9 @@ namespace NORTANIX
         //保存修改
         private void simpleButtonSave_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Left1, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authCheck = new AuthCheck("", PermissionEnum.Left1, 0, 0, false);
+                AuthCheck authCheck = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 authCheck.ShowDialog();
             }
             else

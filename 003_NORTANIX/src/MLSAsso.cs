@@ -124,9 +124,9 @@ namespace NORTANIX
             {
                 // Permission is checked before any validation. A refused check shows the dialog
                 // and changes nothing.
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Modify, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck frm = new AuthCheck("", PermissionEnum.Modify, 0, 0, false);
+                    AuthCheck frm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                     frm.ShowDialog();
                     return;
                 }
@@ -257,9 +257,9 @@ namespace NORTANIX
                     return;
                 // Permission is checked only after a non-empty selection, so an empty selection
                 // shows no dialog.
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Modify, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck frm = new AuthCheck("", PermissionEnum.Modify, 0, 0, false);
+                    AuthCheck frm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                     frm.ShowDialog();
                     return;
                 }
@@ -303,9 +303,9 @@ namespace NORTANIX
 
         private void simpleButtonSave_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Modify, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck frm = new AuthCheck("", PermissionEnum.Modify, 0, 0, false);
+                AuthCheck frm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0, 0, false);
                 frm.ShowDialog();
                 return;
             }

@@ -330,9 +330,9 @@ namespace NORTANIX
         {
             try
             {
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.DEVICE_EDIT, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck authDlg = new AuthCheck("", PermissionEnum.DEVICE_EDIT);
+                    AuthCheck authDlg = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                     authDlg.ShowDialog();
                     return;
                 }
@@ -593,9 +593,9 @@ namespace NORTANIX
             if (selRow.Length == 0)
                 return;
 
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.DEVICE_EDIT, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authDlg = new AuthCheck("", PermissionEnum.DEVICE_EDIT);
+                AuthCheck authDlg = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                 authDlg.ShowDialog();
                 return;
             }
@@ -667,9 +667,9 @@ namespace NORTANIX
         {
             try
             {
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.DEVICE_EDIT, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck authDlg = new AuthCheck("", PermissionEnum.DEVICE_EDIT);
+                    AuthCheck authDlg = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                     authDlg.ShowDialog();
                     return;
                 }

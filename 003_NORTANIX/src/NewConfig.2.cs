@@ -148,9 +148,9 @@ namespace NORTANIX
         {
             // Without write permission, the permission dialog is shown and nothing is validated or
             // saved.
-            if (SysInfo.GetInstance().AuthCheck(mProName, PermissionEnum.WRITE) == false)
+            if (SysInfo.GetInstance().AuthCheck(mProName, PermissionEnum.PermissionProjectWriteAndCopy) == false)
             {
-                AuthCheck dlg = new AuthCheck(mProName,PermissionEnum.WRITE);
+                AuthCheck dlg = new AuthCheck(mProName,PermissionEnum.PermissionProjectWriteAndCopy);
                 dlg.ShowDialog();
                 return;
             }

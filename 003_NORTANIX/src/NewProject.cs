@@ -40,17 +40,17 @@ namespace NORTANIX
 
                 //权限有关的
                 Permission pms = mPi.Permission;
-                checkEditAuthProjectRead.Checked = pms.Get(PermissionEnum.Read).allow;
-                textEditAuthProjectRead.Text = pms.Get(PermissionEnum.Read).password;
+                checkEditAuthProjectRead.Checked = pms.Get(PermissionEnum.PermissionProjectRead).allow;
+                textEditAuthProjectRead.Text = pms.Get(PermissionEnum.PermissionProjectRead).password;
 
-                checkEditAuthProjectDownload.Checked = pms.Get(PermissionEnum.Download).allow;
-                textEditAuthProjectDownload.Text = pms.Get(PermissionEnum.Download).password;
+                checkEditAuthProjectDownload.Checked = pms.Get(PermissionEnum.PermissionPorjectDownload).allow;
+                textEditAuthProjectDownload.Text = pms.Get(PermissionEnum.PermissionPorjectDownload).password;
 
-                checkEditAuthProjectUpload.Checked = pms.Get(PermissionEnum.Upload).allow;
-                textEditAuthProjectUpload.Text = pms.Get(PermissionEnum.Upload).password;
+                checkEditAuthProjectUpload.Checked = pms.Get(PermissionEnum.PermissionProjectUpload).allow;
+                textEditAuthProjectUpload.Text = pms.Get(PermissionEnum.PermissionProjectUpload).password;
 
-                checkEditAuthProjectWriteAndCopy.Checked = pms.Get(PermissionEnum.WriteAndCopy).allow;
-                textEditAuthProjectWriteAndCopy.Text = pms.Get(PermissionEnum.WriteAndCopy).password;
+                checkEditAuthProjectWriteAndCopy.Checked = pms.Get(PermissionEnum.PermissionProjectWriteAndCopy).allow;
+                textEditAuthProjectWriteAndCopy.Text = pms.Get(PermissionEnum.PermissionProjectWriteAndCopy).password;
             }
             else
             {
@@ -136,10 +136,10 @@ namespace NORTANIX
 
                     //设置权限
                     Permission pms = new Permission("");
-                    pms.Set(PermissionEnum.Read, this.checkEditAuthProjectRead.Checked, this.textEditAuthProjectRead.Text.Trim());
-                    pms.Set(PermissionEnum.WriteAndCopy, this.checkEditAuthProjectWriteAndCopy.Checked, this.textEditAuthProjectWriteAndCopy.Text.Trim());
-                    pms.Set(PermissionEnum.Upload, this.checkEditAuthProjectUpload.Checked, this.textEditAuthProjectUpload.Text.Trim());
-                    pms.Set(PermissionEnum.Download, this.checkEditAuthProjectDownload.Checked, this.textEditAuthProjectDownload.Text.Trim());
+                    pms.Set(PermissionEnum.PermissionProjectRead, this.checkEditAuthProjectRead.Checked, this.textEditAuthProjectRead.Text.Trim());
+                    pms.Set(PermissionEnum.PermissionProjectWriteAndCopy, this.checkEditAuthProjectWriteAndCopy.Checked, this.textEditAuthProjectWriteAndCopy.Text.Trim());
+                    pms.Set(PermissionEnum.PermissionProjectUpload, this.checkEditAuthProjectUpload.Checked, this.textEditAuthProjectUpload.Text.Trim());
+                    pms.Set(PermissionEnum.PermissionPorjectDownload, this.checkEditAuthProjectDownload.Checked, this.textEditAuthProjectDownload.Text.Trim());
 
                     // Every field is written again here, including unchanged ones, since the form
                     // always holds the full current state.

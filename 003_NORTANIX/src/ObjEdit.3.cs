@@ -229,9 +229,9 @@ namespace NORTANIX
                 {// check auth
                     // Both flag columns share one permission; without it the login dialog is shown
                     // modally and the edit is cancelled before any toggle is attempted.
-                    if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.IDE_OPERATE))
+                    if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
                     {
-                        AuthCheck freg = new AuthCheck("", PermissionEnum.IDE_OPERATE);
+                        AuthCheck freg = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                         freg.ShowDialog();
                         e.Cancel = true;
                         return;

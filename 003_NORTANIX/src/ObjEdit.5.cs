@@ -31,12 +31,12 @@ namespace NORTANIX
                 // check still allows the change to be saved only with that permission.
                 if (!(simpleButtonAction.Text != LanguageHelper.Globalization(STR_OPT_ADD) && 
                     (type == ObjHelper.OBJECT_TYPE.OT_SC || type == ObjHelper.OBJECT_TYPE.OT_PGM)) && 
-                    !SysInfo.GetInstance().AuthCheck("", PermissionEnum.PE_MODIFIY))
+                    !SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
                 {
                     // Without the permission, the permission dialog opens and the click ends.
                     // Nothing is built or saved, even if the dialog succeeds, so the user has to
                     // click again.
-                    AuthCheck onlineForm = new AuthCheck("", PermissionEnum.PE_MODIFIY);
+                    AuthCheck onlineForm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                     onlineForm.ShowDialog();
                     return;
                 }
@@ -651,7 +651,7 @@ namespace NORTANIX
 
                     // 编程对象只有在权限符合的情况下才能修改描述，编程内容
                     if (type != ObjHelper.OBJECT_TYPE.OT_PGM ||
-                        SysInfo.GetInstance().AuthCheck("", PermissionEnum.PE_MODIFIY))
+                        SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy))
                     {
                         // For AV and MV, the RAM capacity is checked only in two cases. One is
                         // moving an object into RAM. The other is changing the priority of an

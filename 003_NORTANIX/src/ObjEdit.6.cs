@@ -47,9 +47,9 @@ namespace NORTANIX
             try
             {
                 // Without modify permission the auth dialog is shown and nothing is deleted.
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.Modify, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    var authCheck = new AuthCheck("", PermissionEnum.Modify, 0u, 0u, false);
+                    var authCheck = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0u, 0u, false);
                     authCheck.ShowDialog();
                     return;
                 }

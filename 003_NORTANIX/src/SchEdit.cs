@@ -130,11 +130,11 @@ namespace NORTANIX
         private void simpleButtonConfirm_Click(object sender, EventArgs e)
         {
             // 检查权限
-            if (!ALSADEX.SysInfo.GetInstance().AuthCheck("", PermissionEnum.PERMISSION_EDIT, ""))
+            if (!ALSADEX.SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
                 // Without edit permission, the dialog is shown and the save stops. The user has to
                 // confirm again afterwards.
-                AuthCheck frm = new AuthCheck("", PermissionEnum.PERMISSION_EDIT, 0u, 0u, false);
+                AuthCheck frm = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, 0u, 0u, false);
                 frm.ShowDialog();
                 return;
             }

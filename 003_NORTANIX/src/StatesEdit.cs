@@ -120,9 +120,9 @@ namespace NORTANIX
         {
             try
             {
-                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PERMISSION_STANDARD, ""))
+                if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
                 {
-                    AuthCheck authCheck = new AuthCheck("", PermissionEnum.PERMISSION_STANDARD);
+                    AuthCheck authCheck = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                     authCheck.ShowDialog();
                     return;
                 }
@@ -238,9 +238,9 @@ namespace NORTANIX
                 LogHelper.Error(typeof(StatesEdit), "Only one can be deleted at a time, please check");
                 return;
             }
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PERMISSION_STANDARD, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authCheck = new AuthCheck("", PermissionEnum.PERMISSION_STANDARD);
+                AuthCheck authCheck = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                 authCheck.ShowDialog();
                 return;
             }
@@ -307,9 +307,9 @@ namespace NORTANIX
 
         private void simpleButtonSave_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PERMISSION_STANDARD, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authCheck = new AuthCheck("", PermissionEnum.PERMISSION_STANDARD);
+                AuthCheck authCheck = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                 authCheck.ShowDialog();
                 return;
             }
@@ -323,9 +323,9 @@ namespace NORTANIX
 
         private void simpleButtonImport_Click(object sender, EventArgs e)
         {
-            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PERMISSION_STANDARD, ""))
+            if (!SysInfo.GetInstance().AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy, ""))
             {
-                AuthCheck authCheck = new AuthCheck("", PermissionEnum.PERMISSION_STANDARD);
+                AuthCheck authCheck = new AuthCheck("", PermissionEnum.PermissionProjectWriteAndCopy);
                 authCheck.ShowDialog();
                 return;
             }

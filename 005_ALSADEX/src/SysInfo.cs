@@ -2751,7 +2751,7 @@ namespace ALSADEX
         {
             if (string.IsNullOrEmpty(mSysTempDir))
             {
-                DirectoryInfo dirInfo = new DirectoryInfo(System.Environment.GetEnvironmentVariable("TEMP"));
+                DirectoryInfo dirInfo = new DirectoryInfo(System.Environment.GetEnvironmentVariable("TEMP") ?? Path.GetTempPath());
                 mSysTempDir = dirInfo.FullName;
             }
             // Each run gets its own working folder, the fixed prefix followed by the random
@@ -2763,7 +2763,7 @@ namespace ALSADEX
         {
             if (string.IsNullOrEmpty(mSysTempDir))
             {
-                DirectoryInfo dirInfo = new DirectoryInfo(Environment.GetEnvironmentVariable("TEMP"));
+                DirectoryInfo dirInfo = new DirectoryInfo(Environment.GetEnvironmentVariable("TEMP") ?? Path.GetTempPath());
                 mSysTempDir = dirInfo.FullName;
             }
             return mSysTempDir + "\\HLDDCFWTMP";
@@ -2876,7 +2876,26 @@ namespace ALSADEX
         };
         [DllImport("kernel32")]
         static extern long WritePrivateProfileString(string section, string key, string val, string filePath);
-        [DllImport("kernel32")]
-        static extern long GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath);
+        // kernel32 is not there under Mono, so the ini file is read here: first matching key of the
+        // section, names compared without case, value cut to size - 1 characters.
+        static long GetPrivateProfileString(string section, string key, string def, StringBuilder retVal, int size, string filePath)
+        {
+            string sec = null, val = def;
+            foreach (string line in File.ReadAllLines(filePath).Select(l => l.Trim()))
+            {
+                if (line.StartsWith("[") && line.EndsWith("]"))
+                {
+                    sec = line.Substring(1, line.Length - 2).Trim();
+                }
+                else if (line.Contains("=") && string.Equals(sec, section, StringComparison.OrdinalIgnoreCase)
+                    && string.Equals(line.Substring(0, line.IndexOf('=')).Trim(), key, StringComparison.OrdinalIgnoreCase))
+                {
+                    val = line.Substring(line.IndexOf('=') + 1).Trim();
+                    break;
+                }
+            }
+            retVal.Append(val.Length < size ? val : val.Substring(0, size - 1));
+            return retVal.Length;
+        }
     }
 }
