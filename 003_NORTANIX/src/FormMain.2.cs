@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraNavBar;
-using Neo.Lua;
 
 using SYLETIX;
 using CALTATIA;

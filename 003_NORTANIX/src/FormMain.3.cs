@@ -181,7 +181,7 @@ namespace NORTANIX
             string apppath= "lua-5.1-manual.chm";
             switch(LibHelper.ToEnum<Language>(SysInfo.GetInstance().Language))
             {
-                case Language.Chinese:
+                case Language.ZH:
                     apppath = "lua-5.1中文手册.chm";
                     break;
                 default:
@@ -240,12 +240,12 @@ namespace NORTANIX
         {
             if (barButtonItemLan.Caption == "英文")
             {
-                SysInfo.GetInstance().WLanguage = SYLETIX.Language.English.ToString();
+                SysInfo.GetInstance().WLanguage = SYLETIX.Language.EN.ToString();
                 AlnoTor.Show("Please restart after langue switch", "System Prompt", MessageBoxButtons.OK);
             }
             else
             {
-                SysInfo.GetInstance().WLanguage = SYLETIX.Language.Chinese.ToString();
+                SysInfo.GetInstance().WLanguage = SYLETIX.Language.ZH.ToString();
                 AlnoTor.Show("Language has been switched. It will take effect after restart", "System", MessageBoxButtons.OK); 
             }
         }

@@ -10,7 +10,6 @@ using DevExpress.XtraTreeList.Nodes;
 using PELNOZA;
 using SYLETIX;
 using ALSADEX;
-using Neo.Lua;
 using System;
 using System.Collections.Generic;
 using System.IO;

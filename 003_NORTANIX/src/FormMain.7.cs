@@ -248,6 +248,24 @@ namespace NORTANIX
             }
         }
 
+        private void treeListProList_CustomDrawNodeCell(object sender, CustomDrawNodeCellEventArgs e)
+        {
+            // The current configuration is marked with "*" in red while it has unsaved changes
+            // (mIsCfgChged, read with the project list); other cells keep the tree's colour.
+            if (mOrgForeColor.IsEmpty)
+                mOrgForeColor = e.Appearance.ForeColor;
+            if (mIsCfgChged && e.Node.Level == 1 && e.Column.VisibleIndex == 0
+                && e.CellText == SysInfo.GetInstance().GetCurConfig())
+            {
+                e.CellText += "*";
+                e.Appearance.ForeColor = Color.Red;
+            }
+            else
+            {
+                e.Appearance.ForeColor = mOrgForeColor;
+            }
+        }
+
         private void treeListObjList_CustomDrawNodeCell(object sender, CustomDrawNodeCellEventArgs e)
         {
             MyTreeList tree = sender as MyTreeList;
@@ -381,15 +399,5 @@ namespace NORTANIX
             e.ImageIndex = -1;
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            // Designer components are disposed only on an explicit dispose, not during
-            // finalization.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

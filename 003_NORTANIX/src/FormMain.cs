@@ -16,28 +16,18 @@ using System.IO;
 using CALTATIA;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using Parse.Common;
 using System.Collections.Generic;
 using System.Timers;
-using DartTelnet;
-using HDTComm;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using NORTANIX.Lua;
-using NORTANIX.Gp;
-using Global;
 using DevExpress.XtraGrid.Views.Grid;
 using NORTANIX;
 using NORTANIX.Properties;
 using DevExpress.XtraSpreadsheet.Commands;
 using DevExpress.Images;
-using GP;
 using DevExpress.XtraGrid.Menu;
-using NORTANIX.Properties.PP;
 using DevExpress.XtraBars.Ribbon;
-using CommonDefinitions;
 using DevExpress.XtraEditors.Repository;
-using LogicPortal;
 
 namespace NORTANIX
 {
@@ -260,7 +250,6 @@ namespace NORTANIX
         private BarButtonItem barButtonItemModule;
         private BarButtonItem barButtonItemSyncData;
         private bool mUpdateUI = false;
-        private System.ComponentModel.IContainer components = null;
         #endregion
 
         #region Init
@@ -281,7 +270,7 @@ namespace NORTANIX
             dockPanelError.Show();
 
             //界面启动时显示欢迎
-            var fm = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(Splash_veldatia), true, true, true);
+            var fm = new DevExpress.XtraSplashScreen.SplashScreenManager(this, typeof(Splash_selrevo), true, true, true);
             
             // 设置通知区域图标及主界面图标
             notifyIcon.Icon= Properties.Resources.hd;
@@ -560,10 +549,10 @@ namespace NORTANIX
             //加载界面初始化其语言信息
             switch (SYLETIX.LibHelper.ToEnum<SYLETIX.Language>(SysInfo.GetInstance().Language))
             {
-                case Language.ENG:
+                case Language.EN:
                     barCheckItemEN.Checked = true;
                     break;
-                case Language.RUS:
+                case Language.RU:
                     barCheckItemRU.Checked = true;
                     break;
                 default:

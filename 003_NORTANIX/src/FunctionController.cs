@@ -311,8 +311,8 @@ public class FunctionController : ApiController
         {
             Language lang = SYLETIX.LibHelper.ToEnum<SYLETIX.Language>(ALSADEX.SysInfo.GetInstance().Language);
             string langFileName = "version_log_en.txt";
-            if (lang == Language.eChinese) langFileName = "version_log_cn.txt";
-            if (lang == Language.eRussian) langFileName = "version_log_ru.txt";
+            if (lang == Language.ZH) langFileName = "version_log_cn.txt";
+            if (lang == Language.RU) langFileName = "version_log_ru.txt";
 
             string langPath = System.IO.Path.GetFullPath(System.IO.Path.Combine("ModComponent", "mod", hdtDllVersion, "hdtdll", langFileName));
             string enPath = System.IO.Path.GetFullPath(System.IO.Path.Combine("ModComponent", "mod", hdtDllVersion, "hdtdll", "version_log_en.txt"));

@@ -499,10 +499,10 @@ namespace NORTANIX
                     SYLETIX.Language lang = SYLETIX.LibHelper.ToEnum<SYLETIX.Language>(SysInfo.GetInstance().Language);
                     switch (lang)
                     {
-                        case SYLETIX.Language.En:
+                        case SYLETIX.Language.EN:
                             settings.Locale = "en-US";
                             break;
-                        case SYLETIX.Language.Ru:
+                        case SYLETIX.Language.RU:
                             settings.Locale = "ru-RU";
                             break;
                         default:

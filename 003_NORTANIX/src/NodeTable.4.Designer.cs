@@ -13,9 +13,7 @@ using DevExpress.XtraPrinting;            //打印
 using DevExpress.XtraCharts;
 using SYLETIX;
 using ALSADEX;
-using Neo.Lua;
 using LuaInterface;
-using Fireball.Syntax;
 
 namespace NORTANIX
 {

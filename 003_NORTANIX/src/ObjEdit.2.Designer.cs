@@ -1,4 +1,3 @@
-using HLDDCADA;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,9 +1,5 @@
-using DD.Test;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using HLE;
-using HLP;
-using HMI;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 
+namespace SYLETIX;
+
 public class TreeNode
 {
     public int Id { get; set; }

@@ -1522,6 +1522,54 @@ namespace ALSADEX
             }
         }
         
+        //Add the device groups (level 2) and their devices (level 3) of one configuration to the tree
+        private void __SetCfgList(DataTable proTable, int cfgid, CfgInfo ci, CfgInfoLine cil)
+        {
+            // The keys read "<group>(<device>)", e.g. "Modbus Slave Device(Pump[1:5])"; the local
+            // I/O key "Local(IO)" is a group of its own without devices.
+            List<ObjHelper.DRIVER_TYPE> types = new List<ObjHelper.DRIVER_TYPE>() {
+                ObjHelper.DRIVER_TYPE.DRIVER_BACNET_MSTP,
+                ObjHelper.DRIVER_TYPE.DRIVER_BACNET_IP,
+                ObjHelper.DRIVER_TYPE.DRIVER_MODBUS_M,
+                ObjHelper.DRIVER_TYPE.DRIVER_MODBUS_S,
+                ObjHelper.DRIVER_TYPE.DRIVER_BACNET_SERVER,
+            };
+            var lists = (null != ci) ? ci.GetObjListByTypeList(types, true) : cil.GetObjListByTypeList(types, true);
+            int devNum = 0;
+            foreach (var list in lists)
+            {
+                Dictionary<string, DataRow> groups = new Dictionary<string, DataRow>();
+                foreach (var dev in list.Value)
+                {
+                    int pos = dev.Key.IndexOf('(');
+                    bool isLocal = ObjHelper.DRIVER_TYPE.DRIVER_BACNET_SERVER == list.Key || pos <= 0 || !dev.Key.EndsWith(")");
+                    string group = isLocal ? dev.Key : dev.Key.Substring(0, pos);
+                    if (!groups.ContainsKey(group))
+                    {
+                        groups[group] = proTable.Rows.Add(new object[] { TLIDHelper.GetInstance().GetNewID(cfgid), cfgid, group, 0 });
+                    }
+                    DataRow groupRow = groups[group];
+                    if (isLocal)
+                    {
+                        groupRow[3] = dev.Value.Count;
+                        continue;
+                    }
+                    groupRow[3] = Convert.ToInt32(groupRow[3]) + 1;
+                    proTable.Rows.Add(new object[] { TLIDHelper.GetInstance().GetNewID(groupRow[0]), groupRow[0],
+                        dev.Key.Substring(pos + 1, dev.Key.Length - pos - 2), dev.Value.Count });
+                    devNum++;
+                }
+            }
+            if (null != ci)
+            {
+                ci.DevNum = devNum;
+            }
+            else
+            {
+                cil.DevNum = devNum;
+            }
+        }
+
         private CfgInfoLine FindConfigByName(string cfgName)
         {
             // Returns null for an empty name or when no config has exactly this name; the match is

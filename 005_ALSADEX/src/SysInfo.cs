@@ -1671,7 +1671,7 @@ namespace ALSADEX
                     {
                         Directory.Delete(item, true);
                     }
-                    else if (strTimestamp.IsNumeric())
+                    else if (LibHelper.IsNumeric(strTimestamp))
                     {
                         long ts = Convert.ToInt64(strTimestamp);
                         // A folder is abandoned when its heartbeat is more than TIMESTAMP_UPS

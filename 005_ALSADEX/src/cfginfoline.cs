@@ -454,6 +454,35 @@ namespace ALSADEX
             return nNum.ToString() + ((isShort || nNum <= 0) ? "" : " (" + sNum.Trim() + ")");
         }
 
+        public string GetDevNum(bool isShort = true)
+        {
+            if (mOrgDBSet == null)
+            {
+                return "";
+            }
+
+            // Devices counted by their group, e.g. "3 (Bacnet/IP Device:1 Modbus Slave Device:2)".
+            int nNum = 0;
+            string sNum = "";
+            var dev_list = GetObjListByTypeList(new System.Collections.Generic.List<ObjHelper.DRIVER_TYPE>() {
+                    ObjHelper.DRIVER_TYPE.DRIVER_BACNET_MSTP,
+                    ObjHelper.DRIVER_TYPE.DRIVER_BACNET_IP,
+                    ObjHelper.DRIVER_TYPE.DRIVER_MODBUS_M,
+                    ObjHelper.DRIVER_TYPE.DRIVER_MODBUS_S
+                }, false);
+
+            foreach (var devs in dev_list.Values)
+            {
+                foreach (var group in devs.Keys.GroupBy(key => key.Split('(')[0]))
+                {
+                    sNum += group.Key + ":" + group.Count().ToString() + " ";
+                    nNum += group.Count();
+                }
+            }
+
+            return nNum.ToString() + ((isShort || nNum <= 0) ? "" : " (" + sNum.Trim() + ")");
+        }
+
         public String GetUpdateTime()
         {
             if (mOrgDBSet == null)

@@ -54,6 +54,13 @@ namespace DevExpress.Utils
             Font = source.Font; ForeColor = source.ForeColor; BackColor = source.BackColor; BackColor2 = source.BackColor2;
             BorderColor = source.BorderColor; Image = source.Image;
         }
+        // Fills r with the back colour; draws text in the font and fore colour.
+        public void FillRectangle(Drawing.GraphicsCache cache, Rectangle r) { cache?.FillRectangle(BackColor.IsEmpty ? SystemColors.Window : BackColor, r); }
+        public void DrawString(Drawing.GraphicsCache cache, string text, Rectangle r)
+        {
+            if (cache == null) return;
+            using (var b = new SolidBrush(ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor)) cache.DrawString(text, Font ?? SystemFonts.DefaultFont, b, r);
+        }
         public void Reset() { Font = null; ForeColor = Color.Empty; BackColor = Color.Empty; BackColor2 = Color.Empty; BorderColor = Color.Empty; Image = null; }
     }
 

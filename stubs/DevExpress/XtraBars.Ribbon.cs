@@ -23,7 +23,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class ReduceOperation
     {
         public ReduceOperationBehavior Behavior { get; set; }
-        public int GalleryLink2 { get; set; }
+        public string GroupName { get; set; }
         public RibbonPageGroup Group { get; set; }
         public ReduceOperationType Operation { get; set; }
         public int ItemLinkIndex { get; set; }
@@ -310,31 +310,6 @@ namespace DevExpress.XtraBars.Ribbon
     }
     public delegate void GalleryItemClickEventHandler(object sender, GalleryItemClickEventArgs e);
 
-    public class RibbonGalleryBarItem : BarItem
-    {
-        public Gallery.InRibbonGallery Gallery { get; } = new Gallery.InRibbonGallery();
-        public PopupControl GalleryDropDown { get; set; }
-        public event GalleryItemClickEventHandler GalleryItemClick;
-        internal protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
-        {
-            var ti = new ToolStripDropDownButton(Caption);
-            ti.DropDownOpening += (s, e) =>
-            {
-                ti.DropDownItems.Clear();
-                foreach (var g in Gallery.Groups)
-                    foreach (var gi in g.Items)
-                    {
-                        var item = gi;
-                        var mi = new ToolStripMenuItem(gi.Caption, gi.Image) { Checked = gi.Checked };
-                        mi.Click += (s2, e2) => GalleryItemClick?.Invoke(this, new GalleryItemClickEventArgs(Gallery, item));
-                        ti.DropDownItems.Add(mi);
-                    }
-            };
-            ti.DropDownItems.Add(new ToolStripMenuItem(" "));
-            return ti;
-        }
-    }
-
     // A radial menu shown as a context menu of its links.
     public class RadialMenu : PopupMenu
     {
@@ -342,6 +317,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RadialMenu(IContainer container) : base(container) { }
         public RadialMenu(BarManager manager) : base(manager) { }
         public bool AutoExpand { get; set; }
+        public Image Glyph { get; set; }
         public Color ArcHoveredThickness2 { get; set; }
         public int InnerRadius { get; set; }
         public int OuterRadius { get; set; }
@@ -379,7 +355,8 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
         public GalleryItemAutoSizeMode ItemAutoSizeMode { get; set; }
         public Size ItemSize { get; set; }
         public ShowScrollBar ShowScrollBar { get; set; }
-        public GallerySizeMode SizeMode { get; set; }
+        public GallerySizeMode AutoSize { get; set; }
+        public bool DrawImageBackground { get; set; } = true;
         public int DistanceItemImageToText { get; set; }
         public object Images { get; set; }
         public object HoverImages { get; set; }
@@ -414,7 +391,32 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
 
 namespace DevExpress.XtraBars
 {
-    public class SkinRibbonGalleryBarItem : Ribbon.RibbonGalleryBarItem { }
+    public class RibbonGalleryBarItem : BarItem
+    {
+        public Ribbon.Gallery.InRibbonGallery Gallery { get; } = new Ribbon.Gallery.InRibbonGallery();
+        public PopupControl GalleryDropDown { get; set; }
+        public event Ribbon.GalleryItemClickEventHandler GalleryItemClick;
+        internal protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
+        {
+            var ti = new ToolStripDropDownButton(Caption);
+            ti.DropDownOpening += (s, e) =>
+            {
+                ti.DropDownItems.Clear();
+                foreach (var g in Gallery.Groups)
+                    foreach (var gi in g.Items)
+                    {
+                        var item = gi;
+                        var mi = new ToolStripMenuItem(gi.Caption, gi.Image) { Checked = gi.Checked };
+                        mi.Click += (s2, e2) => GalleryItemClick?.Invoke(this, new Ribbon.GalleryItemClickEventArgs(Gallery, item));
+                        ti.DropDownItems.Add(mi);
+                    }
+            };
+            ti.DropDownItems.Add(new ToolStripMenuItem(" "));
+            return ti;
+        }
+    }
+
+    public class SkinRibbonGalleryBarItem : RibbonGalleryBarItem { }
 
     public class GalleryDropDown : PopupMenu
     {

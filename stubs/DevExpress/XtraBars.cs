@@ -42,7 +42,7 @@ namespace DevExpress.XtraBars
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class BarItemImageOptions : ImageOptions
+    public class BarItemImageOptions : ImageCollectionImageOptions
     {
         public bool AllowGlyphSkinning { get; set; }
         public bool AllowStubGlyph { get; set; }
@@ -266,6 +266,7 @@ namespace DevExpress.XtraBars
         public BarSubItem(BarManager manager, string caption) { manager?.Items.Add(this); Caption = caption; }
         public MenuDrawMode MenuDrawMode { get; set; }
         public DefaultBoolean AllowDrawArrow { get; set; }
+        public DefaultBoolean ShowNavigationHeader { get; set; }
         public MenuAppearance MenuAppearance { get; } = new MenuAppearance();
     }
 
@@ -423,6 +424,7 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool visible, bool userPaintStyleVisible, int width, Image glyph, BarItemPaintStyle paintStyle, string keyTip, string dropDownKeyTip)
             : this(userDefine, item, caption, beginGroup, visible, userPaintStyleVisible, width, paintStyle) { }
         public LinkPersistInfo(BarItem item, bool beginGroup, string keyTip) : this(item, beginGroup) { }
+        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) : this(item) { UserDefine = userDefine; PaintStyle = paintStyle; }
         public BarItem Item { get; private set; }
         public bool BeginGroup { get; set; }
         public bool Visible { get; set; } = true;

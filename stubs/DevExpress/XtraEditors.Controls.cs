@@ -19,7 +19,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum CameraMenuItemVisibility { Auto, Always, Never }
     public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
     public enum CheckStyles { Standard, Radio, Style1, Style2, UserDefined }
-    public enum HorizontalImageLocation { Default, BeforeText, AfterText }
     public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight, TopCenter, BottomCenter }
     public enum LookUpColumnSortOrder { None, Ascending, Descending }
 
@@ -135,24 +134,6 @@ namespace DevExpress.XtraEditors.Controls
         public ComboBoxItem(object value) { Value = value; }
         public object Value { get; set; }
         public override string ToString() => Value?.ToString() ?? "";
-    }
-
-    public class ImageComboBoxItem : ComboBoxItem
-    {
-        public ImageComboBoxItem() { }
-        public ImageComboBoxItem(object value) : base(value) { Description = value?.ToString(); }
-        public ImageComboBoxItem(string description, object value) : base(value) { Description = description; }
-        public ImageComboBoxItem(string description, object value, int imageIndex) : base(value) { Description = description; ImageIndex = imageIndex; }
-        public ImageComboBoxItem(string description, int imageIndex) : base(description) { Description = description; ImageIndex = imageIndex; }
-        public string Description { get; set; }
-        public int ImageIndex { get; set; } = -1;
-        public override string ToString() => Description ?? base.ToString();
-    }
-    public class ImageComboBoxItemCollection : ComboBoxItemCollection
-    {
-        public void Add(ImageComboBoxItem item) => base.Add(item);
-        public new ImageComboBoxItem this[int index] => (ImageComboBoxItem)base[index];
-        public ImageComboBoxItem GetItem(object value) { foreach (ImageComboBoxItem i in this) if (Equals(i.Value, value)) return i; return null; }
     }
 
     public class ListBoxItem

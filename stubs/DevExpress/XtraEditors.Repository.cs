@@ -237,22 +237,6 @@ namespace DevExpress.XtraEditors.Repository
     }
     public enum HighlightStyle { Default, Standard, Skinned }
 
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox
-    {
-        protected override ComboBoxItemCollection CreateItemCollection() => new ImageComboBoxItemCollection();
-        public new ImageComboBoxItemCollection Items => (ImageComboBoxItemCollection)base.Items;
-        public object SmallImages { get; set; }
-        public object LargeImages { get; set; }
-        public HorzAlignment GlyphAlignment2 { get; set; }
-        public override string EditorTypeName => "ImageComboBoxEdit";
-        public override BaseEdit CreateEditor() => new ImageComboBoxEdit();
-        public override string GetDisplayText(object editValue)
-        {
-            var item = Items.GetItem(editValue);
-            return item != null ? item.Description : base.GetDisplayText(editValue);
-        }
-    }
-
     public class RepositoryItemFontEdit : RepositoryItemComboBox
     {
         public bool ShowOnlyTrueTypeFonts { get; set; }
@@ -406,6 +390,7 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueUnchecked { get; set; } = false;
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
+        public bool AutoWidth { get; set; }
         public VertAlignment GlyphVerticalAlignment { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
         public event EventHandler CheckedChanged;

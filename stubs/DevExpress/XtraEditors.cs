@@ -25,15 +25,24 @@ namespace DevExpress.XtraEditors
 
     public class XtraForm : Form
     {
-        public XtraForm() { }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public ImageOptions IconOptions { get; } = new ImageOptions();
+        public XtraForm() { IconOptions = new FormIconOptions(this); }
+        public FormIconOptions IconOptions { get; private set; }
         public DefaultBoolean AllowFormGlass { get; set; }
         public DefaultBoolean AllowMdiBar { get; set; }
         public bool ShowMdiChildCaptionInParentTitle { get; set; }
         public string HtmlText { get; set; }
         public Image FormBorderEffect { get; set; }
+    }
+
+    // Icon and ShowIcon go to the form itself.
+    public class FormIconOptions : ImageOptions
+    {
+        private readonly Form form;
+        public FormIconOptions(Form form) { this.form = form; }
+        public Icon Icon { get => form.Icon; set { if (value != null) form.Icon = value; } }
+        public bool ShowIcon { get => form.ShowIcon; set => form.ShowIcon = value; }
     }
 
     public class XtraUserControl : UserControl
@@ -182,6 +191,7 @@ namespace DevExpress.XtraEditors
         public virtual object EditValue { get => editValue; set => SetEditValue(value, true); }
         public object OldEditValue { get; private set; }
         public bool IsModified { get; set; }
+        public BorderStyles BorderStyle { get => properties.BorderStyle; set => properties.BorderStyle = value; }
         public virtual bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
         public string ErrorText { get; set; }
         public ErrorIconAlignment ErrorIconAlignment { get; set; }
@@ -516,9 +526,9 @@ namespace DevExpress.XtraEditors
         {
             base.OnEditValueChanged();
             int i = SelectedIndex;
-            if (i != lastIndex || i < 0) { lastIndex = i; Properties.RaiseSelectedIndexChanged(this); }
+            if (i != lastIndex) { lastIndex = i; Properties.RaiseSelectedIndexChanged(this); }
         }
-        internal protected override void OnPropertiesChanged() { itemsDirty = true; base.OnPropertiesChanged(); }
+        internal protected override void OnPropertiesChanged() { itemsDirty = true; base.OnPropertiesChanged(); lastIndex = SelectedIndex; }
         protected override void UpdateInner()
         {
             var cb = ComboBox;
@@ -533,17 +543,8 @@ namespace DevExpress.XtraEditors
             int i = SelectedIndex;
             if (i >= 0 && i < cb.Items.Count) { if (cb.SelectedIndex != i) cb.SelectedIndex = i; }
             else { if (cb.SelectedIndex != -1) cb.SelectedIndex = -1; cb.Text = DisplayText; }
-            lastIndex = i;
         }
         public override string Text { get => DisplayText; set => EditValue = value; }
-    }
-
-    public class ImageComboBoxEdit : ComboBoxEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemImageComboBox();
-        public new RepositoryItemImageComboBox Properties => (RepositoryItemImageComboBox)base.Properties;
-        protected override object ItemValue(object item) => item is ImageComboBoxItem i ? i.Value : item;
-        protected override string ItemText(object item) => item is ImageComboBoxItem i ? i.Description : base.ItemText(item);
     }
 
     public class FontEdit : ComboBoxEdit
@@ -601,7 +602,7 @@ namespace DevExpress.XtraEditors
 
     public class CheckEdit : BaseEdit
     {
-        public CheckEdit() { Properties.Caption = "Check"; }
+        public CheckEdit() { Properties.Caption = "Check"; EditValue = Properties.ValueUnchecked; IsModified = false; }
         protected override Size DefaultSize => new Size(75, 19);
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckEdit();
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
@@ -682,6 +683,7 @@ namespace DevExpress.XtraEditors
 
     public class SpinEdit : ButtonEdit
     {
+        public SpinEdit() { EditValue = 0m; IsModified = false; }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
         protected override Control CreateInner()

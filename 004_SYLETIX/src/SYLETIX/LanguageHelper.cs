@@ -19,6 +19,11 @@ namespace SYLETIX
         private static Dictionary<string, string[]> langDic = new Dictionary<string, string[]>();
 
         /// <summary>
+        /// 通讯参数设置出错时的提示标题
+        /// </summary>
+        public static string MsgParamSetErr => Globalization("Parameter setting error");
+
+        /// <summary>
         /// 设置语言表
         /// </summary>
         /// <param name="dic">Dictionary<string, string[]></param>

@@ -29,16 +29,14 @@ namespace SYLETIX
             // Generic note carries the local time so the user can match it to the log entry; the
             // caption is passed untranslated here, unlike the string overload.
             string message = LanguageHelper.Globalization("Applicaiton is abnormal\nPlease try to contact support service.please provide the log and date") + "(" + System.DateTime.Now.ToString() + ")";
-            // Invoked without a null check, so if no handler is subscribed this throws
-            // NullReferenceException after the entry is already logged.
-            ErrorGen(isApp? LanguageHelper.Globalization(ex.Message): message, caption,isApp? null:ex);
+            ErrorGen?.Invoke(isApp? LanguageHelper.Globalization(ex.Message): message, caption,isApp? null:ex);
         }
 
         public static void Error(Type t, string msg, string caption = "")
         {
             log4net.ILog log = log4net.LogManager.GetLogger(t);
             log.Error(LanguageHelper.Globalization(msg));
-            ErrorGen(LanguageHelper.Globalization(msg), LanguageHelper.Globalization(caption), null);
+            ErrorGen?.Invoke(LanguageHelper.Globalization(msg), LanguageHelper.Globalization(caption), null);
         }
 
         
@@ -74,9 +72,9 @@ namespace SYLETIX
         {
             log4net.ILog log = log4net.LogManager.GetLogger(t);
             log.Warn(msg);
-            // Only this Warn overload notifies the UI; the exception overload logs only, and the
-            // same missing-subscriber throw applies.
-            WarnGen(LanguageHelper.Globalization(msg));
+            // Only this Warn overload notifies the UI, when a handler is subscribed; the exception
+            // overload logs only.
+            WarnGen?.Invoke(LanguageHelper.Globalization(msg));
         }
 
 

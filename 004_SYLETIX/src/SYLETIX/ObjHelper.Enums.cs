@@ -437,8 +437,8 @@ namespace SYLETIX
         /// </summary>
         public enum OBJ_MASK2 : uint
         {
-            EXP = 400u << 22,
-            COND = 401u << 22,
+            EXP = 223u << 22,  // the expression blocks of RectUnit: INS_EXP_FLOAT_OUTPUT
+            COND = 222u << 22, // INS_EXP_BOOL_OUTPUT
             OTHERLIB = 402u << 22,
             SIMU_SBV = 403u << 22,
             SIMU_BV = 404u << 22,
@@ -448,12 +448,12 @@ namespace SYLETIX
             SIMU_ENUM = 408u << 22,
             POSITION_SENSE_BIND = 409u << 22,
             SUBFUNC = 410u << 22,
-            USBFUNC = SUBFUNC,
+            USBFUNC = 411u << 22,
         }
 
         public enum OBJ_MASK4 : uint
         {
-            CALC_CERT = 420u << 22,
+            CALC_CERT = 354u << 22, // INS_EXP_ENUM_OUTPUT
             NEGATIVE_FEEDBACK = 421u << 22,
             REAL_TIME_CURVE = 422u << 22,
             CURVE_OP = 423u << 22,

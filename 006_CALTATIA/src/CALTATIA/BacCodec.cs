@@ -65,7 +65,7 @@ namespace CALTATIA
             if (p + 2 > d.Length || d[p] != 0x01) return -1;
             byte ctl = d[p + 1];
             p += 2;
-            if ((ctl & 0x20) != 0) p += 3 + d[p + 2] + 0;   // DNET, DLEN, DADR (hop count after SADR)
+            if ((ctl & 0x20) != 0) p += 3 + d[p + 2];       // DNET, DLEN, DADR
             if ((ctl & 0x08) != 0) p += 3 + d[p + 2];       // SNET, SLEN, SADR
             if ((ctl & 0x20) != 0) p += 1;                  // hop count
             if ((ctl & 0x80) != 0) return -1;               // network layer message

@@ -92,12 +92,12 @@ namespace CALTATIA
                 //刷新对象列表
                 //1 获得对象数量
                 objid = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_DEVICE, devid);
-                IList<BacnetValue> ret = BacdllUtil.bacrp(devid, objid, BacEnum.BACNET_PROPERTY_ID.PROP_OBJECT_LIST, 0);
-                if (ret == null || ret.Count == 0)
+                IList<BacnetValue> retCnt = BacdllUtil.bacrp(devid, objid, BacEnum.BACNET_PROPERTY_ID.PROP_OBJECT_LIST, 0);
+                if (retCnt == null || retCnt.Count == 0)
                 {
                     throw new ApplicationException(LanguageHelper.Globalization("The device cannot be found. Please refresh the device list again"));
                 }
-                Int32 count = Convert.ToInt32(Convert.ChangeType(ret[0].Value, typeof(Int32)));
+                Int32 count = Convert.ToInt32(Convert.ChangeType(retCnt[0].Value, typeof(Int32)));
 
                 int times = count / 38 + (count % 38 > 0 ? 1 : 0);
                 List<BacnetObjectId> lstObjs = new List<BacnetObjectId>();
@@ -337,6 +337,7 @@ namespace CALTATIA
                     //使用view_all_props 
                     if (i1 < lstObjs.Count)
                     {
+                        uPresvalProp = BacEnum.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE;
                         if (cType == ObjHelper.OBJECT_TYPE.OBJECT_FILE)
                         {
                             // 文件大小属性

@@ -46,6 +46,10 @@ namespace CALTATIA
         /// Stays true until the simulator process exits while mDevId is nonzero.
         /// </summary>
         private Boolean mDevNormal = true;
+        /// <summary>
+        /// The simulator process started last, stopped by StopSimu.
+        /// </summary>
+        private Process mProc;
 
         /// <summary>
         /// 启动模拟设备
@@ -102,8 +106,9 @@ namespace CALTATIA
 
                 Process p = new Process();
                 p.StartInfo.WorkingDirectory = strVMPath;
-                // Quoted so that a folder path containing spaces still names one file.
-                p.StartInfo.FileName = "\"" + strVMPath + "\\DDCVM.exe\"";
+                // DDCVM_EXE, when set, names the simulator to start instead (the stand-in device).
+                // FileName is a path of its own, so a folder path containing spaces needs no quotes.
+                p.StartInfo.FileName = Environment.GetEnvironmentVariable("DDCVM_EXE") ?? strVMPath + "\\DDCVM.exe";
                 p.StartInfo.Arguments = "\"" + jsoninfo + "\"";  // 模拟设备配置参数
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.RedirectStandardInput = true;
@@ -111,6 +116,7 @@ namespace CALTATIA
                 p.StartInfo.RedirectStandardError = true;
                 p.StartInfo.CreateNoWindow = true;
                 p.Start();
+                mProc = p;
                 // Both pipes are redirected, so both are drained asynchronously, because an
                 // undrained pipe can fill and block the child. With no handler attached, the lines
                 // are read and discarded.
@@ -159,8 +165,9 @@ namespace CALTATIA
             // 关闭相应模拟设备进程
             try
             {
-                // Every process named DDCVM is killed, including ones this instance did not start.
-                // Failures are ignored.
+                // The process started here is killed, then every process named DDCVM, including
+                // ones this instance did not start. Failures are ignored.
+                if (mProc != null && !mProc.HasExited) mProc.Kill();
                 Process[] ddcProc = Process.GetProcessesByName("DDCVM");
                 foreach (var aProc in ddcProc)
                 {
@@ -183,7 +190,7 @@ namespace CALTATIA
                 // A failed read reports idle, the same as when no simulator runs. Only the first
                 // returned value is used.
                 if (retList == null) return SYLETIX.BacEnum.BACNET_CCT_DEBUG_SETUP.SETUP_IDLE;
-                return (SYLETIX.BacEnum.BACNET_CCT_DEBUG_SETUP)Convert.ChangeType(retList[0].Value, typeof(SYLETIX.BacEnum.BACNET_CCT_DEBUG_SETUP));
+                return (SYLETIX.BacEnum.BACNET_CCT_DEBUG_SETUP)Convert.ToInt32(retList[0].Value);
             }
 
             return SYLETIX.BacEnum.BACNET_CCT_DEBUG_SETUP.SETUP_IDLE;
@@ -268,7 +275,7 @@ namespace CALTATIA
                     {
                         // Results without a value are skipped, so the array can be shorter than
                         // objids and its positions need not match.
-                        retPropList.Add(DevMgr.str2ShowText(obj.objectIdentifier.Type, retValue[0].ToString().ToLower(), objids));
+                        retPropList.Add(DevMgr.str2ShowText((SYLETIX.ObjHelper.OBJECT_TYPE)obj.objectIdentifier.Type, retValue[0].ToString().ToLower()));
 
                     }
                 }

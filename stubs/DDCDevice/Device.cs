@@ -1,0 +1,525 @@
+// Stands in for the DDC controller and its simulator DDCVM.exe: a BACnet/IP device on a loopback UDP port, its objects loaded from the configuration database (ddc.db).
+using CALTATIA;
+using Newtonsoft.Json.Linq;
+using SYLETIX;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.IO.BACnet;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace DDCDevice
+{
+    /// <summary>
+    /// Answers Who-Is, ReadProperty(Multiple), WriteProperty with the priority array, AtomicRead/
+    /// WriteFile on files of its folder, SubscribeCOV with notifications, TimeSynchronization, the
+    /// controller's proprietary properties and the terminal tunnel (property 4216, see BacdllUtil).
+    /// </summary>
+    public class Device
+    {
+        const BacnetApplicationTags NUL = BacnetApplicationTags.BACNET_APPLICATION_TAG_NULL, BOOL = BacnetApplicationTags.BACNET_APPLICATION_TAG_BOOLEAN,
+            UINT = BacnetApplicationTags.BACNET_APPLICATION_TAG_UNSIGNED_INT, REAL = BacnetApplicationTags.BACNET_APPLICATION_TAG_REAL,
+            OCTETS = BacnetApplicationTags.BACNET_APPLICATION_TAG_OCTET_STRING, STR = BacnetApplicationTags.BACNET_APPLICATION_TAG_CHARACTER_STRING,
+            ENUM = BacnetApplicationTags.BACNET_APPLICATION_TAG_ENUMERATED, OID = BacnetApplicationTags.BACNET_APPLICATION_TAG_OBJECT_ID,
+            BITS = BacnetApplicationTags.BACNET_APPLICATION_TAG_BIT_STRING;
+        const uint P_DESCRIPTION = 28, P_FILE_SIZE = 42, P_OBJECT_ID = 75, P_OBJECT_LIST = 76, P_OBJECT_NAME = 77, P_OBJECT_TYPE = 79,
+            P_OUT_OF_SERVICE = 81, P_PRESENT_VALUE = 85, P_PRIORITY_ARRAY = 87, P_PROGRAM_CHANGE = 90, P_PROGRAM_STATE = 92,
+            P_RELINQUISH_DEFAULT = 104, P_STATUS_FLAGS = 111, P_LOCAL_DATE = 56, P_LOCAL_TIME = 57, P_RESET = 4206, P_TERMINAL = 4216;
+        const int MAX_APDU = 1476;
+
+        class Obj
+        {
+            public BacnetObjectId Id;
+            public Dictionary<uint, List<BacnetValue>> P = new Dictionary<uint, List<BacnetValue>>();
+            public BacnetValue[] Pri;           // the priority array of a commandable object
+            public string File;                 // the file of a file object
+        }
+
+        class Sub { public IPEndPoint Ep; public uint Pid; public BacnetObjectId Obj; public bool Confirmed; public DateTime End; public string Last; }
+
+        // table of the configuration -> object type; column -> property and its tag
+        static readonly Dictionary<string, BacnetObjectTypes> tables = new Dictionary<string, BacnetObjectTypes> {
+            { "AIMsg", BacnetObjectTypes.OBJECT_ANALOG_INPUT }, { "AOMsg", BacnetObjectTypes.OBJECT_ANALOG_OUTPUT }, { "AVMsg", BacnetObjectTypes.OBJECT_ANALOG_VALUE },
+            { "BIMsg", BacnetObjectTypes.OBJECT_BINARY_INPUT }, { "BOMsg", BacnetObjectTypes.OBJECT_BINARY_OUTPUT }, { "BVMsg", BacnetObjectTypes.OBJECT_BINARY_VALUE },
+            { "MVMsg", BacnetObjectTypes.OBJECT_MULTI_STATE_VALUE }, { "ACCMsg", BacnetObjectTypes.OBJECT_ACCUMULATOR }, { "ProgramMsg", BacnetObjectTypes.OBJECT_PROGRAM },
+            { "SCHEDULEMsg", BacnetObjectTypes.OBJECT_SCHEDULE }, { "LoopMsg", BacnetObjectTypes.OBJECT_LOOP }, { "FileMsg", BacnetObjectTypes.OBJECT_FILE },
+            { "TRENDLOGMsg", BacnetObjectTypes.OBJECT_TRENDLOG } };
+        static readonly Dictionary<string, KeyValuePair<uint, BacnetApplicationTags>> columns = new Dictionary<string, KeyValuePair<uint, BacnetApplicationTags>> {
+            { "ObjectName", Col(P_OBJECT_NAME, STR) }, { "Description", Col(P_DESCRIPTION, STR) }, { "OutOfService", Col(P_OUT_OF_SERVICE, BOOL) },
+            { "ActiveText", Col(4, STR) }, { "InactiveText", Col(46, STR) }, { "DeviceType", Col(31, STR) }, { "Units", Col(117, ENUM) },
+            { "MinPresValue", Col(69, REAL) }, { "MaxPresValue", Col(65, REAL) }, { "Resolution", Col(106, REAL) }, { "COVIncrement", Col(22, REAL) },
+            { "UpdateInterval", Col(118, UINT) }, { "Polarity", Col(84, ENUM) }, { "Location", Col(58, STR) }, { "DatabaseRevision", Col(155, UINT) } };
+        // the controller's files, by file object instance
+        static readonly string[] files = { "ddc.db", "runlog", "rcdlog", "ddclog", "PUBLIC.lua", "DEBUG.lua" };
+
+        static KeyValuePair<uint, BacnetApplicationTags> Col(uint p, BacnetApplicationTags t) { return new KeyValuePair<uint, BacnetApplicationTags>(p, t); }
+
+        readonly object sync = new object();
+        readonly uint devId;
+        readonly string folder, config;
+        readonly UdpClient udp;
+        readonly SortedDictionary<uint, Obj> objs = new SortedDictionary<uint, Obj>();
+        readonly List<Sub> subs = new List<Sub>();
+        readonly StringBuilder term = new StringBuilder();
+        bool termOpen, logcat;
+        TimeSpan clock = TimeSpan.Zero;
+        DateTime restart;
+        Thread thread;
+
+        public int Port { get { return ((IPEndPoint)udp.Client.LocalEndPoint).Port; } }
+
+        /// <summary>Device devId on 127.0.0.1:port (0 picks a free port), files in folder, objects from the database config there.</summary>
+        public Device(uint devId, int port, string folder, string config)
+        {
+            this.devId = devId;
+            this.folder = folder;
+            this.config = config;
+            udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, port));
+            Load();
+        }
+
+        public void Start()
+        {
+            thread = new Thread(Run) { IsBackground = true, Name = "DDCDevice" };
+            thread.Start();
+        }
+
+        public void Stop() { udp.Close(); }
+
+        static uint Key(BacnetObjectId id) { return ((uint)id.type << 22) | id.instance; }
+
+        static List<BacnetValue> V(BacnetApplicationTags tag, object value) { return new List<BacnetValue> { new BacnetValue(tag, value) }; }
+
+        Obj Add(BacnetObjectTypes type, uint instance, string name)
+        {
+            Obj o = new Obj { Id = new BacnetObjectId(type, instance) };
+            o.P[P_OBJECT_ID] = V(OID, o.Id);
+            o.P[P_OBJECT_NAME] = V(STR, name);
+            o.P[P_OBJECT_TYPE] = V(ENUM, (uint)type);
+            o.P[P_DESCRIPTION] = V(STR, "");
+            o.P[P_OUT_OF_SERVICE] = V(BOOL, false);
+            o.P[103] = V(ENUM, 0u);         // reliability
+            o.P[36] = V(ENUM, 0u);          // event state
+            BacnetApplicationTags pv = PvTag(type);
+            if (pv != NUL) o.P[P_PRESENT_VALUE] = V(pv, pv == REAL ? (object)0f : 0u);
+            if (type == BacnetObjectTypes.OBJECT_ANALOG_OUTPUT || type == BacnetObjectTypes.OBJECT_ANALOG_VALUE || type == BacnetObjectTypes.OBJECT_BINARY_OUTPUT
+                || type == BacnetObjectTypes.OBJECT_BINARY_VALUE || type == BacnetObjectTypes.OBJECT_MULTI_STATE_VALUE)
+            {
+                o.Pri = Enumerable.Repeat(new BacnetValue(NUL, null), 16).ToArray();
+                o.P[P_RELINQUISH_DEFAULT] = o.P[P_PRESENT_VALUE];
+            }
+            if (type == BacnetObjectTypes.OBJECT_PROGRAM) { o.P[P_PROGRAM_STATE] = V(ENUM, 2u); o.P[P_PROGRAM_CHANGE] = V(ENUM, 0u); o.P[4225] = V(ENUM, 0u); }
+            objs[Key(o.Id)] = o;
+            return o;
+        }
+
+        static BacnetApplicationTags PvTag(BacnetObjectTypes t)
+        {
+            switch (t)
+            {
+                case BacnetObjectTypes.OBJECT_ANALOG_INPUT: case BacnetObjectTypes.OBJECT_ANALOG_OUTPUT: case BacnetObjectTypes.OBJECT_ANALOG_VALUE:
+                case BacnetObjectTypes.OBJECT_LOOP: return REAL;
+                case BacnetObjectTypes.OBJECT_BINARY_INPUT: case BacnetObjectTypes.OBJECT_BINARY_OUTPUT: case BacnetObjectTypes.OBJECT_BINARY_VALUE: return ENUM;
+                case BacnetObjectTypes.OBJECT_MULTI_STATE_VALUE: case BacnetObjectTypes.OBJECT_ACCUMULATOR: return UINT;
+            }
+            return NUL;
+        }
+
+        /// <summary>(Re)builds the object table from the configuration; a missing one leaves the device with its device and file objects.</summary>
+        void Load()
+        {
+            lock (sync)
+            {
+                objs.Clear();
+                restart = DateTime.Now;
+                Obj dev = Add(BacnetObjectTypes.OBJECT_DEVICE, devId, "DDC" + devId);
+                dev.P[121] = V(STR, "DDCDevice stand-in");             // vendor name
+                dev.P[120] = V(UINT, 0u);                               // vendor id
+                dev.P[70] = V(STR, "DDCVM");                            // model name
+                dev.P[44] = V(STR, "1.0");                              // firmware revision
+                dev.P[12] = V(STR, "V9.0.0(stand-in)");                 // application software version
+                dev.P[62] = V(UINT, (uint)MAX_APDU);
+                dev.P[107] = V(ENUM, 3u);                               // no segmentation
+                dev.P[112] = V(ENUM, 0u);                               // operational
+                dev.P[155] = V(UINT, 1u);                               // database revision
+                BacnetBitString svc = new BacnetBitString();
+                foreach (BacnetServicesSupported s in Enum.GetValues(typeof(BacnetServicesSupported))) svc.SetBit((byte)s, true);
+                svc.SetBit(39, false);                                  // the standard's 40 bits
+                dev.P[97] = V(BITS, svc);
+                dev.P[4200] = V(UINT, 0u);                              // the configuration's random id
+                dev.P[4217] = V(UINT, 0u);                              // database type
+                dev.P[4225] = V(ENUM, 0u);                              // debug setup
+                dev.P[4226] = V(STR, "v1.0.0");                         // library version
+                foreach (uint p in new uint[] { 4208, 4209, 4210, 4213, 4214, 4220, 4221, 4222, 4224 }) dev.P[p] = V(OCTETS, new byte[0]);
+                for (uint i = 0; i < files.Length; i++) Add(BacnetObjectTypes.OBJECT_FILE, i, files[i]).File = files[i];
+
+                DataSet ds = null;
+                string path = Path.Combine(folder, config);
+                if (File.Exists(path) && new FileInfo(path).Length > 0)
+                {
+                    SQLiteHelper.ConnectionString = path;
+                    ds = SQLiteHelper.GetAll2DataSet("");
+                    SQLiteHelper.ConnectionString = null;
+                }
+                if (ds == null) return;
+                foreach (DataTable t in ds.Tables)
+                {
+                    if (t.TableName == "BACServerMsg" && t.Rows.Count > 0) SetColumns(dev, t.Rows[t.Rows.Count - 1]);
+                    if (t.TableName == "ProjectMsg" && t.Rows.Count > 0 && t.Columns.Contains("LogInedex"))
+                        dev.P[4200] = V(UINT, (uint)Convert.ToInt64(t.Rows[t.Rows.Count - 1]["LogInedex"]));
+                    if (!tables.ContainsKey(t.TableName) || !t.Columns.Contains("ObjectIdentifier")) continue;
+                    foreach (DataRow row in t.Rows)
+                    {
+                        uint inst = Convert.ToUInt32(row["ObjectIdentifier"]) & 0x3FFFFF;
+                        Obj o = Add(tables[t.TableName], inst, "");
+                        if (o.Id.type == BacnetObjectTypes.OBJECT_FILE) o.File = files.Length > inst ? files[inst] : null;
+                        SetColumns(o, row);
+                        if (o.Id.type == BacnetObjectTypes.OBJECT_FILE) o.File = o.File ?? o.P[P_OBJECT_NAME][0].Value.ToString();
+                        if (o.Pri != null && t.Columns.Contains("RelinquishDefault") && row["RelinquishDefault"] != DBNull.Value)
+                            o.P[P_RELINQUISH_DEFAULT] = o.P[P_PRESENT_VALUE] = V(PvTag(o.Id.type), Coerce(row["RelinquishDefault"], PvTag(o.Id.type)));
+                    }
+                }
+            }
+        }
+
+        void SetColumns(Obj o, DataRow row)
+        {
+            foreach (KeyValuePair<string, KeyValuePair<uint, BacnetApplicationTags>> c in columns)
+                if (row.Table.Columns.Contains(c.Key) && row[c.Key] != DBNull.Value && row[c.Key].ToString() != "")
+                    o.P[c.Value.Key] = V(c.Value.Value, Coerce(row[c.Key], c.Value.Value));
+        }
+
+        static object Coerce(object v, BacnetApplicationTags tag)
+        {
+            switch (tag)
+            {
+                case BOOL: return v is string ? ((string)v == "1" || ((string)v).ToLower() == "true") : Convert.ToBoolean(v);
+                case REAL: return Convert.ToSingle(v);
+                case UINT: case ENUM: return Convert.ToUInt32(Convert.ToDouble(v));
+                case STR: return v.ToString();
+            }
+            return v;
+        }
+
+        void Run()
+        {
+            while (true)
+            {
+                IPEndPoint from = null;
+                byte[] d;
+                try { d = udp.Receive(ref from); }
+                catch (ObjectDisposedException) { return; }
+                catch (SocketException) { if (udp.Client == null) return; continue; }
+                try { lock (sync) Handle(d, from); }
+                catch (Exception ex) { Console.Error.WriteLine(ex); }
+            }
+        }
+
+        void Send(List<byte> apdu, IPEndPoint to)
+        {
+            byte[] f = BacCodec.Frame(apdu, false);
+            udp.Send(f, f.Length, to);
+        }
+
+        void Log(string line)
+        {
+            if (logcat) term.Append(DateTime.Now.ToString("MM-dd HH:mm:ss.fff") + " I/ddc(" + devId + "): " + line + "\r\n");
+        }
+
+        void Handle(byte[] d, IPEndPoint from)
+        {
+            int p = BacCodec.ApduStart(d);
+            if (p < 0) return;
+            if ((d[p] & 0xF0) == BacCodec.PDU_UNCONFIRMED)
+            {
+                BacCodec.Reader u = new BacCodec.Reader(d, p + 2);
+                if (d[p + 1] == BacCodec.SVC_WHO_IS)
+                {
+                    if (!u.End && (devId < u.CtxUInt(0) || devId > u.CtxUInt(1))) return;
+                    List<byte> iam = new List<byte> { BacCodec.PDU_UNCONFIRMED, BacCodec.SVC_I_AM };
+                    BacCodec.App(iam, new BacnetValue(OID, new BacnetObjectId(BacnetObjectTypes.OBJECT_DEVICE, devId)));
+                    BacCodec.App(iam, new BacnetValue(UINT, (uint)MAX_APDU));
+                    BacCodec.App(iam, new BacnetValue(ENUM, 3u));
+                    BacCodec.App(iam, new BacnetValue(UINT, 0u));
+                    Send(iam, from);
+                }
+                else if (d[p + 1] == BacCodec.SVC_TIME_SYNC)
+                {
+                    DateTime date = (DateTime)u.App().Value, time = (DateTime)u.App().Value;
+                    clock = date.Add(time - DateTime.MinValue) - DateTime.Now;
+                    Log("time synchronized to " + (DateTime.Now + clock).ToString("yyyy-MM-dd HH:mm:ss"));
+                }
+                return;
+            }
+            if ((d[p] & 0xF0) != BacCodec.PDU_CONFIRMED) return;
+            byte inv = d[p + 2], svc = d[p + 3];
+            BacCodec.Reader r = new BacCodec.Reader(d, p + 4);
+            List<byte> body = new List<byte>();
+            BacnetError err;
+            bool ok;
+            switch (svc)
+            {
+                case BacCodec.SVC_READ_PROP: ok = ReadProperty(r, body, out err); break;
+                case BacCodec.SVC_READ_PROP_MULTIPLE: ok = ReadPropertyMultiple(r, body, out err); break;
+                case BacCodec.SVC_WRITE_PROP: ok = WriteProperty(r, out err); break;
+                case BacCodec.SVC_READ_FILE: ok = ReadFile(r, body, out err); break;
+                case BacCodec.SVC_WRITE_FILE: ok = WriteFile(r, body, out err); break;
+                case BacCodec.SVC_SUBSCRIBE_COV: ok = Subscribe(r, from, out err); break;
+                default: Send(new List<byte> { BacCodec.PDU_REJECT, inv, 9 }, from); return;   // unrecognized service
+            }
+            List<byte> apdu = new List<byte> { ok ? (body.Count > 0 ? BacCodec.PDU_COMPLEX_ACK : BacCodec.PDU_SIMPLE_ACK) : BacCodec.PDU_ERROR, inv, svc };
+            if (ok) apdu.AddRange(body); else BacCodec.Error(apdu, err);
+            if (apdu.Count > MAX_APDU) apdu = new List<byte> { (byte)(BacCodec.PDU_ABORT | 1), inv, 4 };   // segmentation not supported
+            Send(apdu, from);
+            if (svc == BacCodec.SVC_WRITE_PROP && ok || svc == BacCodec.SVC_SUBSCRIBE_COV && ok) Notify();
+        }
+
+        static BacnetError Err(uint cls, BacnetErrorCodes code) { return new BacnetError(cls, code); }
+
+        /// <summary>The value list of one property, or an error.</summary>
+        bool Read(BacnetObjectId id, uint prop, uint index, out List<BacnetValue> values, out BacnetError err)
+        {
+            values = null;
+            err = new BacnetError();
+            Obj o;
+            if (id.type == BacnetObjectTypes.OBJECT_DEVICE && id.instance == 0x3FFFFF) id.instance = devId;
+            if (!objs.TryGetValue(Key(id), out o)) { err = Err(1, BacnetErrorCodes.ERROR_CODE_UNKNOWN_OBJECT); return false; }
+            List<BacnetValue> array = null;
+            if (prop == P_OBJECT_LIST && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) array = objs.Values.Select(x => new BacnetValue(OID, x.Id)).ToList();
+            else if (prop == P_PRIORITY_ARRAY && o.Pri != null) array = o.Pri.ToList();
+            else if (prop == P_STATUS_FLAGS)
+            {
+                BacnetBitString f = new BacnetBitString();
+                for (byte b = 0; b < 4; b++) f.SetBit(b, b == 3 && (bool)o.P[P_OUT_OF_SERVICE][0].Value);
+                values = V(BITS, f);
+            }
+            else if (prop == P_FILE_SIZE && o.File != null)
+                values = V(UINT, File.Exists(Path.Combine(folder, o.File)) ? (uint)new FileInfo(Path.Combine(folder, o.File)).Length : 0u);
+            else if (prop == P_LOCAL_DATE && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(BacnetApplicationTags.BACNET_APPLICATION_TAG_DATE, DateTime.Now + clock);
+            else if (prop == P_LOCAL_TIME && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(BacnetApplicationTags.BACNET_APPLICATION_TAG_TIME, DateTime.Now + clock);
+            else if (prop == 203 && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(BacnetApplicationTags.BACNET_APPLICATION_TAG_TIMESTAMP, restart);
+            else if (prop == P_TERMINAL && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE && (index == 1 || index == 2))
+            {
+                byte[] text = Encoding.UTF8.GetBytes(term.ToString());
+                term.Clear();
+                values = V(OCTETS, index == 2 ? text.Select(x => (byte)(x ^ (devId & 0xFF))).ToArray() : text);
+            }
+            else if (!o.P.TryGetValue(prop, out values)) { err = Err(2, BacnetErrorCodes.ERROR_CODE_UNKNOWN_PROPERTY); return false; }
+            if (array != null)
+            {
+                if (index == BacCodec.ALL) values = array;
+                else if (index == 0) values = V(UINT, (uint)array.Count);
+                else if (index <= array.Count) values = new List<BacnetValue> { array[(int)index - 1] };
+                else { err = Err(2, BacnetErrorCodes.ERROR_CODE_INVALID_ARRAY_INDEX); return false; }
+            }
+            return true;
+        }
+
+        bool ReadProperty(BacCodec.Reader r, List<byte> body, out BacnetError err)
+        {
+            BacnetObjectId id = r.CtxObjId(0);
+            uint prop = r.CtxUInt(1), index = r.IsCtx(2) ? r.CtxUInt(2) : BacCodec.ALL;
+            List<BacnetValue> values;
+            if (!Read(id, prop, index, out values, out err)) return false;
+            BacCodec.CtxObjId(body, 0, id);
+            BacCodec.CtxUInt(body, 1, prop);
+            if (index != BacCodec.ALL) BacCodec.CtxUInt(body, 2, index);
+            BacCodec.Open(body, 3);
+            foreach (BacnetValue v in values) BacCodec.App(body, v);
+            BacCodec.Close(body, 3);
+            return true;
+        }
+
+        bool ReadPropertyMultiple(BacCodec.Reader r, List<byte> body, out BacnetError err)
+        {
+            err = new BacnetError();
+            while (!r.End)
+            {
+                BacnetObjectId id = r.CtxObjId(0);
+                BacCodec.CtxObjId(body, 0, id);
+                BacCodec.Open(body, 1);
+                r.Open(1);
+                while (!r.IsClose(1))
+                {
+                    uint prop = r.CtxUInt(0), index = r.IsCtx(1) ? r.CtxUInt(1) : BacCodec.ALL;
+                    BacCodec.CtxUInt(body, 2, prop);
+                    if (index != BacCodec.ALL) BacCodec.CtxUInt(body, 3, index);
+                    List<BacnetValue> values;
+                    BacnetError e;
+                    if (Read(id, prop, index, out values, out e))
+                    {
+                        BacCodec.Open(body, 4);
+                        foreach (BacnetValue v in values) BacCodec.App(body, v);
+                        BacCodec.Close(body, 4);
+                    }
+                    else
+                    {
+                        BacCodec.Open(body, 5);
+                        BacCodec.Error(body, e);
+                        BacCodec.Close(body, 5);
+                    }
+                }
+                r.Close(1);
+                BacCodec.Close(body, 1);
+            }
+            return true;
+        }
+
+        bool WriteProperty(BacCodec.Reader r, out BacnetError err)
+        {
+            err = new BacnetError();
+            BacnetObjectId id = r.CtxObjId(0);
+            uint prop = r.CtxUInt(1), index = r.IsCtx(2) ? r.CtxUInt(2) : BacCodec.ALL;
+            r.Open(3);
+            List<BacnetValue> values = BacCodec.ReadValues(r, 3, prop);
+            r.Close(3);
+            uint priority = r.IsCtx(4) ? r.CtxUInt(4) : 16;
+            Obj o;
+            if (!objs.TryGetValue(Key(id), out o)) { err = Err(1, BacnetErrorCodes.ERROR_CODE_UNKNOWN_OBJECT); return false; }
+            BacnetValue v = values.Count > 0 ? values[0] : new BacnetValue(NUL, null);
+            if (prop == P_TERMINAL && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) return Terminal(v.Value as byte[], index, out err);
+            Log("WriteProperty " + id + " " + prop + (index != BacCodec.ALL ? "[" + index + "]" : "") + " = " + v + " @" + priority);
+            if (prop == P_PRESENT_VALUE && o.P.ContainsKey(P_PRESENT_VALUE))
+            {
+                BacnetApplicationTags tag = PvTag(o.Id.type);
+                if (v.Tag != NUL && (v.Tag == BOOL || v.Tag == STR || v.Tag == OCTETS)) { err = Err(2, BacnetErrorCodes.ERROR_CODE_INVALID_DATA_TYPE); return false; }
+                if (o.Pri == null)
+                {
+                    if (v.Tag == NUL) { err = Err(2, BacnetErrorCodes.ERROR_CODE_INVALID_DATA_TYPE); return false; }
+                    o.P[P_PRESENT_VALUE] = V(tag, Coerce(v.Value, tag));
+                    return true;
+                }
+                if (priority < 1 || priority > 16) { err = Err(2, BacnetErrorCodes.ERROR_CODE_VALUE_OUT_OF_RANGE); return false; }
+                o.Pri[priority - 1] = v.Tag == NUL ? v : new BacnetValue(tag, Coerce(v.Value, tag));
+                BacnetValue top = o.Pri.FirstOrDefault(x => x.Tag != NUL);
+                o.P[P_PRESENT_VALUE] = top.Tag != NUL ? new List<BacnetValue> { top } : o.P[P_RELINQUISH_DEFAULT];
+                return true;
+            }
+            if (prop == P_RESET && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) { Load(); return true; }
+            if (prop == 4211 || prop == 4212) return true;      // no download/upload password is set on this device
+            if (prop == P_PROGRAM_CHANGE && o.Id.type == BacnetObjectTypes.OBJECT_PROGRAM)
+            {
+                uint[] state = { 2, 2, 2, 4, 2, 0 };            // ready, load, run, halt, restart, unload -> running/halted/idle
+                uint req = Convert.ToUInt32(v.Value);
+                if (req < state.Length) o.P[P_PROGRAM_STATE] = V(ENUM, state[req]);
+            }
+            if (prop == P_OBJECT_ID || prop == P_OBJECT_TYPE || prop == P_OBJECT_LIST || prop == P_STATUS_FLAGS || prop == P_FILE_SIZE)
+            { err = Err(2, BacnetErrorCodes.ERROR_CODE_WRITE_ACCESS_DENIED); return false; }
+            if (!o.P.ContainsKey(prop) && prop < 4200) { err = Err(2, BacnetErrorCodes.ERROR_CODE_UNKNOWN_PROPERTY); return false; }
+            o.P[prop] = values;
+            return true;
+        }
+
+        /// <summary>The terminal: 01 01 / 01 03 (with or without a password) opens it, 01 02 / 01 04 closes it; index 1 and 2 take a command line, 2 XORed with the device id's low byte.</summary>
+        bool Terminal(byte[] data, uint index, out BacnetError err)
+        {
+            err = Err(2, BacnetErrorCodes.ERROR_CODE_WRITE_ACCESS_DENIED);
+            if (data == null) { err = Err(2, BacnetErrorCodes.ERROR_CODE_INVALID_DATA_TYPE); return false; }
+            if (index == BacCodec.ALL)
+            {
+                if (data.Length < 2 || data[0] != 1) { err = Err(2, BacnetErrorCodes.ERROR_CODE_VALUE_OUT_OF_RANGE); return false; }
+                termOpen = data[1] == 1 || data[1] == 3;
+                if (!termOpen) { logcat = false; term.Clear(); }
+                return true;
+            }
+            if (!termOpen || (index != 1 && index != 2)) return false;
+            string cmd = Encoding.UTF8.GetString(index == 2 ? data.Select(x => (byte)(x ^ (devId & 0xFF))).ToArray() : data).Trim();
+            if (cmd.StartsWith("logcat -c")) { logcat = false; term.Clear(); }
+            else if (cmd.StartsWith("logcat")) { logcat = true; term.Append("--------- beginning of main\r\n"); }
+            else if (cmd != "") term.Append("sh: " + cmd.Split(' ')[0] + ": not found\r\n");
+            return true;
+        }
+
+        bool ReadFile(BacCodec.Reader r, List<byte> body, out BacnetError err)
+        {
+            err = new BacnetError();
+            Obj o;
+            if (!objs.TryGetValue(Key((BacnetObjectId)r.App().Value), out o) || o.File == null) { err = Err(1, BacnetErrorCodes.ERROR_CODE_UNKNOWN_OBJECT); return false; }
+            r.Open(0);
+            int start = Convert.ToInt32(r.App().Value);
+            int count = (int)Convert.ToUInt32(r.App().Value);
+            string path = Path.Combine(folder, o.File);
+            byte[] all = File.Exists(path) ? File.ReadAllBytes(path) : new byte[0];
+            byte[] data = all.Skip(start).Take(Math.Min(count, MAX_APDU - 32)).ToArray();
+            BacCodec.App(body, new BacnetValue(BOOL, start + data.Length >= all.Length));
+            BacCodec.Open(body, 0);
+            BacCodec.App(body, new BacnetValue(BacnetApplicationTags.BACNET_APPLICATION_TAG_SIGNED_INT, start));
+            BacCodec.App(body, new BacnetValue(OCTETS, data));
+            BacCodec.Close(body, 0);
+            if (start == 0) Log("AtomicReadFile " + o.File);
+            return true;
+        }
+
+        /// <summary>Writing at position 0 starts the file anew.</summary>
+        bool WriteFile(BacCodec.Reader r, List<byte> body, out BacnetError err)
+        {
+            err = new BacnetError();
+            Obj o;
+            if (!objs.TryGetValue(Key((BacnetObjectId)r.App().Value), out o) || o.File == null) { err = Err(1, BacnetErrorCodes.ERROR_CODE_UNKNOWN_OBJECT); return false; }
+            r.Open(0);
+            int start = Convert.ToInt32(r.App().Value);
+            byte[] data = (byte[])r.App().Value;
+            using (FileStream fs = new FileStream(Path.Combine(folder, o.File), start == 0 ? FileMode.Create : FileMode.OpenOrCreate))
+            {
+                fs.Position = start;
+                fs.Write(data, 0, data.Length);
+            }
+            BacCodec.CtxInt(body, 0, start);
+            if (start == 0) Log("AtomicWriteFile " + o.File);
+            return true;
+        }
+
+        bool Subscribe(BacCodec.Reader r, IPEndPoint from, out BacnetError err)
+        {
+            err = new BacnetError();
+            uint pid = r.CtxUInt(0);
+            BacnetObjectId id = r.CtxObjId(1);
+            subs.RemoveAll(s => s.Pid == pid && s.Ep.Equals(from) && Key(s.Obj) == Key(id));
+            if (r.End) return true;                             // cancellation
+            if (!objs.ContainsKey(Key(id))) { err = Err(1, BacnetErrorCodes.ERROR_CODE_UNKNOWN_OBJECT); return false; }
+            bool confirmed = r.Ctx(2)[0] != 0;
+            uint lifetime = r.IsCtx(3) ? r.CtxUInt(3) : 0;
+            subs.Add(new Sub { Ep = from, Pid = pid, Obj = id, Confirmed = confirmed, End = lifetime == 0 ? DateTime.MaxValue : DateTime.Now.AddSeconds(lifetime) });
+            return true;
+        }
+
+        /// <summary>Sends each live subscription its object's present value and status flags when they differ from the last ones it was sent.</summary>
+        void Notify()
+        {
+            subs.RemoveAll(s => s.End < DateTime.Now);
+            foreach (Sub s in subs)
+            {
+                Dictionary<uint, List<BacnetValue>> now = new Dictionary<uint, List<BacnetValue>>();
+                foreach (uint prop in new[] { P_PRESENT_VALUE, P_STATUS_FLAGS })
+                {
+                    List<BacnetValue> values;
+                    BacnetError e;
+                    if (Read(s.Obj, prop, BacCodec.ALL, out values, out e)) now[prop] = values;
+                }
+                string state = string.Join(";", now.Select(kv => kv.Key + "=" + string.Join(",", kv.Value)));
+                if (state == s.Last) continue;
+                s.Last = state;
+                List<byte> apdu = s.Confirmed ? new List<byte> { BacCodec.PDU_CONFIRMED, 0x05, 0, BacCodec.SVC_CONFIRMED_COV } : new List<byte> { BacCodec.PDU_UNCONFIRMED, BacCodec.SVC_UNCONFIRMED_COV };
+                BacCodec.CtxUInt(apdu, 0, s.Pid);
+                BacCodec.CtxObjId(apdu, 1, new BacnetObjectId(BacnetObjectTypes.OBJECT_DEVICE, devId));
+                BacCodec.CtxObjId(apdu, 2, s.Obj);
+                BacCodec.CtxUInt(apdu, 3, s.End == DateTime.MaxValue ? 0 : (uint)(s.End - DateTime.Now).TotalSeconds);
+                BacCodec.Open(apdu, 4);
+                foreach (KeyValuePair<uint, List<BacnetValue>> kv in now)
+                {
+                    BacCodec.CtxUInt(apdu, 0, kv.Key);
+                    BacCodec.Open(apdu, 2);
+                    foreach (BacnetValue v in kv.Value) BacCodec.App(apdu, v);
+                    BacCodec.Close(apdu, 2);
+                }
+                BacCodec.Close(apdu, 4);
+                Send(apdu, s.Ep);
+            }
+        }
+    }
+}

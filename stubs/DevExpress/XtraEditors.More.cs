@@ -1,0 +1,199 @@
+// Stands in for DevExpress.XtraEditors (DevExpress WinForms): split container, list boxes, error provider.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+
+namespace DevExpress.XtraEditors
+{
+    public class SplitGroupPanelCollapsingEventArgs : CancelEventArgs
+    {
+        public SplitGroupPanelCollapsingEventArgs(bool collapsed) { Collapsed = collapsed; }
+        public bool Collapsed { get; private set; }
+    }
+    public delegate void SplitGroupPanelCollapsingEventHandler(object sender, SplitGroupPanelCollapsingEventArgs e);
+    public class SplitGroupPanelCollapsedEventArgs : EventArgs
+    {
+        public SplitGroupPanelCollapsedEventArgs(bool collapsed) { Collapsed = collapsed; }
+        public bool Collapsed { get; private set; }
+    }
+    public delegate void SplitGroupPanelCollapsedEventHandler(object sender, SplitGroupPanelCollapsedEventArgs e);
+
+    // Horizontal means the panels stand side by side; Collapsed hides CollapsePanel.
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
+    {
+        private bool collapsed, horizontal = true;
+        private SplitCollapsePanel collapsePanel;
+        private SplitPanelVisibility panelVisibility;
+        private int position = -1;
+        public SplitContainerControl()
+        {
+            Orientation = Orientation.Vertical;
+            SplitterMoved += (s, e) => { if (Width > 0) position = SplitterDistance; };
+            Panel1 = new SplitGroupPanel { Dock = DockStyle.Fill };
+            Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
+            base.Panel1.Controls.Add(Panel1);
+            base.Panel2.Controls.Add(Panel2);
+        }
+        public new SplitGroupPanel Panel1 { get; private set; }
+        public new SplitGroupPanel Panel2 { get; private set; }
+        public bool Horizontal { get => horizontal; set { horizontal = value; Orientation = value ? Orientation.Vertical : Orientation.Horizontal; ApplyPosition(); } }
+        public int SplitterPosition { get => SplitterDistance; set { position = value; ApplyPosition(); } }
+        public Rectangle SplitterBounds => SplitterRectangle;
+        public SplitCollapsePanel CollapsePanel { get => collapsePanel; set { collapsePanel = value; ApplyCollapse(); } }
+        public new SplitFixedPanel FixedPanel
+        {
+            get => base.FixedPanel == System.Windows.Forms.FixedPanel.Panel1 ? SplitFixedPanel.Panel1 : base.FixedPanel == System.Windows.Forms.FixedPanel.Panel2 ? SplitFixedPanel.Panel2 : SplitFixedPanel.None;
+            set => base.FixedPanel = value == SplitFixedPanel.Panel1 ? System.Windows.Forms.FixedPanel.Panel1 : value == SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : System.Windows.Forms.FixedPanel.None;
+        }
+        public SplitPanelVisibility PanelVisibility { get => panelVisibility; set { panelVisibility = value; ApplyCollapse(); } }
+        public bool Collapsed
+        {
+            get => collapsed;
+            set
+            {
+                if (collapsed == value) return;
+                var a = new SplitGroupPanelCollapsingEventArgs(value);
+                SplitGroupPanelCollapsing?.Invoke(this, a);
+                if (a.Cancel) return;
+                collapsed = value;
+                ApplyCollapse();
+                SplitGroupPanelCollapsed?.Invoke(this, new SplitGroupPanelCollapsedEventArgs(value));
+            }
+        }
+        public BorderStyles BorderStyle2 { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
+        public bool ShowSplitGlyph2 { get; set; }
+        public event SplitGroupPanelCollapsingEventHandler SplitGroupPanelCollapsing;
+        public event SplitGroupPanelCollapsedEventHandler SplitGroupPanelCollapsed;
+        private void ApplyCollapse()
+        {
+            bool c1 = panelVisibility == SplitPanelVisibility.Panel2 || collapsed && collapsePanel == SplitCollapsePanel.Panel1;
+            bool c2 = panelVisibility == SplitPanelVisibility.Panel1 || collapsed && collapsePanel == SplitCollapsePanel.Panel2;
+            if (c1 && c2) c2 = false;
+            Panel1Collapsed = c1;
+            Panel2Collapsed = c2;
+        }
+        private void ApplyPosition()
+        {
+            if (position < 0) return;
+            int extent = Orientation == Orientation.Vertical ? Width : Height;
+            if (extent <= 0) return;
+            int d = Math.Max(Panel1MinSize, Math.Min(position, extent - Panel2MinSize - SplitterWidth));
+            try { if (d > 0 && SplitterDistance != d) SplitterDistance = d; } catch (ArgumentException) { } catch (InvalidOperationException) { }
+        }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (FixedPanel != SplitFixedPanel.Panel2 && position >= 0 && SplitterDistance != position) ApplyPosition(); }
+        public new void BeginInit() { }
+        public new void EndInit() { ApplyPosition(); ApplyCollapse(); }
+        public void SetPanelCollapsed(bool value) => Collapsed = value;
+    }
+
+    // One side of a SplitContainerControl; it fills the split container's own panel.
+    public class SplitGroupPanel : Panel, ISupportInitialize
+    {
+        public bool ShowCaption { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public override string Text { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public abstract class BaseListBoxControl : ListBox
+    {
+        public BorderStyles BorderStyle2 { get; set; }
+        public new BorderStyles BorderStyle { get => borderStyle; set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
+        private BorderStyles borderStyle;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool HotTrackItems { get; set; }
+        public bool HighlightedItemStyle2 { get; set; }
+        public int ItemAutoHeight2 { get; set; }
+        public ToolTipController ToolTipController { get; set; }
+        public class SelectedItemCollection : List<object> { }
+        public new SelectedItemCollection SelectedItems { get { var c = new SelectedItemCollection(); foreach (var o in base.SelectedItems) c.Add(o); return c; } }
+        public void SetSelected2(int index, bool value) => SetSelected(index, value);
+    }
+
+    public class ListBoxControl : BaseListBoxControl
+    {
+        public ListBoxControl() { IntegralHeight = false; }
+        public new ListBoxItemCollectionWrapper Items => new ListBoxItemCollectionWrapper(base.Items);
+    }
+
+    // Items of a list box; a ListBoxItem is shown by its value.
+    public class ListBoxItemCollectionWrapper : IEnumerable
+    {
+        private readonly ListBox.ObjectCollection items;
+        internal ListBoxItemCollectionWrapper(ListBox.ObjectCollection items) { this.items = items; }
+        public int Count => items.Count;
+        public object this[int index] { get => items[index]; set => items[index] = value; }
+        public int Add(object item) => items.Add(item);
+        public void AddRange(object[] list) => items.AddRange(list);
+        public void Insert(int index, object item) => items.Insert(index, item);
+        public void Remove(object item) => items.Remove(item);
+        public void RemoveAt(int index) => items.RemoveAt(index);
+        public void Clear() => items.Clear();
+        public bool Contains(object item) => items.Contains(item);
+        public int IndexOf(object item) => items.IndexOf(item);
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+        public IEnumerator GetEnumerator() => items.GetEnumerator();
+    }
+
+    public class CheckedListBoxControl : CheckedListBox
+    {
+        private readonly CheckedListBoxItemCollection items = new CheckedListBoxItemCollection();
+        private bool syncing;
+        public CheckedListBoxControl()
+        {
+            IntegralHeight = false; CheckOnClick = true;
+            items.Changed += (s, e) => Sync();
+            ItemCheck += (s, e) => { if (!syncing && e.Index >= 0 && e.Index < items.Count) { items[e.Index].CheckState = e.NewValue; ItemChecking2?.Invoke(this, EventArgs.Empty); } };
+        }
+        public new CheckedListBoxItemCollection Items => items;
+        public new BorderStyles BorderStyle { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool CheckOnClick2 { get; set; }
+        public event EventHandler ItemChecking2;
+        public List<object> CheckedItems2 => items.Cast<CheckedListBoxItem>().Where(i => i.Checked).Select(i => (object)i).ToList();
+        public void CheckAll() { foreach (CheckedListBoxItem i in items) i.CheckState = CheckState.Checked; Sync(); }
+        public void UnCheckAll() { foreach (CheckedListBoxItem i in items) i.CheckState = CheckState.Unchecked; Sync(); }
+        public CheckState GetItemCheckState2(int index) => items[index].CheckState;
+        private void Sync()
+        {
+            syncing = true;
+            try
+            {
+                base.Items.Clear();
+                foreach (CheckedListBoxItem i in items) base.Items.Add(i, i.CheckState);
+            }
+            finally { syncing = false; }
+        }
+    }
+}
+
+namespace DevExpress.XtraEditors.DXErrorProvider
+{
+    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
+
+    public class DXErrorProvider : Component
+    {
+        private readonly ErrorProvider provider = new ErrorProvider();
+        private readonly Dictionary<Control, string> errors = new Dictionary<Control, string>();
+        public DXErrorProvider() { }
+        public DXErrorProvider(IContainer container) { container?.Add(this); }
+        public ContainerControl ContainerControl { get => provider.ContainerControl; set => provider.ContainerControl = value; }
+        public bool HasErrors => errors.Values.Any(e => !string.IsNullOrEmpty(e));
+        public void SetError(Control control, string text) => SetError(control, text, ErrorType.Default);
+        public void SetError(Control control, string text, ErrorType type) { errors[control] = text; provider.SetError(control, text); }
+        public string GetError(Control control) { string s; return errors.TryGetValue(control, out s) ? s : ""; }
+        public void ClearErrors() { foreach (var c in errors.Keys.ToList()) provider.SetError(c, ""); errors.Clear(); }
+        public void SetIconAlignment(Control control, ErrorIconAlignment alignment) => provider.SetIconAlignment(control, alignment);
+        protected override void Dispose(bool disposing) { if (disposing) provider.Dispose(); base.Dispose(disposing); }
+    }
+}
