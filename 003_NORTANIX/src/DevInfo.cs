@@ -4,7 +4,6 @@ using DevExpress.Utils.Zip;
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
 using CALTATIA;
-using NORTANIX.HldDdcProject;
 using SYLETIX;
 using System;
 using System.Collections.Generic;

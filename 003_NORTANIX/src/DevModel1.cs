@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using NORTANIX.CusCtrls;
 using SYLETIX;
 using PELNOZA;
 using ALSADEX;

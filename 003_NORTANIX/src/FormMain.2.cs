@@ -355,9 +355,9 @@ namespace NORTANIX
             // Modbus slave editing needs at least one TCP server port whose driver is Modbus MS or
             // Modbus TCP MS. Otherwise an error is logged and no panel opens.
             List<string> pl = PELNOZA.PortMgr.GetInstance().GetPortNameByType(
-                ObjHelper.DRIVER_TYPE.DRIVER_MODBUS_MS, Port.PortType.TCP_Server);
+                ObjHelper.DRIVER_TYPE.DRIVER_MODBUS_MS, Port.PortType.PT_NET);
             pl.AddRange(PELNOZA.PortMgr.GetInstance().GetPortNameByType(
-                ObjHelper.DRIVER_TYPE.DRIVER_MODBUSTCP_MS, Port.PortType.TCP_Server));
+                ObjHelper.DRIVER_TYPE.DRIVER_MODBUSTCP_MS, Port.PortType.PT_NET));
             if (pl.Count <= 0)
             {
                 LogHelper.Error(typeof(FormMain),
@@ -386,7 +386,7 @@ namespace NORTANIX
             // DevInfo is built before the "Unknown Device" check. That string means no port is
             // associated, so the panel is not opened.
             string text = MLSlaveMgr.GetInstance().DevName;
-            DevInfo di = new DevInfo(text);
+            PELNOZA.DevInfo di = new PELNOZA.DevInfo(text);
             if (text == LanguageHelper.Globalization("Unknown Device"))
             {
                 LogHelper.Error(typeof(FormMain),
@@ -403,7 +403,7 @@ namespace NORTANIX
         private void barButtonItemCfgModbusLocal_ItemClick(object sender, ItemClickEventArgs e)
         {
             string text = MLSlaveMgr.GetInstance().DevName;
-            DevInfo di = new DevInfo(text);
+            PELNOZA.DevInfo di = new PELNOZA.DevInfo(text);
             if (text == LanguageHelper.Globalization("Unknown Device"))
             {
                 LogHelper.Error(typeof(FormMain),
@@ -454,7 +454,7 @@ namespace NORTANIX
             // "Unknown Device" check uses the bare caption.
             string text = LanguageHelper.Globalization("Modbus Local Slave Device")
             + "(" + s + ")";
-            DevInfo di = new DevInfo(text);
+            PELNOZA.DevInfo di = new PELNOZA.DevInfo(text);
             if (s == LanguageHelper.Globalization("Unknown Device"))
             {
                 LogHelper.Error(typeof(FormMain),

@@ -16,7 +16,6 @@ namespace NORTANIX
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraEditors;
     using DevExpress.XtraTreeList.Nodes;
-    using CALTATIA.Telnet;
     using System.Collections.Concurrent;
     public partial class FormMain : DevExpress.XtraEditors.XtraForm
     {
@@ -736,7 +735,7 @@ namespace NORTANIX
                     return;
                 }
                 SysInfo.PROLEVEL levelnum = (SysInfo.PROLEVEL)curNode.Level;
-                proname = levelnum == SysInfo.PROLEVEL.PRO_LEVEL ? curNode[ObjHelper.Localize("名称")].ToString() : "";
+                proname = levelnum == SysInfo.PROLEVEL.PROLEVEL_PRO ? curNode[ObjHelper.Localize("名称")].ToString() : "";
                 if ((string.IsNullOrEmpty(proname)) || (proname == LanguageHelper.Globalization("Single Configs")))
                 {
                     AlnoTor.Show("Please select a project first", "System Prompt", MessageBoxButtons.OK);

@@ -655,9 +655,9 @@ namespace NORTANIX
                 // gpAction holds the project name: the node's own name at project level, or the
                 // parent's name at configuration level. It is compared against the localized
                 // "Single Configs" group.
-                string gpAction = level == SysInfo.PROLEVEL.Pro ? node[ObjHelper.Localize("名称")].ToString() : "";
-                if (level == SysInfo.PROLEVEL.Cfg) gpAction = node.ParentNode[ObjHelper.Localize("名称")].ToString();
-                string devSubType = level == SysInfo.PROLEVEL.Sub ? node.ParentNode[ObjHelper.Localize("名称")].ToString() : "";
+                string gpAction = level == SysInfo.PROLEVEL.PROLEVEL_PRO ? node[ObjHelper.Localize("名称")].ToString() : "";
+                if (level == SysInfo.PROLEVEL.PROLEVEL_CFG) gpAction = node.ParentNode[ObjHelper.Localize("名称")].ToString();
+                string devSubType = level == SysInfo.PROLEVEL.PROLEVEL_DEV ? node.ParentNode[ObjHelper.Localize("名称")].ToString() : "";
                 BarItem[] barPro = { barButtonItemNewCfg, barButtonItemAddCfg, barButtonItemCpyPro, barButtonItemEditPro,
                                     barButtonItemRenamePro, barButtonItemUpPro, barButtonItemDownPro, barButtonItemProGeneral, barSubItemShowCfg, barButtonItemHidePro, barButtonItemDelPro };
                 BarItem[] barCfg = { barButtonItemSetCfg, barButtonItemUploadCfg, barButtonItemForceFlush, barSubItemParamSet, barButtonItemEditObj, barSubItemCfgEditDev,
@@ -666,11 +666,11 @@ namespace NORTANIX
                 BarItem[] barDev = { barButtonItemEditDev };
                 BarItem[] barSubDev = { barSubItemSwitchPort, barButtonItemCpyDev, barButtonItemOutInst, barButtonItemOutCsv, barButtonItemDelDev };
                 //批量选择屏蔽
-                BarItemVisibility vPro = (level == SysInfo.PROLEVEL.Pro) ? BarItemVisibility.Always : BarItemVisibility.Never;
-                BarItemVisibility vCfg = (level == SysInfo.PROLEVEL.Cfg) ? BarItemVisibility.Always : BarItemVisibility.Never;
+                BarItemVisibility vPro = (level == SysInfo.PROLEVEL.PROLEVEL_PRO) ? BarItemVisibility.Always : BarItemVisibility.Never;
+                BarItemVisibility vCfg = (level == SysInfo.PROLEVEL.PROLEVEL_CFG) ? BarItemVisibility.Always : BarItemVisibility.Never;
                 // Device items appear only under the configuration that is currently the target.
-                BarItemVisibility vDev = (level == SysInfo.PROLEVEL.Dev && isSelectChgCfg) ? BarItemVisibility.Always : BarItemVisibility.Never;
-                BarItemVisibility vSDev = (level == SysInfo.PROLEVEL.Sub) ? BarItemVisibility.Always : BarItemVisibility.Never;
+                BarItemVisibility vDev = (level == SysInfo.PROLEVEL.PROLEVEL_DVTP && isSelectChgCfg) ? BarItemVisibility.Always : BarItemVisibility.Never;
+                BarItemVisibility vSDev = (level == SysInfo.PROLEVEL.PROLEVEL_DEV) ? BarItemVisibility.Always : BarItemVisibility.Never;
 
                 // "Show hidden projects" applies only when nothing is selected.
                 barSubItemShowPro.Visibility = BarItemVisibility.Never;

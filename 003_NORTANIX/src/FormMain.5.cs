@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using SYLETIX;
 using System.IO;
 using System.Data.OleDb;
-using ZedGraph;
 
 namespace NORTANIX
 {
@@ -113,7 +112,7 @@ namespace NORTANIX
                         else
                         {
                             // Configurations of an unknown model are never loaded.
-                            if ((byte)SysInfo.GetInstance().GetCfgModel(proName, cfgName) == (byte)PELNOZA.ModelInfo.ModelEnum.InvalidType)
+                            if ((byte)SysInfo.GetInstance().GetCfgModel(proName, cfgName) == (byte)ObjHelper.HLDTYPE.HLD_INVALID)
                             {
                                 AlnoTor.Show("Configuration and model unknown", "System Prompt", MessageBoxButtons.OK);
                             }
@@ -133,7 +132,7 @@ namespace NORTANIX
                         string devType = hitInfo.Node.ParentNode[ObjHelper.Localize("名称")].ToString();
                         // DevInfo is built from the same "type(name)" text the tree shows, and its
                         // fields are used to look up the device.
-                        DevInfo devInfo = new DevInfo(devType + "(" + cfgName + ")");
+                        PELNOZA.DevInfo devInfo = new PELNOZA.DevInfo(devType + "(" + cfgName + ")");
                         // These are separate ifs, not else-ifs. Only one can match because the
                         // device types are distinct localized captions.
                         if (devType == LanguageHelper.Globalization("Bacnet/IP Device") || devType == LanguageHelper.Globalization("Bacnet/MSTP Device"))
@@ -373,7 +372,7 @@ namespace NORTANIX
                     string cfgModVersion = SysInfo.GetInstance().GetCfgHdtLibVersion(proName, cfgName);
                     List<string> modFiles = LibHelper.GetFoldersByPrefix(SysInfo.GetInstance().GetHdtPath(), "MOD_", SearchOption.TopDirectoryOnly);
                     string modName = SysInfo.GetInstance().GetCfgHdtLibVersion(proName, cfgName);
-                    if ((byte)SysInfo.GetInstance().GetCfgModel(proName, cfgName) == (byte)PELNOZA.ModelInfo.ModelEnum.InvalidType)
+                    if ((byte)SysInfo.GetInstance().GetCfgModel(proName, cfgName) == (byte)ObjHelper.HLDTYPE.HLD_INVALID)
                     {
                         AlnoTor.Show("Configuration and model unknown", "System Prompt", MessageBoxButtons.OK);
                     }
@@ -433,7 +432,7 @@ namespace NORTANIX
                 // The local slave editor takes its port from the DevInfo parse of the manager's
                 // device name, not from the tree node.
                 string mlsName = MLSlaveMgr.GetInstance().DevName;
-                DevInfo devInfo = new DevInfo(mlsName);
+                PELNOZA.DevInfo devInfo = new PELNOZA.DevInfo(mlsName);
                 showDockPanel(new MLSAsso(devInfo.Port), LanguageHelper.Globalization("ObjectList - ") + mlsName);
             }
             if (devType == LanguageHelper.Globalization("Local(IO)"))

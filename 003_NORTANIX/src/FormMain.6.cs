@@ -188,7 +188,7 @@ namespace NORTANIX
             string proName = mRightClickedNode.ParentNode[ObjHelper.Localize("名称")].ToString();
             string devName = mRightClickedNode[ObjHelper.Localize("名称")].ToString();
             string devFullInfo = proName + "(" + devName + ")";
-            DevInfo device = new DevInfo(devFullInfo);
+            PELNOZA.DevInfo device = new PELNOZA.DevInfo(devFullInfo);
             Dictionary<uint,string> portList = SysInfo.GetInstance().GetSwitchPortList(device);
             item.ItemLinks.Clear();
             foreach (var portItem in portList)
@@ -222,7 +222,7 @@ namespace NORTANIX
             string proName = mRightClickedNode.ParentNode[ObjHelper.Localize("名称")].ToString();
             string devName = mRightClickedNode[ObjHelper.Localize("名称")].ToString();
             string devFullInfo = proName + "(" + devName + ")";
-            DevInfo device = new DevInfo(devFullInfo);
+            PELNOZA.DevInfo device = new PELNOZA.DevInfo(devFullInfo);
             try
             {
                 SysInfo.GetInstance().SwitchPort(device, devId);
@@ -434,7 +434,7 @@ namespace NORTANIX
                 string devName = node[ObjHelper.Localize("名称")].ToString();
                 string proName = node.ParentNode[ObjHelper.Localize("名称")].ToString();
                 string devFullInfo = proName + "(" + devName + ")";
-                DevInfo device = new DevInfo(devFullInfo);
+                PELNOZA.DevInfo device = new PELNOZA.DevInfo(devFullInfo);
                 if (proName == LanguageHelper.Globalization("Modbus Local Slave Device"))
                 {
                     SaveFileDialog dlg = new SaveFileDialog();
@@ -473,7 +473,7 @@ namespace NORTANIX
                 string devName = node[ObjHelper.Localize("名称")].ToString();
                 string proName = node.ParentNode[ObjHelper.Localize("名称")].ToString();
                 string devFullInfo = proName + "(" + devName + ")";
-                DevInfo device = new DevInfo(devFullInfo);
+                PELNOZA.DevInfo device = new PELNOZA.DevInfo(devFullInfo);
                 if (proName == LanguageHelper.Globalization("Modbus Local Slave Device"))
                 {
                     SaveFileDialog dlg = new SaveFileDialog();
@@ -526,7 +526,7 @@ namespace NORTANIX
                     string devName = selectNode[ObjHelper.Localize("名称")].ToString();
                     string proName = selectNode.ParentNode[ObjHelper.Localize("名称")].ToString();
                     string devFullInfo = proName + "(" + devName + ")";
-                    DevInfo device = new DevInfo(devFullInfo);
+                    PELNOZA.DevInfo device = new PELNOZA.DevInfo(devFullInfo);
                     if (proName == LanguageHelper.Globalization("Bacnet/IP Device") ||
                         proName == LanguageHelper.Globalization("Bacnet/MSTP Device"))
                     {
@@ -624,7 +624,7 @@ namespace NORTANIX
                     string devName = node[ObjHelper.Localize("名称")].ToString();
                     string proName = node.ParentNode[ObjHelper.Localize("名称")].ToString();
                     string devFullInfo = proName + "(" + devName + ")";
-                    DevInfo device = new DevInfo(devFullInfo);
+                    PELNOZA.DevInfo device = new PELNOZA.DevInfo(devFullInfo);
                     if (proName == LanguageHelper.Globalization("Bacnet/IP Device") ||
                         proName == LanguageHelper.Globalization("Bacnet/MSTP Device"))
                         bCheck = BacnetMgr.GetInstance().GetDevEnable(device);
@@ -678,7 +678,7 @@ namespace NORTANIX
                 string devName = node[ObjHelper.Localize("名称")].ToString();
                 string proName = node.ParentNode[ObjHelper.Localize("名称")].ToString();
                 string devFullInfo = proName + "(" + devName + ")";
-                DevInfo device = new DevInfo(devFullInfo);
+                PELNOZA.DevInfo device = new PELNOZA.DevInfo(devFullInfo);
                 if ((proName == LanguageHelper.Globalization("Bacnet/IP Device") ||
                     proName == LanguageHelper.Globalization("Bacnet/MSTP Device"))
                     && BacnetMgr.GetInstance().GetDevEnable(device) != node.Checked)

@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Data;
-using ZedGraph;
 using CefSharp.WinForms;
 using CefSharp;
 using CALTATIA;
@@ -24,7 +23,6 @@ using Fleck;
 using Control = System.Windows.Forms.Control;
 using TreeNode = DevExpress.XtraTreeList.Nodes.TreeListNode;
 using Font = System.Drawing.Font;
-using static NORTANIX.FormCfgView;
 using DevExpress.XtraCharts;
 using System.Resources;
 using static SYLETIX.ObjHelper;
@@ -142,7 +140,7 @@ namespace NORTANIX
                         string busName = hitInfo.Node.ParentNode[ObjHelper.Localize("名称")].ToString();
                         // The device is identified by the text "bus(device)", built from the
                         // parent node and this node.
-                        DevInfo dev = new DevInfo(busName + "(" + devName + ")");
+                        PELNOZA.DevInfo dev = new PELNOZA.DevInfo(busName + "(" + devName + ")");
                         string devInfo = LanguageHelper.Globalization("Unknown Device");
                         switch (dev.Type)
                         {

@@ -23,7 +23,6 @@ using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using System.Drawing;
 using DevExpress.XtraEditors.ButtonPanel;
-using static NORTANIX.FormWebConfig.ConfigInfo;
 namespace NORTANIX
 {
     public partial class FormMain : DevExpress.XtraEditors.XtraForm

@@ -36,7 +36,7 @@ namespace NORTANIX
         private BackgroundWorker bgWorker = new BackgroundWorker();
         private bool bgWorker_CanContinueRun = false;
 
-        public static List<ALSADEX.WebsocketDB> tmpSktList = new List<ALSADEX.WebsocketDB>();
+        public static List<WebsocketDB> tmpSktList = new List<WebsocketDB>();
         public static UInt16 websPort = 3301;
         public static String html_path = "";
         public static String nginx_conf_path = "";
@@ -784,7 +784,7 @@ namespace NORTANIX
                         // 仿真调试正在运行
                         if (tmpSktList[i].simu_state && tmpSktList[i].simu_start && !tmpSktList[i].useVM)
                         {
-                            if (!busy) PELNOZA.Json2Cct.GetInstance().RunSimu();
+                            if (!busy) PELNOZA.Json2Cct.GetInstance().RunSimu(0);
                         }
 
                         PELNOZA.Json2Cct.GetInstance().SendDictMutex.WaitOne();

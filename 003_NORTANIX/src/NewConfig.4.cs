@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using NORTANIX.SelectTable;
 using SYLETIX;
 using ALSADEX;
 using PELNOZA;
@@ -14,7 +13,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using NORTANIX.Dialog;
 using NORTANIX.Properties;
 
 namespace NORTANIX

@@ -21,10 +21,7 @@ using DevExpress.XtraTreeList.Nodes;
 using PELNOZA;
 using CALTATIA;
 using SYLETIX;
-using SYLETIX.AdvUI.CLines;
-using SYLETIX.Headers;
 using ALSADEX;
-using ALSADEX.FileFormat;
 using Newtonsoft.Json;
 
 namespace NORTANIX

@@ -20,6 +20,5 @@ namespace NORTANIX
             base.Dispose(disposing);
         }
 
-        private DevExpress.XtraEditors.TextEdit textEditLOOPEnbObj;
     }
 }

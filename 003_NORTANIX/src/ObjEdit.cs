@@ -350,7 +350,6 @@ namespace NORTANIX
         private DevExpress.XtraEditors.LabelControl labelControlTriggerObject;
         private DevExpress.XtraEditors.LabelControl labelControl5;
         private bool isMouseInRadioGroupType = false;
-        private System.ComponentModel.IContainer components = null;
 
 
         public ObjEdit(object parent)

@@ -1040,15 +1040,15 @@ namespace ALSADEX
 
             info.Add(LanguageHelper.Globalization("Associated COunt: ") + cnt);
             info.Add(LanguageHelper.Globalization("Power off to maintain memory space: ") + ci.RamSize + "/" + ci.TotalRamSize);
-            uint[] portnums = PortMgr.GetInstance().GetPortNumByType(ObjHelper.DRIVER_TYPE.BACnet_IP).ToArray();
+            uint[] portnums = PortMgr.GetInstance().GetPortNumByType(ObjHelper.DRIVER_TYPE.DRV_MAX).ToArray();
             Dictionary<uint, Dictionary<string, List<uint>>> devPorts = ci.GetObjListByPortList(portnums.ToList(), true);
             foreach (uint portnum in portnums)
             {
                 Port pt = PortMgr.GetInstance().GetPortByNum(portnum);
-                if (pt.portType != Port.PortType.PTYPE_VIRTUAL)
+                if (pt.portType != Port.PortType.PT_MAX)
                 {
-                    // Assumes GetObjListByPortList returns an entry for every BACnet/IP port
-                    // number passed in; a missing entry would throw here.
+                    // Assumes GetObjListByPortList returns an entry for every port number passed
+                    // in; a missing entry would throw here.
                     int cnt2 = devPorts[portnum].Count;
                     info.Add(LanguageHelper.Globalization("Port") + portnum + ":" + DevInfo.DrvId2TypeName(pt.drvType) + "(" + cnt2 + ")");
                 }
@@ -1352,7 +1352,7 @@ namespace ALSADEX
             // Assumes a current project with an open configuration; mCurPro is used without a null
             // check.
             CfgInfo cur = mCurPro.CurCfgInfo;
-            uint[] portnums = PortMgr.GetInstance().GetPortNumByType(ObjHelper.DRIVER_TYPE.BACnet_IP).ToArray();
+            uint[] portnums = PortMgr.GetInstance().GetPortNumByType(ObjHelper.DRIVER_TYPE.DRV_MAX).ToArray();
             Dictionary<uint, Dictionary<string, List<uint>>> devPorts = cur.GetObjListByPortList(portnums.ToList(), true);
             switch (di.Type)
             {
@@ -1382,7 +1382,7 @@ namespace ALSADEX
                             }
                             // For a device on a port above 3, a physical target with no devices is
                             // offered only if it runs ML2S.
-                            if (di.Port > 3 && dstPort.portType != Port.PortType.PTYPE_VIRTUAL)
+                            if (di.Port > 3 && dstPort.portType != Port.PortType.PT_MAX)
                             {
                                 if (devPorts[portnum].Count() <= 0 && dstPort.drvType != ObjHelper.DRIVER_TYPE.MODBUS_ML2S)
                                 {

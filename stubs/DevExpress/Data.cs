@@ -6,7 +6,6 @@ namespace DevExpress.Data
 {
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
     public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
 }
 
 namespace DevExpress.Data.Mask
@@ -14,8 +13,6 @@ namespace DevExpress.Data.Mask
     public abstract class MaskManager { }
     public class RegExpMaskManager : MaskManager { }
     public class NumericMaskManager : MaskManager { }
-    public class DateTimeMaskManager : MaskManager { }
-    public class SimpleMaskManager : MaskManager { }
 }
 
 namespace DevExpress.Data.Mask.Internal

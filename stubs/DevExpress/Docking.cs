@@ -21,28 +21,16 @@ namespace DevExpress.XtraBars.Docking
         public DockPanel Panel { get; private set; }
     }
     public delegate void DockPanelEventHandler(object sender, DockPanelEventArgs e);
-    public class DockPanelCancelEventArgs : DockPanelEventArgs
-    {
-        public DockPanelCancelEventArgs(DockPanel panel) : base(panel) { }
-        public bool Cancel { get; set; }
-    }
-    public delegate void DockPanelCancelEventHandler(object sender, DockPanelCancelEventArgs e);
-
     public class DockPanelOptions
     {
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowMaximizeButton { get; set; } = true;
-        public bool ShowMinimizeButton { get; set; } = true;
-        public bool ShowAutoHideButton { get; set; } = true;
         public bool AllowDockLeft { get; set; } = true;
         public bool AllowDockRight { get; set; } = true;
         public bool AllowDockTop { get; set; } = true;
         public bool AllowDockBottom { get; set; } = true;
         public bool AllowDockFill { get; set; } = true;
-        public bool AllowDockAsTabbedDocument { get; set; } = true;
-        public bool AllowFloating { get; set; } = true;
         public bool FloatOnDblClick { get; set; } = true;
-        public bool ResizeDirection2 { get; set; }
     }
 
     public class CustomHeaderButtonImageOptions : ImageOptions { }
@@ -128,16 +116,18 @@ namespace DevExpress.XtraBars.Docking
                 if (value is ToolStrip && value == owner.header || value is DockPanel) { base.Add(value); return; }
                 owner.ControlContainer.Controls.Add(value);
             }
+            public override void Clear() { base.Clear(); owner.container = null; base.Add(owner.header); }
         }
 
         public DockManager DockManager { get; internal set; }
         public ControlContainer ControlContainer
         {
-            get { if (container == null) Controls.Add(new ControlContainer()); return container; }
+            get { if (container == null || container.Parent != this) Controls.Add(new ControlContainer()); return container; }
         }
         public Guid ID { get; set; } = Guid.NewGuid();
         public Size OriginalSize { get; set; }
-        public Size FloatSize { get; set; } = new Size(250, 200);
+        public Size FloatSize { get => floatSize; set { floatSize = value; if (floatForm != null) floatForm.Size = value; } }
+        private Size floatSize = new Size(250, 200);
         public Point FloatLocation { get => floatLocation; set { floatLocation = value; if (floatForm != null) floatForm.Location = value; } }
         private Point floatLocation;
         public bool FloatVertical { get; set; }
@@ -173,10 +163,7 @@ namespace DevExpress.XtraBars.Docking
         public DockPanel RootPanel => this;
 
         public event ButtonEventHandler CustomButtonClick;
-        public event ButtonEventHandler CustomButtonChecked;
         public event DockPanelEventHandler ClosedPanel;
-        public event DockPanelCancelEventHandler ClosingPanel;
-        public event DockPanelEventHandler VisibilityChanged2;
 
         public override string Text { get => base.Text; set { base.Text = value; caption.Text = value; if (floatForm != null) floatForm.Text = value; } }
 
@@ -194,10 +181,6 @@ namespace DevExpress.XtraBars.Docking
         public new void Hide() { Visibility = DockVisibility.Hidden; }
         public void Close()
         {
-            var a = new DockPanelCancelEventArgs(this);
-            ClosingPanel?.Invoke(this, a);
-            DockManager?.RaiseClosingPanel(this, a);
-            if (a.Cancel) return;
             if (asDocument != null) { var d = asDocument; asDocument = null; d.View?.RemoveDocument(d); }
             else Visibility = DockVisibility.Hidden;
             ClosedPanel?.Invoke(this, new DockPanelEventArgs(this));
@@ -225,7 +208,7 @@ namespace DevExpress.XtraBars.Docking
                 { Alignment = ToolStripItemAlignment.Right, ToolTipText = b.Properties.ToolTip, Enabled = b.Properties.Enabled, Checked = b.Properties.Checked };
                 ti.Click += (s, e) =>
                 {
-                    if (btn.Properties.Style == ButtonStyle.CheckButton) { ((ButtonProperties)btn.Properties).Checked = !btn.Properties.Checked; ti.Checked = btn.Properties.Checked; CustomButtonChecked?.Invoke(this, new ButtonEventArgs(btn)); }
+                    if (btn.Properties.Style == ButtonStyle.CheckButton) { ((ButtonProperties)btn.Properties).Checked = !btn.Properties.Checked; ti.Checked = btn.Properties.Checked; }
                     CustomButtonClick?.Invoke(this, new ButtonEventArgs(btn));
                 };
                 header.Items.Add(ti);
@@ -308,12 +291,9 @@ namespace DevExpress.XtraBars.Docking
         public DockPanel ActivePanel { get => activePanel; set { activePanel = value; value?.Show(); } }
         private DockPanel activePanel;
         public object MenuManager { get; set; }
-        public Control DockingOptions2 { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public event DockPanelEventHandler RegisterDockPanel;
         public event DockPanelEventHandler ClosedPanel;
-        public event DockPanelCancelEventHandler ClosingPanel;
-        public event DockPanelEventHandler ActivePanelChanged;
 
         public DockPanel AddPanel(DockingStyle dock)
         {
@@ -330,7 +310,6 @@ namespace DevExpress.XtraBars.Docking
             if (!Panels.Contains(p)) { Panels.list.Add(p); RegisterDockPanel?.Invoke(this, new DockPanelEventArgs(p)); }
         }
         internal void RaiseClosedPanel(DockPanel p) => ClosedPanel?.Invoke(this, new DockPanelEventArgs(p));
-        internal void RaiseClosingPanel(DockPanel p, DockPanelCancelEventArgs e) => ClosingPanel?.Invoke(this, e);
         public void BeginInit() { }
         public void EndInit()
         {

@@ -62,7 +62,6 @@ namespace DevExpress.XtraBars.Docking2010
         public DocumentManager() { lock (all) all.Add(new WeakReference(this)); }
         public DocumentManager(IContainer container) : this() { container?.Add(this); }
         public Control ContainerControl { get => container; set { container = value; view?.Attach(this); } }
-        public Control MdiParent { get; set; }
         public BaseView View { get => view; set { view = value; value?.Attach(this); } }
         public List<BaseView> ViewCollection { get; } = new List<BaseView>();
         public object MenuManager { get; set; }
@@ -107,11 +106,8 @@ namespace DevExpress.XtraBars.Docking2010.Views
 
     public class DocumentProperties
     {
-        public DefaultBoolean AllowClose { get; set; }
         public DefaultBoolean AllowResize { get; set; }
-        public DefaultBoolean AllowFloat { get; set; }
         public DefaultBoolean ShowMaximizeButton { get; set; }
-        public DefaultBoolean AllowActivate { get; set; }
     }
 
     public class ImageUri { public string Uri { get; set; } }
@@ -124,8 +120,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public string Caption { get => caption ?? Control?.Text; set { caption = value; if (Control is Docking.DockPanel) Control.Text = value; CaptionChanged?.Invoke(this, EventArgs.Empty); } }
         public Control Control { get; internal set; }
         public object Tag { get; set; }
-        public string ControlName { get; set; }
-        public string ControlTypeName { get; set; }
         public BaseView View { get; internal set; }
         public DocumentProperties Properties { get; } = new DocumentProperties();
         public ImageUri ImageUri { get; } = new ImageUri();
@@ -158,10 +152,7 @@ namespace DevExpress.XtraBars.Docking2010.Views
         public DocumentCollection Documents { get; private set; }
         public BaseDocument ActiveDocument { get; protected set; }
         public event QueryControlEventHandler QueryControl;
-        public event DocumentEventHandler DocumentAdded;
         public event DocumentEventHandler DocumentRemoved;
-        public event DocumentEventHandler DocumentActivated;
-        public event DocumentEventHandler DocumentClosed;
         public void BeginInit() { }
         public void EndInit() { }
         internal void Attach(DocumentManager m) { Manager = m; if (m.ContainerControl != null) OnAttached(m.ContainerControl); }
@@ -183,7 +174,6 @@ namespace DevExpress.XtraBars.Docking2010.Views
                 d.Control = a.Control;
             }
             Show(d);
-            DocumentAdded?.Invoke(this, new DocumentEventArgs(d));
             Activate(d);
         }
         protected abstract void Show(BaseDocument d);
@@ -193,13 +183,11 @@ namespace DevExpress.XtraBars.Docking2010.Views
             if (!Documents.list.Remove(d)) return;
             Hide(d);
             DocumentRemoved?.Invoke(this, new DocumentEventArgs(d));
-            DocumentClosed?.Invoke(this, new DocumentEventArgs(d));
             if (ActiveDocument == d) ActiveDocument = null;
         }
         protected void Activate(BaseDocument d)
         {
             ActiveDocument = d;
-            DocumentActivated?.Invoke(this, new DocumentEventArgs(d));
             Manager?.RaiseDocumentActivate(d);
         }
         public void ActivateDocument(Control control) { var d = Documents.list.FirstOrDefault(x => x.Control == control); if (d != null) { Select(d); Activate(d); } }
@@ -305,7 +293,6 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
         public WidgetView(IContainer container) : base(container) { }
         public StackGroupCollection StackGroups { get; } = new StackGroupCollection();
         public Orientation Orientation { get; set; }
-        public bool AllowDocumentStateChangeAnimation2 { get; set; }
         protected override BaseDocument NewDocument() => new Document();
         protected override void OnAttached(Control container)
         {

@@ -6,3 +6,6 @@ namespace DevExpress.Utils.Menu { internal static class NamespaceMarker { } }
 namespace DevExpress.Utils.Filtering.Internal { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.ButtonPanel { internal static class NamespaceMarker { } }
 namespace DevExpress.XtraEditors.Drawing { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraEditors.DXErrorProvider { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraWaitForm { internal static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.ToolbarForm { internal static class NamespaceMarker { } }

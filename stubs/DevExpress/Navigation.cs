@@ -17,12 +17,6 @@ namespace DevExpress.XtraBars.Navigation
         public INavigationPageBase Page { get; private set; }
     }
     public delegate void SelectedPageChangedEventHandler(object sender, SelectedPageChangedEventArgs e);
-    public class SelectedPageChangingEventArgs : SelectedPageChangedEventArgs
-    {
-        public SelectedPageChangingEventArgs(INavigationPageBase oldPage, INavigationPageBase page) : base(oldPage, page) { }
-        public bool Cancel { get; set; }
-    }
-    public delegate void SelectedPageChangingEventHandler(object sender, SelectedPageChangingEventArgs e);
 
     public interface INavigationPageBase { string Caption { get; set; } }
 
@@ -42,7 +36,6 @@ namespace DevExpress.XtraBars.Navigation
         internal NavigationPane Owner { get; set; }
     }
     public class TabNavigationPage : NavigationPageBase { }
-    public class NavigationPage : NavigationPageBase { }
 
     public class NavigationPageCollection : IEnumerable
     {
@@ -67,10 +60,8 @@ namespace DevExpress.XtraBars.Navigation
         public NavigationPane() { Pages = new NavigationPageCollection(this); Controls.Add(header); }
         public NavigationPageCollection Pages { get; private set; }
         public Size RegularSize { get; set; }
-        public bool AllowCollapse2 { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public event SelectedPageChangedEventHandler SelectedPageChanged;
-        public event SelectedPageChangingEventHandler SelectedPageChanging;
         protected virtual bool ShowsHeader => true;
         public NavigationPageBase SelectedPage
         {
@@ -78,9 +69,6 @@ namespace DevExpress.XtraBars.Navigation
             set
             {
                 if (value == selected) return;
-                var a = new SelectedPageChangingEventArgs(selected, value);
-                SelectedPageChanging?.Invoke(this, a);
-                if (a.Cancel) return;
                 var old = selected;
                 selected = value;
                 foreach (var p in Pages.list) p.Visible = p == selected;

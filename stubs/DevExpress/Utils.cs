@@ -11,19 +11,16 @@ namespace DevExpress.Utils
     public enum HorzAlignment { Default, Near, Center, Far }
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
-    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum Locations { Default, Left, Top, Right, Bottom }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
     public enum ToolTipAnchor { Default, Object, Cursor }
-    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
 
     public class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
-        public Trimming Trimming { get; set; }
     }
 
     public class AppearanceOptions
@@ -31,7 +28,6 @@ namespace DevExpress.Utils
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
-        public bool UseBorderColor { get; set; }
         public bool UseTextOptions { get; set; }
         public bool UseImage { get; set; }
     }
@@ -45,7 +41,6 @@ namespace DevExpress.Utils
         public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
         public Image Image { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public AppearanceOptions Options { get; private set; }
         public TextOptions TextOptions { get; private set; }
         public void Assign(AppearanceObject source)
@@ -66,8 +61,6 @@ namespace DevExpress.Utils
 
     public class SerializableAppearanceObject : AppearanceObject { }
 
-    public class AppearanceDefault : AppearanceObject { }
-
     public class KeyShortcut
     {
         public KeyShortcut() { }
@@ -80,31 +73,19 @@ namespace DevExpress.Utils
     {
         public Image Image { get; set; }
         public Svg.SvgImage SvgImage { get; set; }
-        public Size SvgImageSize { get; set; }
         public int ImageIndex { get; set; } = -1;
         public object Images { get; set; }
         public Image LargeImage { get; set; }
         public int LargeImageIndex { get; set; } = -1;
         public object LargeImages { get; set; }
         public Drawing.ImageLayoutMode ImageLayoutMode { get; set; }
-        public Point ImageToTextIndent { get; set; }
-        public Drawing.ImageAlignToText ImageToTextAlignment { get; set; }
         public Size Size { get; set; }
     }
 
     public class ImageCollectionImageOptions : ImageOptions { }
 
-    public class ToolTipItem
-    {
-        public string Text { get; set; }
-        public Image Image { get; set; }
-    }
-    public class ToolTipTitleItem : ToolTipItem { }
-    public class ToolTipSeparatorItem : ToolTipItem { }
-
     public class SuperToolTip
     {
-        public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
         public bool AllowHtmlText { get; set; }
         public int MaxWidth { get; set; }
     }
@@ -119,7 +100,6 @@ namespace DevExpress.Utils
         public string Title { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public ToolTipIconType IconType { get; set; }
-        public ToolTipType ToolTipType { get; set; }
     }
 
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
@@ -146,12 +126,8 @@ namespace DevExpress.Utils
         public int ReshowDelay { get { return tip.ReshowDelay; } set { tip.ReshowDelay = value; } }
         public bool Active { get { return tip.Active; } set { tip.Active = value; } }
         public bool AllowHtmlText { get; set; }
-        public bool Rounded { get; set; }
-        public bool ShowBeak { get; set; }
-        public ToolTipType ToolTipType { get; set; }
         public ToolTipIconType IconType { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
         public static ToolTipController DefaultController { get; } = new ToolTipController();
 
@@ -182,17 +158,26 @@ namespace DevExpress.Utils
         protected override void Dispose(bool disposing) { if (disposing) tip.Dispose(); base.Dispose(disposing); }
     }
 
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public ImageCollectionStreamer ImageStream { get; set; }
         public Size ImageSize { get; set; } = new Size(16, 16);
-        public List<Image> Images { get; } = new List<Image>();
+        public ImageCollectionImages Images { get; } = new ImageCollectionImages();
         public void AddImage(Image image) { Images.Add(image); }
         public void AddImage(Image image, string name) { Images.Add(image); }
         public void InsertImage(Image image, string name, Type resourceType, string resourceName, int index) { Images.Insert(Math.Min(index, Images.Count), image); }
         public void InsertGalleryImage(string name, string resourceName, Image image, int index) { Images.Insert(Math.Min(index, Images.Count), image); }
+    }
+
+    public class ImageCollectionImages : List<Image>
+    {
+        private readonly Dictionary<int, string> keys = new Dictionary<int, string>();
+        public void SetKeyName(int index, string name) { keys[index] = name; }
+        public Image this[string name] { get { foreach (var k in keys) if (k.Value == name && k.Key < Count) return this[k.Key]; return null; } }
     }
 
     [Serializable]
@@ -207,7 +192,6 @@ namespace DevExpress.Utils.Drawing
 {
     public enum ImageLayoutMode { Default, MiddleCenter, TopCenter, ZoomInside, Stretch, Squeeze, MiddleLeft, TopLeft }
     public enum ObjectState { Normal, Hot, Pressed, Disabled, Selected }
-    public enum ImageAlignToText { None, LeftCenter, TopCenter, RightCenter, BottomCenter, LeftTop }
 }
 
 namespace DevExpress.Utils.Svg

@@ -18,7 +18,6 @@ namespace DevExpress.XtraBars.Ribbon
     public enum ReduceOperationType { LargeButtons, SmallButtonsWithText, ButtonGroups, Gallery, CollapseGroup }
     public enum ReduceOperationBehavior { Default, Single, UntilAvailable }
     public enum GallerySizeMode { None, Vertical, Both }
-    public enum ShowApplicationButton2 { Default, True, False }
 
     public class ReduceOperation
     {
@@ -28,7 +27,6 @@ namespace DevExpress.XtraBars.Ribbon
         public ReduceOperationType Operation { get; set; }
         public int ItemLinkIndex { get; set; }
         public int ItemLinksCount { get; set; }
-        public int ItemLinksCountOnce { get; set; }
     }
 
     public class RibbonPageGroup : Component
@@ -43,15 +41,12 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Enabled { get; set; } = true;
         public object Tag { get; set; }
         public DefaultBoolean CaptionButtonVisible { get; set; }
-        public bool AllowTextClipping { get; set; } = true;
-        public bool AllowMinimize { get; set; } = true;
         public RibbonPageGroupItemsLayout ItemsLayout { get; set; }
         public string KeyTip { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
         public RibbonPageGroupItemLinkCollection ItemLinks { get; private set; }
         public RibbonPage Page { get; internal set; }
         public RibbonControl Ribbon => Page?.Ribbon;
-        public event EventHandler CaptionButtonClick;
     }
 
     public class RibbonPageGroupItemLinkCollection : BarItemLinkCollection
@@ -182,12 +177,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControlStyle RibbonStyle { get; set; }
         public int OptionsMenuMinWidth { get; set; }
         public bool AllowMdiChildButtons { get; set; }
-        public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }
-        public bool ShowCategoryInCaption { get; set; }
         public object Images { get; set; }
         public object LargeImages { get; set; }
-        public PopupControl ApplicationButtonDropDownControl { get; set; }
-        public string ApplicationCaption { get; set; }
         public event EventHandler MinimizedChanged;
         public event EventHandler SelectedPageChanged;
         public event ItemClickEventHandler ItemClick { add => Manager.ItemClick += value; remove => Manager.ItemClick -= value; }
@@ -258,12 +249,6 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
     }
 
-    public class RibbonForm : XtraEditors.XtraForm
-    {
-        public RibbonControl Ribbon { get; set; }
-        public RibbonStatusBar StatusBar { get; set; }
-    }
-
     public class GalleryItem
     {
         public GalleryItem() { }
@@ -316,13 +301,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RadialMenu() { }
         public RadialMenu(IContainer container) : base(container) { }
         public RadialMenu(BarManager manager) : base(manager) { }
-        public bool AutoExpand { get; set; }
         public Image Glyph { get; set; }
-        public Color ArcHoveredThickness2 { get; set; }
-        public int InnerRadius { get; set; }
-        public int OuterRadius { get; set; }
-        public Color MenuColor { get; set; }
-        public bool CollapseOnOuterMouseClick { get; set; }
         public void ShowPopup(Point point, bool expand) => ShowPopup(point);
     }
 }
@@ -332,7 +311,6 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
     public enum ShowScrollBar { Auto, Show, Hide, Off }
     public enum GalleryItemAutoSizeMode { Default, None, Vertical, Both }
     public enum ItemCheckMode { None, SingleCheck, SingleRadio, Multiple, SingleRadioInGroup, MultipleInGroup }
-    public enum ImageLayoutMode2 { Default }
 
     public class BaseGallery
     {
@@ -340,7 +318,6 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
         public int ColumnCount { get; set; }
         public int RowCount { get; set; }
         public Size ImageSize { get; set; }
-        public Size HoverImageSize { get; set; }
         public bool FixedHoverImageSize { get; set; }
         public bool AllowHoverImages { get; set; }
         public bool ShowItemText { get; set; }
@@ -351,31 +328,21 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
         public Utils.Drawing.ImageLayoutMode ItemImageLayout { get; set; }
         public Locations ItemImageLocation { get; set; }
         public Skins.SkinPaddingEdges ItemImagePadding { get; set; }
-        public Skins.SkinPaddingEdges ItemTextPadding { get; set; }
         public GalleryItemAutoSizeMode ItemAutoSizeMode { get; set; }
         public Size ItemSize { get; set; }
         public ShowScrollBar ShowScrollBar { get; set; }
         public GallerySizeMode AutoSize { get; set; }
         public bool DrawImageBackground { get; set; } = true;
-        public int DistanceItemImageToText { get; set; }
         public object Images { get; set; }
-        public object HoverImages { get; set; }
         public GalleryAppearance Appearance { get; } = new GalleryAppearance();
         public event GalleryItemClickEventHandler ItemClick;
-        public event GalleryItemClickEventHandler ItemCheckedChanged;
         public void PerformItemClick(GalleryItem item) => ItemClick?.Invoke(this, new GalleryItemClickEventArgs(this, item));
         public List<GalleryItem> GetCheckedItems() => Groups.SelectMany(g => g.Items).Where(i => i.Checked).ToList();
         public List<GalleryItem> GetAllItems() => Groups.SelectMany(g => g.Items).ToList();
-        public void SetItemCheck(GalleryItem item, bool check) { if (item.Checked == check) return; item.Checked = check; ItemCheckedChanged?.Invoke(this, new GalleryItemClickEventArgs(this, item)); }
     }
 
     public class GalleryAppearance
     {
-        public AppearanceObject ItemCaptionAppearance2 { get; } = new AppearanceObject();
-        public GalleryItemAppearances ItemCaptionAppearance { get; } = new GalleryItemAppearances();
-        public GalleryItemAppearances ItemDescriptionAppearance { get; } = new GalleryItemAppearances();
-        public AppearanceObject GroupCaption { get; } = new AppearanceObject();
-        public AppearanceObject Backgound { get; } = new AppearanceObject();
     }
     public class GalleryItemAppearances
     {
@@ -386,7 +353,6 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
 
     public class InRibbonGallery : BaseGallery { }
     public class StandaloneGallery : BaseGallery { }
-    public class GalleryDropDownGallery2 : BaseGallery { }
 }
 
 namespace DevExpress.XtraBars
@@ -395,7 +361,6 @@ namespace DevExpress.XtraBars
     {
         public Ribbon.Gallery.InRibbonGallery Gallery { get; } = new Ribbon.Gallery.InRibbonGallery();
         public PopupControl GalleryDropDown { get; set; }
-        public event Ribbon.GalleryItemClickEventHandler GalleryItemClick;
         internal protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {
             var ti = new ToolStripDropDownButton(Caption);
@@ -407,7 +372,7 @@ namespace DevExpress.XtraBars
                     {
                         var item = gi;
                         var mi = new ToolStripMenuItem(gi.Caption, gi.Image) { Checked = gi.Checked };
-                        mi.Click += (s2, e2) => GalleryItemClick?.Invoke(this, new Ribbon.GalleryItemClickEventArgs(Gallery, item));
+                        mi.Click += (s2, e2) => Gallery.PerformItemClick(item);
                         ti.DropDownItems.Add(mi);
                     }
             };

@@ -15,7 +15,6 @@ namespace DevExpress.XtraBars
     public enum BarLinkUserDefines { None = 0, Caption = 1, PaintStyle = 2, Width = 4, KeyTip = 8, Glyph = 16 }
     public enum BarDockStyle { None, Left, Top, Right, Bottom, Standalone }
     [Flags] public enum BarCanDockStyle { None = 0, Floating = 1, Left = 2, Top = 4, Right = 8, Bottom = 16, Standalone = 32, All = 63 }
-    public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
     public enum BarCheckStyles { Standard, Radio }
     public enum CheckBoxVisibility { None, BeforeText, AfterText }
     public enum BarItemBorderStyle { None, Single, Lowered, Raised }
@@ -44,11 +43,6 @@ namespace DevExpress.XtraBars
 
     public class BarItemImageOptions : ImageCollectionImageOptions
     {
-        public bool AllowGlyphSkinning { get; set; }
-        public bool AllowStubGlyph { get; set; }
-        public Image DisabledImage { get; set; }
-        public Image DisabledLargeImage { get; set; }
-        public Size SvgImageSizeLarge { get; set; }
     }
 
     public class BarItem : Component
@@ -81,19 +75,15 @@ namespace DevExpress.XtraBars
         public BarItemBorderStyle Border { get; set; }
         public string SearchTags { get; set; }
         public int Width { get; set; }
-        public int Size2 { get; set; }
         public bool CausesValidation { get; set; }
         public ItemAutoSizeMode AutoSize { get; set; }
         public string AccessibleName { get; set; }
         public BarItemAppearances ItemAppearance { get; } = new BarItemAppearances();
-        public BarItemAppearances ItemInMenuAppearance { get; } = new BarItemAppearances();
         public AppearanceObject Appearance => ItemAppearance.Normal;
         public IList<BarItemLink> Links => links.AsReadOnly();
         public bool IsVisible => visibility != BarItemVisibility.Never;
 
         public event ItemClickEventHandler ItemClick;
-        public event ItemClickEventHandler ItemPress;
-        public event ItemClickEventHandler ItemDoubleClick;
         internal event EventHandler ItemChanged;
 
         protected void Changed() { ItemChanged?.Invoke(this, EventArgs.Empty); }
@@ -103,7 +93,6 @@ namespace DevExpress.XtraBars
         {
             if (!enabled) return;
             var e = new ItemClickEventArgs(this, link);
-            ItemPress?.Invoke(this, e);
             ItemClick?.Invoke(this, e);
             Manager?.RaiseItemClick(this, e);
         }
@@ -144,23 +133,14 @@ namespace DevExpress.XtraBars
 
     public class BarButtonItem : BarItem
     {
-        private bool down;
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) : base(manager) { Caption = caption; }
         public BarButtonItem(BarManager manager, string caption, int imageIndex) : this(manager, caption) { ImageIndex = imageIndex; }
-        public BarButtonStyle ButtonStyle { get; set; }
-        public int GroupIndex { get; set; }
-        public bool AllowAllUp { get; set; }
         public bool ActAsDropDown { get; set; }
         public bool AllowDrawArrow { get; set; }
         public PopupControl DropDownControl { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
-        public bool RememberLastCommand { get; set; }
-        public bool Down { get => down; set { if (down == value) return; down = value; Changed(); DownChanged?.Invoke(this, new ItemClickEventArgs(this, null)); } }
-        public event ItemClickEventHandler DownChanged;
         internal protected override void OnClick(BarItemLink link)
         {
-            if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown) Down = !down || (GroupIndex != 0 && !AllowAllUp);
             if (ActAsDropDown && DropDownControl is PopupMenu pm) { pm.ShowPopup(Cursor.Position); return; }
             base.OnClick(link);
         }
@@ -199,10 +179,6 @@ namespace DevExpress.XtraBars
     public class BarStaticItem : BarItem
     {
         public BarStaticItem() { }
-        public StringAlignment TextAlignment { get; set; }
-        public bool AllowHtmlText2 { get; set; }
-        public int LeftIndent { get; set; }
-        public int RightIndent { get; set; }
         internal protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {
             var l = new ToolStripLabel();
@@ -217,7 +193,6 @@ namespace DevExpress.XtraBars
 
     public class BarHeaderItem : BarItem
     {
-        public int MultiColumn2 { get; set; }
         internal protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {
             var l = new ToolStripLabel { Font = new Font(SystemFonts.MenuFont, FontStyle.Bold) };
@@ -233,13 +208,12 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; private set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
         public event EventHandler GetItemData;
-        public event EventHandler Popup;
         public event EventHandler CloseUp;
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() => ItemLinks.Clear();
         internal void EnsureLinks() { LinksPersistInfo.MoveTo(ItemLinks); }
-        protected void RaiseGetItemData() { EnsureLinks(); GetItemData?.Invoke(this, EventArgs.Empty); Popup?.Invoke(this, EventArgs.Empty); }
+        protected void RaiseGetItemData() { EnsureLinks(); GetItemData?.Invoke(this, EventArgs.Empty); }
         internal protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
         {
             var ti = inMenu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
@@ -281,33 +255,6 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarListItem : BarItem
-    {
-        public List<string> Strings { get; } = new List<string>();
-        public int ItemIndex { get; set; } = -1;
-        public bool ShowChecks { get; set; }
-        public event ListItemClickEventHandler ListItemClick;
-        internal protected override ToolStripItem CreateStripItem(BarItemLink link, bool inMenu)
-        {
-            var ti = new ToolStripMenuItem(Caption);
-            ti.DropDownOpening += (s, e) =>
-            {
-                ti.DropDownItems.Clear();
-                for (int i = 0; i < Strings.Count; i++)
-                {
-                    int idx = i;
-                    var mi = new ToolStripMenuItem(Strings[i]) { Checked = ShowChecks && i == ItemIndex };
-                    mi.Click += (s2, e2) => { ItemIndex = idx; ListItemClick?.Invoke(this, new ListItemClickEventArgs(idx)); };
-                    ti.DropDownItems.Add(mi);
-                }
-            };
-            ti.DropDownItems.Add(new ToolStripMenuItem(" "));
-            return ti;
-        }
-    }
-    public class ListItemClickEventArgs : EventArgs { public ListItemClickEventArgs(int index) { Index = index; } public int Index { get; private set; } }
-    public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
-
     public class BarEditItem : BarItem
     {
         private object editValue;
@@ -316,7 +263,6 @@ namespace DevExpress.XtraBars
         public XtraEditors.Repository.RepositoryItem Edit { get; set; }
         public object EditValue { get => editValue; set { if (Equals(editValue, value)) return; editValue = value; Changed(); EditValueChanged?.Invoke(this, EventArgs.Empty); } }
         public int EditWidth { get; set; }
-        public int EditHeight { get; set; }
         public event EventHandler EditValueChanged;
         public event EventHandler ShownEditor;
         public event EventHandler HiddenEditor;
@@ -342,11 +288,8 @@ namespace DevExpress.XtraBars
 
     public class MenuAppearance
     {
-        public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject();
         public AppearanceObject Menu { get; } = new AppearanceObject();
-        public AppearanceObject MenuBar { get; } = new AppearanceObject();
         public AppearanceObject MenuCaption { get; } = new AppearanceObject();
-        public AppearanceObject SideStrip { get; } = new AppearanceObject();
     }
 
     public class BarItemLink
@@ -457,11 +400,6 @@ namespace DevExpress.XtraBars
         public bool UseWholeRow { get; set; }
         public bool DrawDragBorder { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool MultiLine { get; set; }
-        public bool DrawSizeGrip { get; set; }
-        public bool AllowRename { get; set; }
-        public bool DisableCustomization { get; set; }
-        public bool DisableClose { get; set; }
     }
 
     public class Bar
@@ -501,15 +439,6 @@ namespace DevExpress.XtraBars
         public BarItem this[string name] => this.FirstOrDefault(i => i.Name == name);
     }
 
-    public class BarManagerCategory
-    {
-        public BarManagerCategory() { }
-        public BarManagerCategory(string name, Guid guid) { Name = name; Guid = guid; }
-        public string Name { get; set; }
-        public Guid Guid { get; set; }
-        public bool Visible { get; set; } = true;
-    }
-
     // Holds the items and bars; at EndInit each bar is shown as a tool strip in the dock control of its side.
     public class BarManager : Component, ISupportInitialize
     {
@@ -520,20 +449,13 @@ namespace DevExpress.XtraBars
         public BarManagerItems Items { get; private set; }
         public Bars Bars { get; } = new Bars();
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
-        public List<BarManagerCategory> Categories { get; } = new List<BarManagerCategory>();
         public int MaxItemId { get; set; }
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public object Images { get; set; }
         public object LargeImages { get; set; }
-        public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
-        public bool AllowMoveBarOnToolbar { get; set; } = true;
-        public bool ShowFullMenus { get; set; }
-        public bool CloseButtonAffectAllTabs { get; set; }
         public ToolTipController ToolTipController { get; set; }
-        public bool Transaction { get; set; }
         public event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(BarItem item, ItemClickEventArgs e) => ItemClick?.Invoke(this, e);
         public void BeginInit() { }
@@ -587,8 +509,6 @@ namespace DevExpress.XtraBars
 
     public class StandaloneBarDockControl : BarDockControl
     {
-        public bool AutoSizeInLayoutControl { get; set; }
-        public bool IsVertical { get; set; }
     }
 
     public class PopupControl : Component { }
@@ -610,8 +530,6 @@ namespace DevExpress.XtraBars
         public bool ShowCaption { get; set; }
         public MenuAppearance MenuAppearance { get; } = new MenuAppearance();
         public bool Visible => menu != null && menu.Visible;
-        public event CancelEventHandler BeforePopup;
-        public event EventHandler Popup;
         public event EventHandler CloseUp;
         public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
@@ -619,15 +537,11 @@ namespace DevExpress.XtraBars
         public void ShowPopup(Point point) => ShowPopup(Manager, point);
         public void ShowPopup(BarManager manager, Point point)
         {
-            var a = new CancelEventArgs();
-            BeforePopup?.Invoke(this, a);
-            if (a.Cancel) return;
             LinksPersistInfo.MoveTo(ItemLinks);
             if (menu == null) { menu = new ContextMenuStrip(); menu.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty); }
             foreach (ToolStripItem old in menu.Items.Cast<ToolStripItem>().ToList()) old.Dispose();
             menu.Items.Clear();
             BarItemLinkCollection.Fill(menu.Items, ItemLinks, true);
-            Popup?.Invoke(this, EventArgs.Empty);
             menu.Show(point);
         }
         public void HidePopup() { menu?.Close(); }

@@ -17,10 +17,6 @@ namespace DevExpress.XtraEditors.Controls
     public enum SearchMode { AutoComplete, AutoFilter, OnlyInPopup, AutoSearch }
     public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
     public enum CameraMenuItemVisibility { Auto, Always, Never }
-    public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
-    public enum CheckStyles { Standard, Radio, Style1, Style2, UserDefined }
-    public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight, TopCenter, BottomCenter }
-    public enum LookUpColumnSortOrder { None, Ascending, Descending }
 
     public class EditorButtonImageOptions : ImageOptions { }
 
@@ -41,7 +37,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; }
         public bool Visible { get; set; }
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public EditorButtonImageOptions ImageOptions { get; set; } = new EditorButtonImageOptions();
         public KeyShortcut Shortcut { get; set; }
         public string ToolTip { get; set; }
@@ -88,22 +83,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ClosedEventHandler(object sender, ClosedEventArgs e);
     public enum PopupCloseMode { Normal, Cancel, Immediate, ButtonClick, CloseUpKey }
-
-    public class ConvertEditValueEventArgs : EventArgs
-    {
-        public ConvertEditValueEventArgs(object value) { Value = value; }
-        public object Value { get; set; }
-        public bool Handled { get; set; }
-    }
-    public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
-
-    public class CustomDisplayTextEventArgs : EventArgs
-    {
-        public CustomDisplayTextEventArgs(object value, string displayText) { Value = value; DisplayText = displayText; }
-        public object Value { get; private set; }
-        public string DisplayText { get; set; }
-    }
-    public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
 
     // Items of combo boxes: a change raises Changed so the editor showing them refreshes.
     public class ComboBoxItemCollection : CollectionBase
@@ -212,7 +191,6 @@ namespace DevExpress.XtraEditors.Controls
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; }
         public HorzAlignment Alignment { get; set; }
-        public LookUpColumnSortOrder SortOrder { get; set; }
     }
     public class LookUpColumnInfoCollection : CollectionBase
     {

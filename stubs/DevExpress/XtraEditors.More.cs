@@ -1,4 +1,4 @@
-// Stands in for DevExpress.XtraEditors (DevExpress WinForms): split container, list boxes, error provider.
+// Stands in for DevExpress.XtraEditors (DevExpress WinForms): split container and list boxes.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -69,7 +69,6 @@ namespace DevExpress.XtraEditors
         public BorderStyles BorderStyle2 { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public bool ShowSplitGlyph2 { get; set; }
         public event SplitGroupPanelCollapsingEventHandler SplitGroupPanelCollapsing;
         public event SplitGroupPanelCollapsedEventHandler SplitGroupPanelCollapsed;
         private void ApplyCollapse()
@@ -104,15 +103,14 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    public abstract class BaseListBoxControl : ListBox
+    public abstract class BaseListBoxControl : ListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public BorderStyles BorderStyle2 { get; set; }
         public new BorderStyles BorderStyle { get => borderStyle; set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; } }
         private BorderStyles borderStyle;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool HotTrackItems { get; set; }
-        public bool HighlightedItemStyle2 { get; set; }
-        public int ItemAutoHeight2 { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public class SelectedItemCollection : List<object> { }
         public new SelectedItemCollection SelectedItems { get { var c = new SelectedItemCollection(); foreach (var o in base.SelectedItems) c.Add(o); return c; } }
@@ -145,8 +143,10 @@ namespace DevExpress.XtraEditors
         public IEnumerator GetEnumerator() => items.GetEnumerator();
     }
 
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         private readonly CheckedListBoxItemCollection items = new CheckedListBoxItemCollection();
         private bool syncing;
         public CheckedListBoxControl()
@@ -158,7 +158,6 @@ namespace DevExpress.XtraEditors
         public new CheckedListBoxItemCollection Items => items;
         public new BorderStyles BorderStyle { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool CheckOnClick2 { get; set; }
         public event EventHandler ItemChecking2;
         public List<object> CheckedItems2 => items.Cast<CheckedListBoxItem>().Where(i => i.Checked).Select(i => (object)i).ToList();
         public void CheckAll() { foreach (CheckedListBoxItem i in items) i.CheckState = CheckState.Checked; Sync(); }
@@ -174,26 +173,5 @@ namespace DevExpress.XtraEditors
             }
             finally { syncing = false; }
         }
-    }
-}
-
-namespace DevExpress.XtraEditors.DXErrorProvider
-{
-    public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2, User3, User4, User5, User6, User7, User8, User9 }
-
-    public class DXErrorProvider : Component
-    {
-        private readonly ErrorProvider provider = new ErrorProvider();
-        private readonly Dictionary<Control, string> errors = new Dictionary<Control, string>();
-        public DXErrorProvider() { }
-        public DXErrorProvider(IContainer container) { container?.Add(this); }
-        public ContainerControl ContainerControl { get => provider.ContainerControl; set => provider.ContainerControl = value; }
-        public bool HasErrors => errors.Values.Any(e => !string.IsNullOrEmpty(e));
-        public void SetError(Control control, string text) => SetError(control, text, ErrorType.Default);
-        public void SetError(Control control, string text, ErrorType type) { errors[control] = text; provider.SetError(control, text); }
-        public string GetError(Control control) { string s; return errors.TryGetValue(control, out s) ? s : ""; }
-        public void ClearErrors() { foreach (var c in errors.Keys.ToList()) provider.SetError(c, ""); errors.Clear(); }
-        public void SetIconAlignment(Control control, ErrorIconAlignment alignment) => provider.SetIconAlignment(control, alignment);
-        protected override void Dispose(bool disposing) { if (disposing) provider.Dispose(); base.Dispose(disposing); }
     }
 }

@@ -39,20 +39,15 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowFocused { get; set; } = true;
         public bool ReadOnly { get => readOnly; set { readOnly = value; OnPropertiesChanged(); } }
         public bool UseReadOnlyAppearance { get; set; } = true;
-        public bool AutoHeight { get; set; } = true;
         public bool Enabled { get; set; } = true;
         public string NullText { get; set; } = "";
         public DefaultBoolean AllowNullInput { get; set; } = DefaultBoolean.Default;
-        public DefaultBoolean AllowHtmlDraw { get; set; }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public FormatInfo EditFormat { get; } = new FormatInfo();
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public int EditValueChangedDelay { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceFocused { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceReadOnly { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public virtual string EditorTypeName => "BaseEdit";
 
@@ -66,18 +61,13 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Enter;
         public event EventHandler Leave;
         public event EventHandler Modified;
-        public event ConvertEditValueEventHandler ParseEditValue;
-        public event ConvertEditValueEventHandler FormatEditValue;
-        public event CustomDisplayTextEventHandler CustomDisplayText;
 
         // The editor an in-place (cell) editor creates for this item.
         public virtual BaseEdit CreateEditor() => new BaseEdit();
 
         public virtual string GetDisplayText(object editValue)
         {
-            string text = editValue == null || editValue == DBNull.Value ? NullText : DisplayFormat.GetDisplayText(editValue);
-            if (CustomDisplayText != null) { var a = new CustomDisplayTextEventArgs(editValue, text); CustomDisplayText(this, a); text = a.DisplayText; }
-            return text;
+            return editValue == null || editValue == DBNull.Value ? NullText : DisplayFormat.GetDisplayText(editValue);
         }
         public virtual void Assign(RepositoryItem item)
         {
@@ -94,16 +84,6 @@ namespace DevExpress.XtraEditors.Repository
         public void EndUpdate() { OnPropertiesChanged(); }
 
         protected void OnPropertiesChanged() { OwnerEdit?.OnPropertiesChanged(); }
-        protected internal virtual object ParseValue(object value)
-        {
-            if (ParseEditValue == null) return value;
-            var a = new ConvertEditValueEventArgs(value); ParseEditValue(OwnerEdit ?? (object)this, a); return a.Value;
-        }
-        protected internal virtual object FormatValue(object value)
-        {
-            if (FormatEditValue == null) return value;
-            var a = new ConvertEditValueEventArgs(value); FormatEditValue(OwnerEdit ?? (object)this, a); return a.Value;
-        }
         protected internal void RaiseEditValueChanged(object sender) => EditValueChanged?.Invoke(sender, EventArgs.Empty);
         protected internal void RaiseEditValueChanging(object sender, ChangingEventArgs e) => EditValueChanging?.Invoke(sender, e);
         protected internal void RaiseModified(object sender) => Modified?.Invoke(sender, EventArgs.Empty);
@@ -142,12 +122,9 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask { get; } = new MaskProperties();
         public DevExpress.Data.Mask.Internal.MaskSettings<MaskType> MaskSettings { get; } = new DevExpress.Data.Mask.Internal.MaskSettings<MaskType>();
         public char PasswordChar { get => passwordChar; set { passwordChar = value; OnPropertiesChanged(); } }
-        public bool UseSystemPasswordChar { get; set; }
         public int MaxLength { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
         public string NullValuePrompt { get; set; }
-        public bool NullValuePromptShowForEmptyValue { get; set; }
-        public bool ValidateOnEnterKey { get; set; }
         public bool BeepOnError { get; set; }
         public bool HideSelection { get; set; } = true;
         public override string EditorTypeName => "TextEdit";
@@ -165,46 +142,36 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit() { Buttons.Changed += (s, e) => OnPropertiesChanged(); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; OnPropertiesChanged(); } }
-        public bool ButtonsStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
-        public event ButtonPressedEventHandler ButtonPressed;
         public override string EditorTypeName => "ButtonEdit";
         public override BaseEdit CreateEditor() => new ButtonEdit();
-        protected internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); ButtonClick?.Invoke(sender, e); }
+        protected internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonClick?.Invoke(sender, e); }
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
-            if (item is RepositoryItemButtonEdit b) { TextEditStyle = b.TextEditStyle; ButtonClick = b.ButtonClick; ButtonPressed = b.ButtonPressed; }
+            if (item is RepositoryItemButtonEdit b) { TextEditStyle = b.TextEditStyle; ButtonClick = b.ButtonClick; }
         }
     }
 
     public class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
         public PopupBorderStyles PopupBorderStyle { get; set; }
         public bool ShowPopupCloseButton { get; set; } = true;
-        public bool ShowDropDown { get; set; } = true;
-        public bool CloseOnOuterMouseClick { get; set; } = true;
-        public DefaultBoolean ShowPopupShadow { get; set; }
         public event CancelEventHandler QueryPopUp;
-        public event EventHandler Popup;
         public event ClosedEventHandler Closed;
-        public event EventHandler CloseUp;
         protected internal void RaiseQueryPopUp(object sender, CancelEventArgs e) => QueryPopUp?.Invoke(sender, e);
-        protected internal void RaisePopup(object sender) => Popup?.Invoke(sender, EventArgs.Empty);
-        protected internal void RaiseClosed(object sender, ClosedEventArgs e) { CloseUp?.Invoke(sender, EventArgs.Empty); Closed?.Invoke(sender, e); }
+        protected internal void RaiseClosed(object sender, ClosedEventArgs e) { Closed?.Invoke(sender, e); }
         public override void Assign(RepositoryItem item)
         {
             base.Assign(item);
-            if (item is RepositoryItemPopupBase p) { QueryPopUp = p.QueryPopUp; Popup = p.Popup; Closed = p.Closed; CloseUp = p.CloseUp; PopupFormSize = p.PopupFormSize; }
+            if (item is RepositoryItemPopupBase p) { QueryPopUp = p.QueryPopUp; Closed = p.Closed; PopupFormSize = p.PopupFormSize; }
         }
     }
 
     public class RepositoryItemPopupBaseAutoSearchEdit : RepositoryItemPopupBase
     {
         public SearchMode SearchMode { get; set; }
-        public bool ImmediatePopup { get; set; }
     }
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
@@ -213,13 +180,8 @@ namespace DevExpress.XtraEditors.Repository
         protected virtual ComboBoxItemCollection CreateItemCollection() => new ComboBoxItemCollection();
         public ComboBoxItemCollection Items { get; private set; }
         public int DropDownRows { get; set; } = 7;
-        public int DropDownItemHeight { get; set; }
         public bool Sorted { get; set; }
         public bool AutoComplete { get; set; } = true;
-        public bool CaseSensitiveSearch { get; set; }
-        public bool CycleOnDblClick { get; set; } = true;
-        public bool UseCtrlScroll { get; set; }
-        public HighlightStyle HighlightedItemStyle { get; set; }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         public override string EditorTypeName => "ComboBoxEdit";
@@ -235,29 +197,8 @@ namespace DevExpress.XtraEditors.Repository
             }
         }
     }
-    public enum HighlightStyle { Default, Standard, Skinned }
 
-    public class RepositoryItemFontEdit : RepositoryItemComboBox
-    {
-        public bool ShowOnlyTrueTypeFonts { get; set; }
-    }
-
-    public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
-    {
-        public RepositoryItemCheckedComboBoxEdit() { Items.Changed += (s, e) => OnPropertiesChanged(); }
-        public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
-        public char SeparatorChar { get; set; } = ',';
-        public bool SelectAllItemVisible { get; set; } = true;
-        public string SelectAllItemCaption { get; set; }
-        public int DropDownRows { get; set; } = 7;
-        public bool ShowButtons { get; set; } = true;
-        public object DataSource { get; set; }
-        public string DisplayMember { get; set; }
-        public string ValueMember { get; set; }
-        public bool AllowMultiSelect { get; set; }
-        public override string EditorTypeName => "CheckedComboBoxEdit";
-        public override BaseEdit CreateEditor() => new CheckedComboBoxEdit();
-    }
+    public class RepositoryItemFontEdit : RepositoryItemComboBox { }
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
@@ -267,11 +208,6 @@ namespace DevExpress.XtraEditors.Repository
         private RepositoryItemDateEdit(bool inner) { }
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
-        public DefaultBoolean ShowToday { get; set; }
-        public DefaultBoolean ShowClear { get; set; }
-        public DefaultBoolean CalendarTimeEditing { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
         public TimeEditStyle TimeEditStyle { get; set; }
         public override string EditorTypeName => "DateEdit";
         public override BaseEdit CreateEditor() => new DateEdit();
@@ -279,10 +215,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
     {
-        public bool AllowMouseWheel { get; set; } = true;
-        public SpinStyles SpinStyle { get; set; }
     }
-    public enum SpinStyles { Vertical, Horizontal }
 
     public class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit
     {
@@ -317,7 +250,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemBlobBaseEdit : RepositoryItemPopupBase
     {
         public bool ShowIcon { get; set; } = true;
-        public bool ShowOkButton { get; set; } = true;
     }
 
     public class RepositoryItemMemoExEdit : RepositoryItemBlobBaseEdit
@@ -382,7 +314,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         private string caption;
         public string Caption { get => caption; set { caption = value; OnPropertiesChanged(); } }
-        public CheckStyles CheckStyle { get; set; }
         public string DisplayValueChecked { get; set; }
         public string DisplayValueUnchecked { get; set; }
         public string DisplayValueGrayed { get; set; }
@@ -392,12 +323,10 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowGrayed { get; set; }
         public bool AutoWidth { get; set; }
         public VertAlignment GlyphVerticalAlignment { get; set; }
-        public int RadioGroupIndex { get; set; } = -1;
         public event EventHandler CheckedChanged;
-        public event EventHandler CheckStateChanged;
         public override string EditorTypeName => "CheckEdit";
         public override BaseEdit CreateEditor() => new CheckEdit();
-        protected internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); CheckStateChanged?.Invoke(sender, EventArgs.Empty); }
+        protected internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); }
         public override string GetDisplayText(object editValue)
         {
             if (Equals(editValue, ValueChecked)) return DisplayValueChecked ?? "Checked";
@@ -412,7 +341,6 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemRadioGroup() { Items.Changed += (s, e) => OnPropertiesChanged(); }
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get => columns; set { columns = value; OnPropertiesChanged(); } }
-        public bool EnableFocusRect { get; set; }
         public VertAlignment GlyphVerticalAlignment { get; set; }
         public override string EditorTypeName => "RadioGroup";
         public override BaseEdit CreateEditor() => new RadioGroup();
@@ -425,13 +353,9 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
-        public PictureSizeMode SizeMode { get; set; }
         public ImageOptions InitialImageOptions { get; } = new ImageOptions();
         public ImageOptions ErrorImageOptions { get; } = new ImageOptions();
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public DefaultBoolean ShowMenu { get; set; }
-        public ContentAlignment PictureAlignment { get; set; }
-        public bool ShowZoomSubMenu { get; set; }
         public override string EditorTypeName => "PictureEdit";
         public override BaseEdit CreateEditor() => new PictureEdit();
     }
@@ -442,30 +366,19 @@ namespace DevExpress.XtraEditors.Repository
         public int Maximum { get; set; } = 100;
         public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
         public override string EditorTypeName => "ProgressBarControl";
         public override BaseEdit CreateEditor() => new ProgressBarControl();
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem
     {
-        public int MarqueeAnimationSpeed { get; set; } = 100;
         public bool ShowTitle { get; set; }
         public override BaseEdit CreateEditor() => new MarqueeProgressBarControl();
-    }
-
-    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit
-    {
-        public string Caption { get; set; }
-        public override BaseEdit CreateEditor() => new TextEdit();
     }
 
     public class RepositoryItemColorEdit : RepositoryItemPopupBase
     {
         public Color AutomaticColor { get; set; }
-        public bool StoreColorAsInteger { get; set; }
     }
 
     public class RepositoryItemPopupGalleryEdit : RepositoryItemPopupBase

@@ -19,9 +19,6 @@ namespace DevExpress.XtraEditors
     public enum SplitPanelVisibility { Both, Panel1, Panel2 }
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
     public enum NavigatorButtonsTextLocation { None, Center, Begin, End }
-    public enum ProgressViewStyle { Solid, Broken }
-
-    public interface IStyleController { }
 
     public class XtraForm : Form
     {
@@ -29,11 +26,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public XtraForm() { IconOptions = new FormIconOptions(this); }
         public FormIconOptions IconOptions { get; private set; }
-        public DefaultBoolean AllowFormGlass { get; set; }
-        public DefaultBoolean AllowMdiBar { get; set; }
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
-        public string HtmlText { get; set; }
-        public Image FormBorderEffect { get; set; }
     }
 
     // Icon and ShowIcon go to the form itself.
@@ -72,7 +64,6 @@ namespace DevExpress.XtraEditors
         public SimpleButton() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
-        public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public bool AllowFocus { get => GetStyle(ControlStyles.Selectable); set => SetStyle(ControlStyles.Selectable, value); }
@@ -82,8 +73,6 @@ namespace DevExpress.XtraEditors
         public ToolTipController ToolTipController { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
-        public bool AutoWidthInLayoutControl { get; set; }
-        public PaintStyles PaintStyle { get; set; }
         public new Image Image { get => base.Image; set => base.Image = value; }
         protected override void OnPaint(PaintEventArgs pevent)
         {
@@ -93,9 +82,7 @@ namespace DevExpress.XtraEditors
     }
     public class SimpleButtonImageOptions : ImageOptions
     {
-        public ImageLocation Location { get; set; }
     }
-    public enum PaintStyles { Default, Light }
 
     public class LabelControl : Label
     {
@@ -107,12 +94,10 @@ namespace DevExpress.XtraEditors
         private LabelAutoSizeMode autoSizeMode;
         public new BorderStyles BorderStyle { get; set; }
         public bool AllowHtmlString { get; set; }
-        public bool LineVisible { get; set; }
         public string ToolTip { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public ImageOptions ImageOptions { get; } = new ImageOptions();
-        public LabelControlImageAlignToText ImageAlignToText { get; set; }
         public new bool AutoEllipsis { get => base.AutoEllipsis; set => base.AutoEllipsis = value; }
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -121,7 +106,6 @@ namespace DevExpress.XtraEditors
             base.OnPaint(e);
         }
     }
-    public enum LabelControlImageAlignToText { None, LeftCenter, TopCenter, RightCenter }
 
     public class PanelControl : Panel, ISupportInitialize
     {
@@ -135,8 +119,6 @@ namespace DevExpress.XtraEditors
         public ToolTipIconType ToolTipIconType { get; set; }
         public DefaultBoolean AllowHtmlText { get; set; }
         public ToolTipController ToolTipController { get; set; }
-        public bool AllowTouchScroll { get; set; }
-        public bool ContentImageOptions { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -148,7 +130,6 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
         public bool ShowCaption { get; set; } = true;
-        public Locations CaptionLocation { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public string ToolTip { get; set; }
         public void BeginInit() { }
@@ -189,16 +170,10 @@ namespace DevExpress.XtraEditors
         public virtual string EditorTypeName => properties.EditorTypeName;
 
         public virtual object EditValue { get => editValue; set => SetEditValue(value, true); }
-        public object OldEditValue { get; private set; }
-        public bool IsModified { get; set; }
         public BorderStyles BorderStyle { get => properties.BorderStyle; set => properties.BorderStyle = value; }
         public virtual bool ReadOnly { get => properties.ReadOnly; set => properties.ReadOnly = value; }
-        public string ErrorText { get; set; }
         public ErrorIconAlignment ErrorIconAlignment { get; set; }
-        public bool EnterMoveNextControl { get; set; }
-        public IStyleController StyleController { get; set; }
         public object MenuManager { get; set; }
-        public bool InplaceType { get; set; }
         public string ToolTip { get => toolTip; set { toolTip = value; plainTip.SetToolTip(this, value); if (Inner != null) plainTip.SetToolTip(Inner, value); } }
         private string toolTip;
         public string ToolTipTitle { get; set; }
@@ -210,21 +185,17 @@ namespace DevExpress.XtraEditors
             get => toolTipController;
             set { toolTipController = value; value?.Attach(this); if (Inner != null) value?.Attach(Inner); }
         }
-        public bool CausesValidation2 { get; set; }
 
         public event EventHandler EditValueChanged { add => properties.EditValueChanged += value; remove => properties.EditValueChanged -= value; }
         public event ChangingEventHandler EditValueChanging { add => properties.EditValueChanging += value; remove => properties.EditValueChanging -= value; }
         public event EventHandler Modified { add => properties.Modified += value; remove => properties.Modified -= value; }
-        public event ConvertEditValueEventHandler ParseEditValue { add => properties.ParseEditValue += value; remove => properties.ParseEditValue -= value; }
-        public event ConvertEditValueEventHandler FormatEditValue { add => properties.FormatEditValue += value; remove => properties.FormatEditValue -= value; }
-        public event CustomDisplayTextEventHandler CustomDisplayText { add => properties.CustomDisplayText += value; remove => properties.CustomDisplayText -= value; }
 
         public override string Text
         {
             get => Inner != null && !(this is CheckEdit) ? Inner.Text : DisplayText;
             set => EditValue = value;
         }
-        public virtual string DisplayText => properties.GetDisplayText(properties.FormatValue(editValue));
+        public virtual string DisplayText => properties.GetDisplayText(editValue);
 
         public override bool AllowDrop { get => base.AllowDrop; set { base.AllowDrop = value; if (Inner != null) Inner.AllowDrop = value; } }
 
@@ -236,14 +207,12 @@ namespace DevExpress.XtraEditors
             var args = new ChangingEventArgs(editValue, value);
             if (syncing == 0 || !refreshInner) properties.RaiseEditValueChanging(this, args);
             if (args.Cancel) { RefreshInner(); return; }
-            OldEditValue = editValue;
             editValue = args.NewValue;
             if (refreshInner || !Equals(args.NewValue, value)) RefreshInner();
             OnEditValueChanged();
         }
         protected virtual void OnEditValueChanged()
         {
-            IsModified = true;
             properties.RaiseEditValueChanged(this);
             base.OnTextChanged(EventArgs.Empty);
         }
@@ -283,14 +252,9 @@ namespace DevExpress.XtraEditors
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); Inner?.Focus(); }
         public new bool Focus() => Inner != null ? Inner.Focus() : base.Focus();
 
-        public virtual bool DoValidate() => true;
-        public void Reset() { EditValue = null; }
-        public void SendKey(Keys key) { }
         public virtual void SelectAll() { }
-        public void Refresh2() { RefreshInner(); }
         public void BeginInit() { properties.BeginInit(); }
         public void EndInit() { properties.EndInit(); }
-        public void CancelUpdate() { }
     }
 
     public class TextEdit : BaseEdit
@@ -301,26 +265,14 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner()
         {
             var tb = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
-            tb.TextChanged += (s, e) => ValueFromUser(Properties.ParseValue(tb.Text));
+            tb.TextChanged += (s, e) => ValueFromUser(tb.Text);
             tb.Validating += (s, e) => CheckMask();
             return tb;
         }
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected TextBox TextBox => Inner as TextBox;
         public int SelectionStart { get => (Inner as TextBoxBase)?.SelectionStart ?? 0; set { if (Inner is TextBoxBase t) t.SelectionStart = value; } }
-        public int SelectionLength { get => (Inner as TextBoxBase)?.SelectionLength ?? 0; set { if (Inner is TextBoxBase t) t.SelectionLength = value; } }
-        public string SelectedText { get => (Inner as TextBoxBase)?.SelectedText ?? ""; set { if (Inner is TextBoxBase t) t.SelectedText = value; } }
-        public int MaxLength { get => Properties.MaxLength; set => Properties.MaxLength = value; }
         public override void SelectAll() { (Inner as TextBoxBase)?.SelectAll(); }
-        public void DeselectAll() { (Inner as TextBoxBase)?.DeselectAll(); }
-        public void ScrollToCaret() { (Inner as TextBoxBase)?.ScrollToCaret(); }
-        public void Select(int start, int length) { (Inner as TextBoxBase)?.Select(start, length); }
-        public void Paste() { (Inner as TextBoxBase)?.Paste(); }
-        public void Copy() { (Inner as TextBoxBase)?.Copy(); }
-        public void Cut() { (Inner as TextBoxBase)?.Cut(); }
-        public void Undo() { (Inner as TextBoxBase)?.Undo(); }
-        public void ClearUndo() { (Inner as TextBoxBase)?.ClearUndo(); }
-        public void AppendText(string text) { EditValue = Text + text; }
 
         internal protected override void OnPropertiesChanged()
         {
@@ -362,7 +314,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemButtonEdit();
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
         public event ButtonPressedEventHandler ButtonClick { add => Properties.ButtonClick += value; remove => Properties.ButtonClick -= value; }
-        public event ButtonPressedEventHandler ButtonPressed { add => Properties.ButtonPressed += value; remove => Properties.ButtonPressed -= value; }
         public void PerformClick(EditorButton button) { if (button != null) Properties.RaiseButtonClick(this, new ButtonPressedEventArgs(button)); }
 
         protected virtual bool ShowsButton(EditorButton b) => b.Visible;
@@ -422,10 +373,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupBase();
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
         public event CancelEventHandler QueryPopUp { add => Properties.QueryPopUp += value; remove => Properties.QueryPopUp -= value; }
-        public event CancelEventHandler QueryCloseUp;
-        public event EventHandler Popup { add => Properties.Popup += value; remove => Properties.Popup -= value; }
         public event ClosedEventHandler Closed { add => Properties.Closed += value; remove => Properties.Closed -= value; }
-        public event EventHandler CloseUp { add => Properties.CloseUp += value; remove => Properties.CloseUp -= value; }
         public bool IsPopupOpen { get; protected set; }
         protected override bool ShowsButton(EditorButton b) => b.Visible && b.Kind != ButtonPredefines.Combo && b.Kind != ButtonPredefines.DropDown || b.Visible && !(Inner is ComboBox) && OwnPopup;
         protected virtual bool OwnPopup => false;
@@ -436,12 +384,10 @@ namespace DevExpress.XtraEditors
         }
         // True when no QueryPopUp handler cancelled the drop-down.
         protected bool AskPopUp() { var a = new CancelEventArgs(); Properties.RaiseQueryPopUp(this, a); return !a.Cancel; }
-        protected void RaisePopup() { IsPopupOpen = true; Properties.RaisePopup(this); }
+        protected void RaisePopup() { IsPopupOpen = true; }
         protected void RaiseClosed(PopupCloseMode mode) { IsPopupOpen = false; Properties.RaiseClosed(this, new ClosedEventArgs(mode)); }
         public virtual void ShowPopup() { if (Inner is ComboBox cb) cb.DroppedDown = true; }
         public virtual void ClosePopup() { if (Inner is ComboBox cb) cb.DroppedDown = false; }
-        public void CancelPopup() { ClosePopup(); }
-        public void RefreshEditValue() { RefreshInner(); }
     }
 
     // A drop-down built from a ToolStripDropDown hosting a control (for the check-list, look-up and tree editors).
@@ -490,7 +436,7 @@ namespace DevExpress.XtraEditors
             };
             cb.DropDownClosed += (s, e) => RaiseClosed(PopupCloseMode.Normal);
             cb.SelectionChangeCommitted += (s, e) => { if (cb.SelectedIndex >= 0 && cb.SelectedIndex < Properties.Items.Count) ValueFromUser(ItemValue(Properties.Items[cb.SelectedIndex])); };
-            cb.TextChanged += (s, e) => { if (!Syncing && Properties.TextEditStyle == TextEditStyles.Standard && cb.SelectedIndex < 0) ValueFromUser(Properties.ParseValue(cb.Text)); };
+            cb.TextChanged += (s, e) => { if (!Syncing && Properties.TextEditStyle == TextEditStyles.Standard && cb.SelectedIndex < 0) ValueFromUser(cb.Text); };
             cb.KeyPress += (s, e) => { if (Properties.TextEditStyle != TextEditStyles.Standard || Properties.ReadOnly) e.Handled = true; };
             cb.KeyDown += (s, e) => { if (Properties.ReadOnly && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Delete)) e.Handled = true; };
             cb.MouseDown += (s, e) => { if (Properties.TextEditStyle != TextEditStyles.Standard && !Properties.ReadOnly && !cb.DroppedDown) cb.DroppedDown = true; };
@@ -547,62 +493,9 @@ namespace DevExpress.XtraEditors
         public override string Text { get => DisplayText; set => EditValue = value; }
     }
 
-    public class FontEdit : ComboBoxEdit
-    {
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemFontEdit();
-        public new RepositoryItemFontEdit Properties => (RepositoryItemFontEdit)base.Properties;
-    }
-
-    // EditValue is the checked items' values joined by the separator.
-    public class CheckedComboBoxEdit : HostPopupEdit
-    {
-        private CheckedListBox list;
-        protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckedComboBoxEdit();
-        public new RepositoryItemCheckedComboBoxEdit Properties => (RepositoryItemCheckedComboBoxEdit)base.Properties;
-        protected override Control PopupControl
-        {
-            get
-            {
-                if (list == null) { list = new CheckedListBox { CheckOnClick = true, BorderStyle = System.Windows.Forms.BorderStyle.None }; }
-                list.Items.Clear();
-                foreach (CheckedListBoxItem item in Properties.Items) list.Items.Add(item, item.CheckState);
-                return list;
-            }
-        }
-        protected override void OnPopupClosed()
-        {
-            for (int i = 0; i < list.Items.Count && i < Properties.Items.Count; i++) Properties.Items[i].CheckState = list.GetItemCheckState(i);
-            RefreshEditValue2();
-        }
-        private string Separator => Properties.SeparatorChar + " ";
-        private void RefreshEditValue2()
-        {
-            EditValue = string.Join(Separator, Properties.Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value?.ToString()));
-        }
-        public void SetEditValue(object value)
-        {
-            var parts = (value?.ToString() ?? "").Split(Properties.SeparatorChar).Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
-            foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = parts.Contains(i.Value?.ToString()) ? CheckState.Checked : CheckState.Unchecked;
-            EditValue = value;
-        }
-        public void CheckAll() { foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = CheckState.Checked; RefreshEditValue2(); }
-        public void UnCheckAll() { foreach (CheckedListBoxItem i in Properties.Items) i.CheckState = CheckState.Unchecked; RefreshEditValue2(); }
-        public new void RefreshEditValue() { RefreshEditValue2(); }
-        public List<object> GetCheckedItems() => Properties.Items.Cast<CheckedListBoxItem>().Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();
-        public override string DisplayText
-        {
-            get
-            {
-                var s = EditValue?.ToString() ?? "";
-                var parts = s.Split(Properties.SeparatorChar).Select(p => p.Trim());
-                return string.Join(Separator, parts.Select(p => Properties.Items.GetItem(p)?.Description ?? p));
-            }
-        }
-    }
-
     public class CheckEdit : BaseEdit
     {
-        public CheckEdit() { Properties.Caption = "Check"; EditValue = Properties.ValueUnchecked; IsModified = false; }
+        public CheckEdit() { Properties.Caption = "Check"; EditValue = Properties.ValueUnchecked; }
         protected override Size DefaultSize => new Size(75, 19);
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemCheckEdit();
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
@@ -625,7 +518,6 @@ namespace DevExpress.XtraEditors
             set => EditValue = value == CheckState.Checked ? Properties.ValueChecked : value == CheckState.Unchecked ? Properties.ValueUnchecked : Properties.ValueGrayed;
         }
         public event EventHandler CheckedChanged { add => Properties.CheckedChanged += value; remove => Properties.CheckedChanged -= value; }
-        public event EventHandler CheckStateChanged { add => Properties.CheckStateChanged += value; remove => Properties.CheckStateChanged -= value; }
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); Properties.RaiseCheckedChanged(this); }
         public override string Text { get => Properties.Caption; set => Properties.Caption = value; }
         protected override void UpdateInner()
@@ -649,6 +541,7 @@ namespace DevExpress.XtraEditors
             return tb;
         }
         public string[] Lines { get => TextBox.Lines; set => EditValue = string.Join(Environment.NewLine, value ?? new string[0]); }
+        public void ScrollToCaret() { TextBox.ScrollToCaret(); }
         internal protected override void OnPropertiesChanged()
         {
             if (TextBox != null) { TextBox.ScrollBars = Properties.ScrollBars; TextBox.WordWrap = Properties.WordWrap; TextBox.AcceptsTab = Properties.AcceptsTab; }
@@ -683,7 +576,7 @@ namespace DevExpress.XtraEditors
 
     public class SpinEdit : ButtonEdit
     {
-        public SpinEdit() { EditValue = 0m; IsModified = false; }
+        public SpinEdit() { EditValue = 0m; }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemSpinEdit();
         public new RepositoryItemSpinEdit Properties => (RepositoryItemSpinEdit)base.Properties;
         protected override Control CreateInner()
@@ -694,7 +587,7 @@ namespace DevExpress.XtraEditors
             return n;
         }
         protected override bool ShowsButton(EditorButton b) => false;
-        public override object EditValue { get => base.EditValue ?? 0m; set => base.EditValue = value == null || value == DBNull.Value ? (object)0m : Clamp(Convert.ToDecimal(value)); }
+        public override object EditValue { get => base.EditValue ?? 0m; set => base.EditValue = value == null || value == DBNull.Value ? 0m : decimal.TryParse(Convert.ToString(value, CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out var d) ? Clamp(d) : base.EditValue; }
         public decimal Value { get => Convert.ToDecimal(EditValue); set => EditValue = value; }
         public event EventHandler ValueChanged;
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
@@ -731,7 +624,6 @@ namespace DevExpress.XtraEditors
         }
         protected override bool ShowsButton(EditorButton b) => false;
         public DateTime DateTime { get => EditValue is DateTime d ? d : EditValue != null && DateTime.TryParse(EditValue.ToString(), out var p) ? p : DateTime.MinValue; set => EditValue = value; }
-        public DateTime DateTimeOffset2 { get; set; }
         public event EventHandler DateTimeChanged;
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
         public override string DisplayText
@@ -848,8 +740,6 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemProgressBar Properties => (RepositoryItemProgressBar)base.Properties;
         protected override Control CreateInner() => new ProgressBar();
         public int Position { get => EditValue == null ? 0 : Convert.ToInt32(EditValue); set => EditValue = value; }
-        public void PerformStep() { Position = Math.Min(Properties.Maximum, Position + Properties.Step); }
-        public void Increment(int value) { Position = Math.Min(Properties.Maximum, Position + value); }
         protected override void UpdateInner()
         {
             var p = (ProgressBar)Inner;
@@ -872,15 +762,6 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEditBase();
         public new RepositoryItemLookUpEditBase Properties => (RepositoryItemLookUpEditBase)base.Properties;
         protected override Control PopupControl => null;
-        public object GetSelectedDataRow()
-        {
-            IEnumerable list = Properties.DataSource as IEnumerable;
-            if (Properties.DataSource is IListSource ls) list = ls.GetList();
-            if (list == null) return null;
-            foreach (var row in list) if (Equals(RepositoryItemLookUpEditBase.Field(row, Properties.ValueMember), EditValue)) return row;
-            return null;
-        }
-        public object GetColumnValue(string fieldName) => RepositoryItemLookUpEditBase.Field(GetSelectedDataRow(), fieldName);
     }
 
     // The drop-down lists the data source's rows by their display member; a pick sets EditValue to the row's value member.

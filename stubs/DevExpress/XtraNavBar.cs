@@ -48,8 +48,7 @@ namespace DevExpress.XtraNavBar
         public NavBarItem() { }
         public NavBarItem(string caption) { Caption = caption; }
         public event NavBarLinkEventHandler LinkClicked;
-        public event NavBarLinkEventHandler LinkPressed;
-        internal void RaiseClicked(NavBarItemLink link) { LinkPressed?.Invoke(this, new NavBarLinkEventArgs(link)); LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); }
+        internal void RaiseClicked(NavBarItemLink link) { LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); }
     }
 
     public class NavBarItemLink
@@ -85,11 +84,9 @@ namespace DevExpress.XtraNavBar
         public NavLinkCollection ItemLinks { get; private set; }
         public List<NavBarItem> Items => ItemLinks.list.Select(l => l.Item).ToList();
         public bool Expanded { get => expanded; set { if (expanded == value) return; expanded = value; NavBar?.OnGroupExpandedChanged(this); } }
-        public NavBarGroupStyle GroupStyle { get; set; }
         public NavBarItemLink AddItem() { var item = new NavBarItem(); NavBar?.Items.Add(item); return ItemLinks.Add(item); }
         public new NavBarControl NavBar { get => base.NavBar; internal set { base.NavBar = value; foreach (NavBarItemLink l in ItemLinks) l.Item.NavBar = value; } }
     }
-    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, SmallIconsList, LargeIconsList, ControlContainer }
 
     public class NavBarGroupCollection : IEnumerable
     {
@@ -118,7 +115,7 @@ namespace DevExpress.XtraNavBar
             Controls.Add(tree);
             tree.NodeMouseClick += (s, e) =>
             {
-                if (e.Node.Tag is NavBarItemLink link) { link.Item.RaiseClicked(link); LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); LinkPressed?.Invoke(this, new NavBarLinkEventArgs(link)); }
+                if (e.Node.Tag is NavBarItemLink link) { link.Item.RaiseClicked(link); LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); }
             };
             tree.AfterExpand += (s, e) => { if (!building && e.Node.Tag is NavBarGroup g) g.Expanded = true; };
             tree.AfterCollapse += (s, e) => { if (!building && e.Node.Tag is NavBarGroup g) g.Expanded = false; };
@@ -131,29 +128,33 @@ namespace DevExpress.XtraNavBar
         }
         public NavBarGroupCollection Groups { get; private set; }
         public List<NavBarItem> Items { get; } = new List<NavBarItem>();
-        public NavBarGroup ActiveGroup { get; set; }
         public NavBarDragDrop DragDropFlags { get; set; }
         public BorderStyles BorderStyle { get; set; }
         public OptionsNavPane OptionsNavPane { get; } = new OptionsNavPane();
-        public object SmallImages { get; set; }
         public object LargeImages { get; set; }
         public object View { get; set; }
-        public object PaintStyleKind { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public event NavBarLinkEventHandler LinkClicked;
-        public event NavBarLinkEventHandler LinkPressed;
         public event NavBarGroupEventHandler GroupExpanded;
-        public event NavBarGroupEventHandler GroupCollapsed;
         internal void OnGroupExpandedChanged(NavBarGroup g)
         {
-            if (g.Expanded) GroupExpanded?.Invoke(this, new NavBarGroupEventArgs(g)); else GroupCollapsed?.Invoke(this, new NavBarGroupEventArgs(g));
+            if (g.Expanded) GroupExpanded?.Invoke(this, new NavBarGroupEventArgs(g));
             Rebuild();
         }
         public void BeginUpdate() { building = true; }
         public void EndUpdate() { building = false; Rebuild(); }
         public void BeginInit() { }
-        public void EndInit() { Rebuild(); }
+        public void EndInit() { }
+        // The tree is rebuilt once per burst of changes, when the UI thread is idle.
+        private bool pending;
         internal void Rebuild()
+        {
+            if (pending || building || !IsHandleCreated) return;
+            pending = true;
+            BeginInvoke(new Action(() => { pending = false; RebuildNow(); }));
+        }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); RebuildNow(); }
+        private void RebuildNow()
         {
             if (building) return;
             building = true;

@@ -1,4 +1,4 @@
-// Stands in for DevExpress.XtraSplashScreen, DevExpress.XtraWaitForm and DevExpress.XtraBars.ToolbarForm (DevExpress WinForms).
+// Stands in for DevExpress.XtraSplashScreen (DevExpress WinForms): splash screen shown while the main form starts.
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -43,8 +43,6 @@ namespace DevExpress.XtraSplashScreen
         public Form ParentForm { get; private set; }
         public Type SplashFormType { get; private set; }
         public int ClosingDelay { get; set; }
-        public bool IsSplashFormVisible => splash != null && !splash.IsDisposed && splash.Visible;
-        public static SplashScreenManager Default { get; private set; }
         private void ShowWaitForm2()
         {
             if (SplashFormType == null || !typeof(Form).IsAssignableFrom(SplashFormType)) return;
@@ -53,7 +51,6 @@ namespace DevExpress.XtraSplashScreen
                 splash = (Form)Activator.CreateInstance(SplashFormType);
                 splash.Show();
                 splash.Refresh();
-                Default = this;
             }
             catch (Exception) { splash = null; }
         }
@@ -65,44 +62,7 @@ namespace DevExpress.XtraSplashScreen
             t.Tick += (s, e) => { t.Stop(); t.Dispose(); CloseSplash(); };
             t.Start();
         }
-        private void CloseSplash() { if (splash != null && !splash.IsDisposed) splash.Close(); splash = null; if (Default == this) Default = null; }
-        public void SendCommand(Enum cmd, object arg) { (splash as SplashFormBase)?.ProcessCommand(cmd, arg); }
-        public static void CloseForm() => Default?.CloseSplash();
-        public static void CloseForm(bool throwExceptionIfAlreadyClosed) => Default?.CloseSplash();
+        private void CloseSplash() { if (splash != null && !splash.IsDisposed) splash.Close(); splash = null; }
         public void Dispose() => CloseSplash();
-    }
-}
-
-namespace DevExpress.XtraWaitForm
-{
-    public class WaitForm : XtraSplashScreen.SplashFormBase
-    {
-        public virtual void SetCaption(string caption) { Text = caption; }
-        public virtual void SetDescription(string description) { }
-    }
-
-    public class ProgressPanel : Control
-    {
-        public string Caption { get; set; }
-        public string Description { get; set; }
-        public bool ShowCaption { get; set; } = true;
-        public bool ShowDescription { get; set; } = true;
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceDescription { get; } = new AppearanceObject();
-    }
-}
-
-namespace DevExpress.XtraBars.ToolbarForm
-{
-    public class ToolbarForm : XtraEditors.XtraForm
-    {
-        public ToolbarFormControl ToolbarFormControl { get; set; }
-    }
-    public class ToolbarFormControl : Control
-    {
-        public ToolbarForm ToolbarForm { get; set; }
-        public BarManager Manager { get; set; }
-        public BarItemLinkCollection TitleItemLinks { get; } = new BarItemLinkCollection();
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using PELNOZA;
 using SYLETIX;
 using Xunit;
@@ -29,22 +30,20 @@ namespace Tests.PELNOZA
         }
 
         /// <summary>
-        /// A packed configuration with the device's settings only, as a new device starts.
+        /// A new configuration as NewConfig makes it: templet.db copied, opened, the dialog's settings set, saved.
         /// </summary>
-        private void WriteNewDdc(string name, ObjHelper.HLDTYPE model)
+        internal static CfgInfo NewCfg(string dir, string name, ObjHelper.HLDTYPE model)
         {
-            DataSet ds = new DataSet(name);
-            DataTable t = ds.Tables.Add("BACServerMsg");
-            foreach (string c in new[] { "ObjectName", "Location", "Description" }) t.Columns.Add(c, typeof(string));
-            foreach (string c in new[] { "NetNumber", "DeviceId", "Port", "UTCOffset", "APDUSegmentTimeout", "APDUTimeout", "NumberOfAPDURetries" }) t.Columns.Add(c, typeof(int));
-            t.Rows.Add("dev1", "room 1", "test device", 1, 1001, 47808, 8, 2000, 3000, 3);
-            t = ds.Tables.Add("DeviceMsg");
-            t.Columns.Add("Version", typeof(string));
-            t.Rows.Add(ObjHelper.hld2Str(model, true));
-            t = ds.Tables.Add("ProjectMsg");
-            t.Columns.Add("LogInedex", typeof(string));
-            t.Rows.Add("1");
-            File.WriteAllBytes(Path.Combine(dir, name + ".ddc"), new CfgConvert().Cfg2DDC(name, ds).ToArray());
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet.db"), Path.Combine(dir, name + ".db"), true);
+            CfgInfo ci = new CfgInfo(name, dir);
+            ci.CfgName = "dev1";
+            ci.CfgLoc = "room 1";
+            ci.CfgModel = model;
+            NetMgr.GetInstance().IP = "127.0.0.1";
+            BacSerMgr.GetInstance().DevNum = 1001;
+            BacSerMgr.GetInstance().Port = 47808;
+            ci.SaveDataBase();
+            return ci;
         }
 
         private static uint AddAV(string name)
@@ -55,25 +54,118 @@ namespace Tests.PELNOZA
         }
 
         [Theory]
-        [InlineData(ObjHelper.HLDTYPE.HD1, ".ddc")]
-        [InlineData(ObjHelper.HLDTYPE.HD2, ".db")]
-        public void Opens_changes_and_saves_a_configuration(ObjHelper.HLDTYPE model, string ext)
+        [InlineData(ObjHelper.HLDTYPE.HD1, ".ddc", ".db")]
+        [InlineData(ObjHelper.HLDTYPE.HD2, ".db", ".ddc")]
+        public void Creates_changes_and_saves_a_configuration(ObjHelper.HLDTYPE model, string ext, string other)
         {
-            WriteNewDdc("c1", model);
-            CfgInfo ci = new CfgInfo("c1", dir);
-            Assert.Equal("", errors);
-            Assert.Equal("dev1", ci.CfgName);
-            Assert.Equal(model, ci.CfgModel);
+            CfgInfo ci = NewCfg(dir, "c1", model);
+            Assert.True(File.Exists(Path.Combine(dir, "c1" + ext)));
+            Assert.False(File.Exists(Path.Combine(dir, "c1" + other)));
+
             uint id = AddAV("av_temp");
             ci.CfgLoc = "room 2";
-            ci.SaveDataBase();
-            Assert.True(File.Exists(Path.Combine(dir, "c1" + ext)));
+            Assert.True(ci.dataChaged());
+            Assert.True(ci.SaveDataBase());
 
             ObjMgr.GetInstance().Remove(ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE, id);
+            NetMgr.GetInstance().IP = "";
             CfgInfo back = new CfgInfo("c1", dir);
+            Assert.Equal("", errors);
+            Assert.Equal("dev1", back.CfgName);
             Assert.Equal("room 2", back.CfgLoc);
+            Assert.Equal(model, back.CfgModel);
+            Assert.Equal("127.0.0.1", NetMgr.GetInstance().IP);
+            Assert.Equal(1001, BacSerMgr.GetInstance().DevNum);
             Assert.Equal(id, ObjMgr.GetInstance().GetIdByName("av_temp"));
-            Assert.Equal(1, ObjMgr.GetInstance().GetObjCount(ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE));
+            Assert.NotEqual(0, back.CfgRandomId);
+            Assert.False(back.dataChaged());
+            Assert.False(back.SaveDataBase());
+        }
+    
+
+        [Fact]
+        public void ObjMgr_adds_modifies_removes_and_sorts_objects()
+        {
+            NewCfg(dir, "c1", ObjHelper.HLDTYPE.HD2);
+            ObjMgr om = ObjMgr.GetInstance();
+            var av = ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE;
+            uint id = 0;
+            foreach (uint inst in new uint[] { 5, 2, 9 })
+                om.Add(av, new Dictionary<string, string> { { "ObjectName", "av" + inst }, { "ObjectIdentifier", ObjHelper.GetObjId(av, inst).ToString() } }, ref id);
+            Assert.Throws<ApplicationException>(() => om.Add(av, new Dictionary<string, string> { { "ObjectName", "av5" } }, ref id));
+            Assert.Throws<ApplicationException>(() => om.Add(av, new Dictionary<string, string> { { "ObjectName", "a b" } }, ref id));
+
+            om.Mod(av, 2, new Dictionary<string, string> { { "ObjectName", "av_nine" }, { "Description", "nine" } });
+            Assert.Throws<ApplicationException>(() => om.Mod(av, 0, new Dictionary<string, string> { { "ObjectName", "av2" } }));
+            Assert.Equal("av5", om.GetObjValue(av, 0, "ObjectName"));
+            om.Remove(av, "av2");
+            om.Add(av, new Dictionary<string, string> { { "ObjectName", "av1" }, { "ObjectIdentifier", ObjHelper.GetObjId(av, 1).ToString() } }, ref id);
+            om.Sort();
+            Assert.Equal(new[] { "av1", "av5", "av_nine" }, new[] { 0, 1, 2 }.Select(i => om.GetObjValue(av, i, "ObjectName")));
+            Assert.Equal("nine", om.GetObjValue(ObjHelper.GetObjId(av, 9), "Description"));
+        }
+
+        [Theory]
+        [InlineData("c1-EDE.csv")]
+        [InlineData("c1-HF1.xls")]
+        [InlineData("c1-HF2.xls")]
+        public void Exports_and_imports_the_object_list(string file)
+        {
+            CfgInfo ci = NewCfg(dir, "c1", ObjHelper.HLDTYPE.HD2);
+            uint av = AddAV("av_temp"), bv = 0;
+            ObjMgr.GetInstance().Add(ObjHelper.OBJECT_TYPE.OT_BINARY_VALUE, new Dictionary<string, string> { { "ObjectName", "bv_pump" }, { "ActiveText", "on" } }, ref bv);
+            ci.SaveDataBase();
+            string path = Path.Combine(dir, file);
+            if (file.Contains("EDE")) ci.GenEDEFile(path, "p1"); else if (file.Contains("HF1")) ci.GenExcelFileH1(path); else ci.GenExcelFileH2(path);
+
+            ObjMgr.GetInstance().Remove(ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE, av);
+            ObjMgr.GetInstance().Remove(ObjHelper.OBJECT_TYPE.OT_BINARY_VALUE, bv);
+            if (file.Contains("EDE")) ci.ImportEDEFile(path); else if (file.Contains("HF1")) ci.ImportExcelFileH1(path); else ci.ImportExcelFileH2(path);
+            Assert.Equal("", errors);
+            Assert.Equal(av, ObjMgr.GetInstance().GetIdByName("av_temp"));
+            Assert.Equal(bv, ObjMgr.GetInstance().GetIdByName("bv_pump"));
+            Assert.Equal("on", ObjMgr.GetInstance().GetObjValue(bv, "ActiveText"));
+        }
+
+        [Theory]
+        [InlineData(ObjHelper.HLDTYPE.HD1)]
+        [InlineData(ObjHelper.HLDTYPE.HD2)]
+        public void Managers_save_and_load_their_tables(ObjHelper.HLDTYPE model)
+        {
+            CfgInfo ci = NewCfg(dir, "c1", model);
+            uint ai = 0, av = AddAV("av_sp");
+            ObjMgr.GetInstance().Add(ObjHelper.OBJECT_TYPE.OT_ANALOG_INPUT, new Dictionary<string, string> { { "ObjectName", "ai_t" }, { "Units", "62" } }, ref ai);
+            LinearTabMgr.GetInstance().Add("NTC", 10, 100);
+            LinearTabMgr.GetInstance().Add("NTC", 0, 0);
+            StatesMgr.GetInstance().Add("Fan", 1, "Off");
+            StatesMgr.GetInstance().Add("Fan", 2, "On");
+            IOMgr.GetInstance().Add(model, new Dictionary<string, string> { { "ObjectIdentifier", ai.ToString() }, { "IoTypeIdentifier", "AI1" }, { "IoCollectType", "Resistance" },
+                { "IoStatus", "1" }, { "TableId", LinearTabMgr.GetInstance().GetIdByName("NTC").ToString() }, { "Offset1", "0,5" }, { "Offset2", "0" } });
+            MSDevice md = new MSDevice { IP = "127.0.0.1", Port = 1, SlaveAddr = 3, ObjectIdentifier = DBNull.Value };
+            MSlaveMgr.GetInstance().AddDevice(md, null);
+            MSlaveMgr.GetInstance().AddReadCmd(md, 3, 100, 10, 0);
+            MSlaveMgr.GetInstance().AddMapData(md, 3, 102, av, 16, 1, 0, 0, 0, 0, 0, "sp");
+            MLSlaveMgr.GetInstance().Add(new Dictionary<string, uint> { { "PortName", 1 }, { "Function", 3 }, { "RegAddr", 7 }, { "ObjectIdentifier", av },
+                { "Ratio", 1 }, { "WritePriority", 16 }, { "DataType", 1 }, { "ByteOrder", 1 } });
+            DevModelMgr.GetInstance().AddMS(new Dictionary<string, string> { { "DevName", "M1" }, { "DeviceType", "101" }, { "Function", "3" }, { "RegAddr", "0" },
+                { "RegCount", "4" }, { "RWType", "0" }, { "CommandIndex", CmdIdxMgr.GetInstance().GetNewCmdIdx().ToString() } });
+            BacnetMgr.GetInstance().AddDev(new BNDevice { Name = "bn1", DrvId = 3, NetNum = 0, DevNum = 2001, ObjectIdentifier = DBNull.Value });
+            ci.SaveDataBase();
+
+            new CfgInfo("c1", dir);
+            Assert.Equal("", errors);
+            Assert.Equal(new List<string> { "Off", "On" }, StatesMgr.GetInstance().GetStatesList("Fan"));
+            Assert.Equal(2, LinearTabMgr.GetInstance().GetDataTable().Select("tablename = 'NTC'").Length);
+            DataRow ior = IOMgr.GetInstance().GetDataTable().Rows[0];
+            Assert.Equal(ai, Convert.ToUInt32(ior["ObjectIdentifier"]));
+            Assert.Equal(0.5, Convert.ToDouble(ior["Offset1"]));
+            Assert.Equal((int)ObjHelper.DRIVER_TYPE.IOMGR, Convert.ToInt32(ObjMgr.GetInstance().GetObjValue(ai, "DriverId")));
+            Assert.Equal(UnitMgr.GetInstance().Id2Name(62), UnitMgr.GetInstance().Id2Name(Convert.ToUInt32(ObjMgr.GetInstance().GetObjValue(ai, "Units"))));
+            MSDevice back = MSlaveMgr.GetInstance().GetDevByPortAndSAddr("127.0.0.1", 1, 3);
+            Assert.Equal(av, back.ReadCmdList[0].RecvMapList[0].ObjectIdentifier);
+            Assert.Equal(1, MLSlaveMgr.GetInstance().GetDataTable().Rows.Count);
+            Assert.True(DevModelMgr.GetInstance().DevExist("M1", 101));
+            Assert.NotNull(BacnetMgr.GetInstance().GetDevById(3, 0, 2001));
         }
     }
 }

@@ -266,8 +266,8 @@ namespace SYLETIX
         }
         public static bool CompareObject(object o1, object o2)
         {
-            if (o1 == null || o1 == DBNull.Value) return o2 == null || o2 == DBNull.Value;
-            if (o2 == null || o2 == DBNull.Value) return false;
+            // null, DBNull and "" are alike: a packed (.ddc) file keeps an empty string as DBNull
+            if (o1 == null || o2 == null) return o1 == o2 || (o1 ?? o2).ToString() == "";
             return o1.Equals(o2) || o1.ToString() == o2.ToString();
         }
         public static bool ContainsValue(DataTable dt, string colName, string value)
