@@ -262,7 +262,7 @@ namespace NORTANIX
         /// they passed in. The new panel is always added as Float first and only then set to the
         /// requested style.
         /// </summary>
-        private MyXtraUserControl showDockPanel(MyXtraUserControl xuc,String caption, DockingStyle style, bool allowMulti = false, bool ShowMaximizeButton = false ,bool ShowCloseButton = true)
+        private MyXtraUserControl showDockPanel(MyXtraUserControl xuc,String caption, DockingStyle style = DockingStyle.Float, bool allowMulti = false, bool ShowMaximizeButton = false ,bool ShowCloseButton = true)
         {
             DockPanel dPanel = null;
             caption= LanguageHelper.Globalization(caption);//多语言

@@ -210,7 +210,7 @@ namespace NORTANIX
                 // Bind info is reset before and after the read so this call neither sees nor
                 // leaves state from other callers.
                 ObjParse.ResetBindInfo();
-                dicObjBindString = ObjParse.GetObjBindString(cfgDBobjs, isWithChName: true, istAllReplace: true);
+                dicObjBindString = ObjParse.GetObjBindString(cfgDBobjs, true, true);
                 ObjParse.ResetBindInfo();
 
                 if (stype == ObjShow.OBJSHOWTYPE.OBJSHOWTYPE_DEVICE) dataSet = ObjParse.GetObjByDevice(objSet, cfgDBobjs);

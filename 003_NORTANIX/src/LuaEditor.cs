@@ -2232,11 +2232,11 @@ namespace NORTANIX
                     ObjShow.IMGIDX err = getImageIndex(node);
                     if (err == ObjShow.IMGIDX.IMGIDX_OBJERROR)
                     {
-                        e.SelectImageIndex = (int)ObjShow.IMGIDX.IMGIDX_OBJCERROR;
+                        e.SelectImageIndex = (int)ObjShow.IMGIDX.IMGIDX_COBJERROR;
                         break;
                     }
                     else if (err == ObjShow.IMGIDX.IMGIDX_OBJWARN || err == ObjShow.IMGIDX.IMGIDX_OBJUNBIND)
-                        e.SelectImageIndex = (int)ObjShow.IMGIDX.IMGIDX_OBJCWARN;
+                        e.SelectImageIndex = (int)ObjShow.IMGIDX.IMGIDX_COBJWARN;
 
                 }
             }

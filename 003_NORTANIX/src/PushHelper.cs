@@ -169,13 +169,13 @@ namespace NORTANIX
 										switch (type.ToLower())
 										{
 											case "boolean":
-												portIdArg.dataType = CCTUnitMgr.DATA_TYPE.BOOL;
+												portIdArg.dataType = CCTUnitMgr.DATA_TYPE.DT_BOOL;
 												break;
 											case "enum":
 											case "float":
 											case "":
 											default:
-												portIdArg.dataType = CCTUnitMgr.DATA_TYPE.FLOAT;
+												portIdArg.dataType = CCTUnitMgr.DATA_TYPE.DT_FLOAT;
 												break;
 										}
 										DB.portIdArg.Add(portid, portIdArg);
@@ -618,7 +618,7 @@ namespace NORTANIX
                     foreach (var kvp in dicHis)
                     {
                         double value = 0;
-                        if (dataType == CCTUnitMgr.DATA_TYPE.BOOL)
+                        if (dataType == CCTUnitMgr.DATA_TYPE.DT_BOOL)
                         {
                             value = kvp.Value * (bitBias / 2) + offset;
                         }
@@ -643,7 +643,7 @@ namespace NORTANIX
                         echartsDataList.Add(echartsData);
 
                     }
-                    if (dataType == CCTUnitMgr.DATA_TYPE.BOOL)
+                    if (dataType == CCTUnitMgr.DATA_TYPE.DT_BOOL)
                         offset += bitBias;
 
                     ((Dictionary<string, object>)jsonData["payload"]).Add(portId, echartsDataList);
@@ -736,7 +736,7 @@ namespace NORTANIX
                     }
                     else
                     {
-                        if ((CCTUnitMgr.DATA_TYPE)dataType == CCTUnitMgr.DATA_TYPE.FLOAT)
+                        if ((CCTUnitMgr.DATA_TYPE)dataType == CCTUnitMgr.DATA_TYPE.DT_FLOAT)
                             return;
                         //if not numeric, treat as string
                         value = PELNOZA.CCTUnitMgr.GetInstance().GetType2Value((CCTUnitMgr.DATA_TYPE)dataType, strValue);

@@ -18,7 +18,7 @@ namespace NORTANIX
             /// </summary>
             public double high_limit = 1000;
             public double low_limit = 0;
-            public CCTUnitMgr.DATA_TYPE dataType = CCTUnitMgr.DATA_TYPE.INVAILD;
+            public CCTUnitMgr.DATA_TYPE dataType = CCTUnitMgr.DATA_TYPE.DT_INVALID;
         }
         public uint pid { get; set; }
         public uint fid { get; set; }

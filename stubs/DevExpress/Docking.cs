@@ -134,7 +134,7 @@ namespace DevExpress.XtraBars.Docking
         public int SavedIndex { get; set; }
         public DockingStyle SavedDock { get; set; }
         public DockPanel SavedParent { get; set; }
-        public float SavedSizeFactor { get; set; }
+        public double SavedSizeFactor { get; set; }
         public bool Tabbed { get; set; }
         public TabsPosition TabsPosition { get; set; }
         public DockPanel ActiveChild { get; set; }
