@@ -31,6 +31,16 @@ namespace PELNOZA
 {
     public class CfgInfo
     {
+        /// <summary>
+        /// Configuration model thresholds, compared with CfgModel by the declared HLDTYPE order:
+        /// IOM and later models support private IOM modules; NC is the EVPT2 gateway model.
+        /// </summary>
+        public static class CFG_MODEL
+        {
+            public const ObjHelper.HLDTYPE K_CFG_MODEL_IOM = ObjHelper.HLDTYPE.TYPE_IOU;
+            public const ObjHelper.HLDTYPE K_CFG_MODEL_NC = ObjHelper.HLDTYPE.EVPT2;
+        }
+
         private DataSet mOrgDBSet;//数据库原始数据
         private DataSet mEditDBSet;//数据库编辑数据
 

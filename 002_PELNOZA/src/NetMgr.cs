@@ -13,6 +13,14 @@ namespace PELNOZA
     public class NetMgr
     {
         private static NetMgr uniqueInstance = null;
+
+        /// <summary>
+        /// Values of IPType: 0 for IPv4, 1 for IPv6.
+        /// </summary>
+        public static class NetMgrErr
+        {
+            public const int IpType_Ipv4 = 0;
+        }
        
         private int mIPType = 0;
         public int IPType 

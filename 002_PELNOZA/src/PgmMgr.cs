@@ -389,7 +389,8 @@ namespace PELNOZA
 
         /// <summary>
         /// Loads program pid into Json2Cct: the main canvas first (id 0), then its functions, and
-        /// rebuilds the program's object bindings on the way.
+        /// rebuilds the program's object bindings on the way. The blocks are then generated once, which
+        /// gives their ports the start values the offline simulation (RunSimu) works on.
         /// </summary>
         public void Load_pgm(uint pid)
         {
@@ -400,6 +401,7 @@ namespace PELNOZA
             Json2Cct.GetInstance().SetJson(0, pgm.pgm_name, pgm.main_json, pgm.pgm_name, pid);
             foreach (FUNUnit f in lstFun.Where(f => f.pgm_id == pid))
                 Json2Cct.GetInstance().SetJson(f.fun_id, f.fun_name, f.fun_json, pgm.pgm_name, pid);
+            Json2Cct.GetInstance().GetBin();
         }
 
         /// <summary>

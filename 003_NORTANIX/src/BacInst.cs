@@ -40,7 +40,7 @@ namespace NORTANIX
         /// Resolved from the device name at construction. It decides which object types, ports and
         /// signal types are offered.
         /// </summary>
-        private DevTypeMgr.PRIOM_TYPE mPType = DevTypeMgr.PRIOM_TYPE.TYPE_Sim;
+        private DevTypeMgr.PRIOM_TYPE mPType = DevTypeMgr.PRIOM_TYPE.PITYPE_NONE;
         /// <summary>
         /// The local object type currently selected, used for the signal type lookup.
         /// </summary>
@@ -74,34 +74,34 @@ namespace NORTANIX
                 this.comboBoxEditObjType.Text = "";
                 switch (mPType)
                 {
-                    case DevTypeMgr.PRIOM_TYPE.TYPE_IO12:
+                    case DevTypeMgr.PRIOM_TYPE.PITYPE_8UI:
                         this.comboBoxEditObjType.Properties.Items.AddRange(new object[]
                                                     {
                                                         ObjHelper.Localize("AI") + "-AI",
                                                         ObjHelper.Localize("BI") + "-BI"
                                                     });
                         break;
-                    case DevTypeMgr.PRIOM_TYPE.TYPE_IO13:
+                    case DevTypeMgr.PRIOM_TYPE.PITYPE_4VO:
                         this.comboBoxEditObjType.Properties.Items.AddRange(new object[]
                                                     {
                                                         ObjHelper.Localize("AO") + "-AO",
                                                         ObjHelper.Localize("BO") + "-BO"
                                                     });
                         break;
-                    case DevTypeMgr.PRIOM_TYPE.TYPE_IO15:
+                    case DevTypeMgr.PRIOM_TYPE.PITYPE_8DO:
                         this.comboBoxEditObjType.Properties.Items.AddRange(new object[]
                                                     {
                                                         ObjHelper.Localize("BO") + "-BO"
                                                     });
                         break;
-                    case DevTypeMgr.PRIOM_TYPE.TYPE_IO16:
+                    case DevTypeMgr.PRIOM_TYPE.PITYPE_1405:
                         this.comboBoxEditObjType.Properties.Items.AddRange(new object[]
                                                     {
                                                         ObjHelper.Localize("BI") + "-BI",
                                                         ObjHelper.Localize("BO") + "-BO"
                                                     });
                         break;
-                    case DevTypeMgr.PRIOM_TYPE.TYPE_IO17:
+                    case DevTypeMgr.PRIOM_TYPE.PITYPE_0704:
                         this.comboBoxEditObjType.Properties.Items.AddRange(new object[]
                                                     {
                                                         ObjHelper.Localize("AI") + "-AI",
@@ -113,7 +113,7 @@ namespace NORTANIX
                                                         ObjHelper.Localize("BO") + "-BO"
                                                     });
                         break;
-                    case DevTypeMgr.PRIOM_TYPE.TYPE_IO18:
+                    case DevTypeMgr.PRIOM_TYPE.PITYPE_4AO:
                         this.comboBoxEditObjType.Properties.Items.AddRange(new object[]
                                                     {
                                                         ObjHelper.Localize("AO") + "-AO"
@@ -744,8 +744,8 @@ namespace NORTANIX
                     comboBoxEditBNObjType.Text = ObjHelper.ObjType2Str(ObjHelper.GetObjType(objId),true);
                     textEditBNObjIdx.Text = ObjHelper.GetObjIndex(objId).ToString();
                     // Any R/W text other than the localized "Read Only" is treated as read-write.
-                    BNRWDataMap.RWOpt rwopt = node[LanguageHelper.Globalization("R/W")].ToString() == LanguageHelper.Globalization("Read Only") ? BNRWDataMap.RWOpt.RO : BNRWDataMap.RWOpt.RW;
-                    comboBoxEditBNRW.SelectedIndex = rwopt == BNRWDataMap.RWOpt.RO ? 0 : 1;
+                    BNRWDataMap.RWOpt rwopt = node[LanguageHelper.Globalization("R/W")].ToString() == LanguageHelper.Globalization("Read Only") ? BNRWDataMap.RWOpt.O_READ : BNRWDataMap.RWOpt.O_WRITE;
+                    comboBoxEditBNRW.SelectedIndex = rwopt == BNRWDataMap.RWOpt.O_READ ? 0 : 1;
                     // A priority of 1 to 16 maps to list index 0 to 15. An empty or non-numeric
                     // value falls back to index 15.
                     if (comboBoxEditBNPriority.Enabled) comboBoxEditBNPriority.SelectedIndex = LibHelper.IsUnsign(node[ObjHelper.Localize("WritePriority")].ToString()) ? Convert.ToInt32(node[ObjHelper.Localize("WritePriority")].ToString()) - 1 : 15;
@@ -778,22 +778,22 @@ namespace NORTANIX
                         // output port 1. An index outside a module's range leaves the port empty.
                         switch (mPType)
                         {
-                            case DevTypeMgr.PRIOM_TYPE.TYPE_IO12:
+                            case DevTypeMgr.PRIOM_TYPE.PITYPE_8UI:
                                 //AI 由A5~A12共八通道
                                 if (locType == ObjHelper.OBJECT_TYPE.AI && idx >= 5 && idx <= 12)
                                     comboBoxEditPortName.Text = IOUnit.PortType2Str(IOUnit.IOPORTTYPE.AIN) + (idx - 4).ToString();
                                 break;
-                            case DevTypeMgr.PRIOM_TYPE.TYPE_IO13:
+                            case DevTypeMgr.PRIOM_TYPE.PITYPE_4VO:
                                 //AO为A1~A4共四通道
                                 if (locType == ObjHelper.OBJECT_TYPE.AO && idx >= 0 && idx <= 3)
                                     comboBoxEditPortName.Text = IOUnit.PortType2Str(IOUnit.IOPORTTYPE.AOUT) + (idx + 1).ToString();
                                 break;
-                            case DevTypeMgr.PRIOM_TYPE.TYPE_IO15:
+                            case DevTypeMgr.PRIOM_TYPE.PITYPE_8DO:
                                 //BO为R1~R8共八通道
                                 if (locType == ObjHelper.OBJECT_TYPE.BO && idx >= 0 && idx <= 7)
                                     comboBoxEditPortName.Text = IOUnit.PortType2Str(IOUnit.IOPORTTYPE.RELAY) + (idx + 1).ToString();
                                 break;
-                            case DevTypeMgr.PRIOM_TYPE.TYPE_IO16:
+                            case DevTypeMgr.PRIOM_TYPE.PITYPE_1405:
                                 //数字型，BI为DI1~DI14共十四通道
                                 //数字型，BO为R1~R5共五通道
                                 switch (locType)
@@ -808,7 +808,7 @@ namespace NORTANIX
                                         break;
                                 }
                                 break;
-                            case DevTypeMgr.PRIOM_TYPE.TYPE_IO17:
+                            case DevTypeMgr.PRIOM_TYPE.PITYPE_0704:
                                 //测试版本，AI为A1~A4共四通道，AO为AO1和AO2共两通道，BO为R1和R2共两通道，BI为DI1~DI3共三通道
                                 switch (locType)
                                 {
@@ -830,7 +830,7 @@ namespace NORTANIX
                                         break;
                                 }
                                 break;
-                            case DevTypeMgr.PRIOM_TYPE.TYPE_IO18:
+                            case DevTypeMgr.PRIOM_TYPE.PITYPE_4AO:
                                 if (locType == ObjHelper.OBJECT_TYPE.AO && idx >= 0 && idx <= 3)
                                     comboBoxEditPortName.Text = IOUnit.PortType2Str(IOUnit.IOPORTTYPE.AOUT5) + (idx + 1).ToString();
                                 break;
@@ -966,25 +966,25 @@ namespace NORTANIX
             {
                 switch (mPType)
                 {
-                    case DevTypeMgr.PRIOM_TYPE.TYPE_IO12:
+                    case DevTypeMgr.PRIOM_TYPE.PITYPE_8UI:
                         this.comboBoxEditBNObjType.Properties.Items.AddRange(new object[] { "AI" });
                         comboBoxEditBNObjType.SelectedIndex = 0;
                         break;
-                    case DevTypeMgr.PRIOM_TYPE.TYPE_IO13:
+                    case DevTypeMgr.PRIOM_TYPE.PITYPE_4VO:
                         this.comboBoxEditBNObjType.Properties.Items.AddRange(new object[] { "AO" });
                         comboBoxEditBNObjType.SelectedIndex = 0;
                         break;
-                    case DevTypeMgr.PRIOM_TYPE.TYPE_IO15:
+                    case DevTypeMgr.PRIOM_TYPE.PITYPE_8DO:
                         this.comboBoxEditBNObjType.Properties.Items.AddRange(new object[] { "BO" });
                         comboBoxEditBNObjType.SelectedIndex = 0;
                         break;
-                    case DevTypeMgr.PRIOM_TYPE.TYPE_IO16:
+                    case DevTypeMgr.PRIOM_TYPE.PITYPE_1405:
                         if (type >= ObjHelper.OBJECT_TYPE.BI && type <= ObjHelper.OBJECT_TYPE.BO) this.comboBoxEditBNObjType.Properties.Items.AddRange(new object[] { "BI", "BO" });
                         // The list index comes from the enum value, which relies on OBJECT_TYPE
                         // numbering lining up with the BI, BO order added above.
                         comboBoxEditBNObjType.SelectedIndex = (int)type % 3;
                         break;
-                    case DevTypeMgr.PRIOM_TYPE.TYPE_IO17:
+                    case DevTypeMgr.PRIOM_TYPE.PITYPE_0704:
                         if (type == ObjHelper.OBJECT_TYPE.AI || type == ObjHelper.OBJECT_TYPE.AO || (type >= ObjHelper.OBJECT_TYPE.BI && type <= ObjHelper.OBJECT_TYPE.BO))
                         {
                             this.comboBoxEditBNObjType.Properties.Items.AddRange(new object[] { "AI", "AO" });
@@ -994,7 +994,7 @@ namespace NORTANIX
                         // of this module.
                         comboBoxEditBNObjType.SelectedIndex = type < ObjHelper.OBJECT_TYPE.BI ? (int)type - 1 : (int)type;
                         break;
-                    case DevTypeMgr.PRIOM_TYPE.TYPE_IO18:
+                    case DevTypeMgr.PRIOM_TYPE.PITYPE_4AO:
                         this.comboBoxEditBNObjType.Properties.Items.AddRange(new object[] { "AO" });
                         comboBoxEditBNObjType.SelectedIndex = 0;
                         break;
@@ -1111,28 +1111,28 @@ namespace NORTANIX
                     // TYPE_IO17 relay 2 gives BO index 1 and register 24.
                     switch (mPType)
                     {
-                        case DevTypeMgr.PRIOM_TYPE.TYPE_IO12:
+                        case DevTypeMgr.PRIOM_TYPE.PITYPE_8UI:
                             if (porttype == IOUnit.IOPORTTYPE.AIN)
                             {
                                 comboBoxEditBNObjType.SelectedIndex = 0; textEditBNObjIdx.Text = (idx + 4).ToString();
                                 this.memoExEditDesc.Properties.NullValuePrompt = this.memoExEditDesc.Properties.NullText = s = DevTypeMgr.iomRegDesc((uint)mPType, (idx + 10));
                             }
                             break;
-                        case DevTypeMgr.PRIOM_TYPE.TYPE_IO13:
+                        case DevTypeMgr.PRIOM_TYPE.PITYPE_4VO:
                             if (porttype == IOUnit.IOPORTTYPE.AOUT)
                             {
                                 comboBoxEditBNObjType.SelectedIndex = 0; textEditBNObjIdx.Text = (idx - 1).ToString();
                                 this.memoExEditDesc.Properties.NullValuePrompt = this.memoExEditDesc.Properties.NullText = s = DevTypeMgr.iomRegDesc((uint)mPType, (idx + 10));
                             }
                             break;
-                        case DevTypeMgr.PRIOM_TYPE.TYPE_IO15:
+                        case DevTypeMgr.PRIOM_TYPE.PITYPE_8DO:
                             if (porttype == IOUnit.IOPORTTYPE.RELAY)
                             {
                                 comboBoxEditBNObjType.SelectedIndex = 0; textEditBNObjIdx.Text = (idx - 1).ToString();
                                 this.memoExEditDesc.Properties.NullValuePrompt = this.memoExEditDesc.Properties.NullText = s = DevTypeMgr.iomRegDesc((uint)mPType, (idx + 10));
                             }
                             break;
-                        case DevTypeMgr.PRIOM_TYPE.TYPE_IO16:
+                        case DevTypeMgr.PRIOM_TYPE.PITYPE_1405:
                             switch (porttype)
                             {
                                 case IOUnit.IOPORTTYPE.DIN:
@@ -1145,7 +1145,7 @@ namespace NORTANIX
                                     break;
                             }
                             break;
-                        case DevTypeMgr.PRIOM_TYPE.TYPE_IO17:
+                        case DevTypeMgr.PRIOM_TYPE.PITYPE_0704:
                             switch (porttype)
                             {
                                 case IOUnit.IOPORTTYPE.AIN:
@@ -1166,7 +1166,7 @@ namespace NORTANIX
                                     break;
                             }
                             break;
-                        case DevTypeMgr.PRIOM_TYPE.TYPE_IO18:
+                        case DevTypeMgr.PRIOM_TYPE.PITYPE_4AO:
                             if (porttype == IOUnit.IOPORTTYPE.AOUT5)
                             {
                                 comboBoxEditBNObjType.SelectedIndex = 0; textEditBNObjIdx.Text = (idx - 1).ToString();

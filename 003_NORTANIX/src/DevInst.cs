@@ -733,10 +733,10 @@ namespace NORTANIX
                         //function 3
                         if (bAdd && msi.Func == (uint)ObjHelper.MODBUS_FC.K_READ_HOLDING_REGS)
                         {
-                            // Types up to DEVTYPE.INT16 get function 6 (write single register) and
+                            // Types up to MSDT_INT16 get function 6 (write single register) and
                             // wider types get function 16 (write multiple registers).
                             // K_HT_REMOTE_PARAM always gets function 6.
-                            if (msi.DataType <= DEVTYPE.INT16 || mModelType == (uint)ObjHelper.HLDTYPE.K_HT_REMOTE_PARAM)
+                            if (msi.DataType <= MSDevice.MSDataType.MSDT_INT16 || mModelType == (uint)ObjHelper.HLDTYPE.K_HT_REMOTE_PARAM)
                             {
                                 if (AlnoTor.Show("Do you want to enable Write-Single-Register (06) automatically?",
                                         "System Prompt", MessageBoxButtons.OKCancel) == DialogResult.OK)
@@ -1396,13 +1396,13 @@ namespace NORTANIX
         }
 
         /// <summary>
-        /// An empty unit gives the NoneUnit id. Otherwise the id is the text between the first '('
+        /// An empty unit gives the UMGR_NO_UNITS id. Otherwise the id is the text between the first '('
         /// and ')', so "xx(12)" gives "12". Text without parentheses throws.
         /// </summary>
         string getUnitId(ComboBoxEdit edit)
         {
             if (edit == null || string.IsNullOrEmpty(edit.Text))
-                return ((int)UnitMgr.NoneUnit).ToString();
+                return ((int)UnitMgr.UMGR_NO_UNITS).ToString();
             else
                 return edit.Text.Split(new char[] { '(', ')' })[1];
         }

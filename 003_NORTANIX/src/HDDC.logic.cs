@@ -633,13 +633,13 @@ namespace NORTANIX
                 FileInfo json_file = new FileInfo(hdtjsonfile);
                 if (isConnectInternet)
                 {
-                    long remoteFileSize = SYLETIX.HttpsHelper.GetInstance().GetFileSize("");
+                    long remoteFileSize = SYLETIX.HttpsHelper.GetInstance().GetFileSize(SYLETIX.HttpsHelper.hxHtmlUrl);
                     if (remoteFileSize > 0)
                     {
                         if (!json_file.Exists || json_file.Length != remoteFileSize)
                         {
                             // download the compressed file to the current directory
-                            SYLETIX.HttpsHelper.GetInstance().GetAsync("", hdtjsonfile);
+                            SYLETIX.HttpsHelper.GetInstance().GetAsync(SYLETIX.HttpsHelper.hxHtmlUrl, hdtjsonfile);
                         }
                     }
                 }
@@ -664,14 +664,14 @@ namespace NORTANIX
                 Boolean isvm = false;
                 if (isConnectInternet)
                 {
-                    long remoteFileSize = SYLETIX.HttpsHelper.GetInstance().GetFileSize("");
+                    long remoteFileSize = SYLETIX.HttpsHelper.GetInstance().GetFileSize(SYLETIX.HttpsHelper.hxVmUrl);
                     if (remoteFileSize > 0)
                     {
                         if (!monitor_file.Exists || monitor_file.Length != remoteFileSize)
                         {
                             isvm = true;
                             // download the compressed file to the current directory
-                            SYLETIX.HttpsHelper.GetInstance().GetAsync("", hdtmonitorfile);
+                            SYLETIX.HttpsHelper.GetInstance().GetAsync(SYLETIX.HttpsHelper.hxVmUrl, hdtmonitorfile);
                         }
                     }
                 }
@@ -682,7 +682,7 @@ namespace NORTANIX
                     SYLETIX.LibHelper.UnpackFile2Path(monitorpath, hdtmonitorfile, ALSADEX.SysInfo.GetInstance().GetTmpPath(false));
                 }
 
-                var serverdllList = isConnectInternet ? SYLETIX.HttpsHelper.GetInstance().GetFileList("", SysInfo.GetInstance().GetHdtSuffix(false)) : SYLETIX.LibHelper.GetFileList(SysInfo.GetInstance().GetCurHdtPath(), SysInfo.GetInstance().GetHdtSuffix(false));
+                var serverdllList = isConnectInternet ? SYLETIX.HttpsHelper.GetInstance().GetFileList(SYLETIX.HttpsHelper.hxHdtUrl, SysInfo.GetInstance().GetHdtSuffix(false)) : SYLETIX.LibHelper.GetFileList(SysInfo.GetInstance().GetCurHdtPath(), SysInfo.GetInstance().GetHdtSuffix(false));
 
                 foreach (string arr in serverdllList)
                 {
@@ -691,7 +691,7 @@ namespace NORTANIX
                         continue;
                     }
                     string path = SysInfo.GetInstance().GetHdtPath() + "\\" + arr;
-                    string filePathDllserver = arr + SysInfo.GetInstance().GetHdtSuffix();
+                    string filePathDllserver = SYLETIX.HttpsHelper.hxHdtUrl + "/" + arr + SysInfo.GetInstance().GetHdtSuffix();
                     string curfilePathDllserver = SysInfo.GetInstance().GetCurHdtPath() + "\\" + arr + SysInfo.GetInstance().GetHdtSuffix();
                     FileInfo file = new FileInfo(curfilePathDllserver);
                     Boolean isUpdata = false;

@@ -393,7 +393,7 @@ namespace NORTANIX
             foreach (TreeListNode node in (sender as TreeList).Nodes)
             {
                 // Only group headers have children. Their Tag marks them as group rows.
-                if (node.HasChildren) node.Tag = new DevInfo(node[dicTreeColName[ObjShow.TREECOLIDX.TREECOLIDX_OBJIDX]].ToString()); // 得区分二级还是一级
+                if (node.HasChildren) node.Tag = new PELNOZA.DevInfo(node[dicTreeColName[ObjShow.TREECOLIDX.TREECOLIDX_OBJIDX]].ToString()); // 得区分二级还是一级
                 foreach (TreeListNode n in node.Nodes)
                 {
                     // A reload rebuilds nodes with cleared boxes, so they are restored from the

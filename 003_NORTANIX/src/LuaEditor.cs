@@ -2112,7 +2112,7 @@ namespace NORTANIX
 
                 if (pnode.HasChildren)
                 {
-                    pnode.Tag = new DevInfo(pnode[dicTreeColName[TREECOLIDX.TREECOLIDX_OBJIDX]].ToString());
+                    pnode.Tag = new PELNOZA.DevInfo(pnode[dicTreeColName[TREECOLIDX.TREECOLIDX_OBJIDX]].ToString());
                 }
 
 

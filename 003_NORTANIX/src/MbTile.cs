@@ -67,7 +67,7 @@ namespace NORTANIX
             treeListObjs.DataSource = mObjTable;
 
 
-            DevInfo mdv = nodes.Tag as DevInfo;
+            PELNOZA.DevInfo mdv = nodes.Tag as PELNOZA.DevInfo;
             ObjectNameText = mdv.Name + "(" + mdv.Port.ToString() + ":" + mdv.Addr.ToString() + ")";
             
             // Without a parent no values are ever read.

@@ -152,7 +152,7 @@ namespace NORTANIX
 
             // 是否LoRa BS虚拟端口
             bool isLoRaVPort = false;
-            List<string> lors = PortMgr.GetInstance().GetPortNameByType(ObjHelper.DRIVER_TYPE.DRIVER_LORANET, Port.PortType.PORT_LORA);
+            List<string> lors = PortMgr.GetInstance().GetPortNameByType(ObjHelper.DRIVER_TYPE.DRIVER_LORANET, Port.PortType.PT_MAX);
             foreach (string ns in lors)
             {
                 if (ns == portString)
@@ -208,9 +208,9 @@ namespace NORTANIX
         {
             comboBoxEditMBPort.Properties.Items.Clear();
 
-            List<string> names = PortMgr.GetInstance().GetPortNameByType(ObjHelper.DRIVER_TYPE.DRIVER_485, Port.PortType.PORT_COMM);
-            names.AddRange(PortMgr.GetInstance().GetPortNameByType(ObjHelper.DRIVER_TYPE.DRIVER_LORANET, Port.PortType.PORT_LORA));
-            names.AddRange(PortMgr.GetInstance().GetPortNameByType(ObjHelper.DRIVER_TYPE.DRIVER_485, Port.PortType.PORT_IP));
+            List<string> names = PortMgr.GetInstance().GetPortNameByType(ObjHelper.DRIVER_TYPE.DRIVER_485, Port.PortType.PT_RS485);
+            names.AddRange(PortMgr.GetInstance().GetPortNameByType(ObjHelper.DRIVER_TYPE.DRIVER_LORANET, Port.PortType.PT_MAX));
+            names.AddRange(PortMgr.GetInstance().GetPortNameByType(ObjHelper.DRIVER_TYPE.DRIVER_485, Port.PortType.PT_NET));
             comboBoxEditMBPort.Properties.Items.AddRange(names.ToArray());
 
             if (comboBoxEditMBPort.Properties.Items.Count > 0)
@@ -478,7 +478,7 @@ namespace NORTANIX
                     // TCP and UDP ports get an extra duplicate check on IP, slave address and port
                     // type, apart from the IP, port and address check below.
                     bool isExistUDP_TCP = false;
-                    if (prt.portType == Port.PortType.PORT_TCP || prt.portType == Port.PortType.PORT_UDP)
+                    if (prt.portType == Port.PortType.PT_TCP || prt.portType == Port.PortType.PT_UDP)
                     {
                         isExistUDP_TCP = MSlaveMgr.GetInstance().DevUDP_TCP_Exist(ipAddr,(int)addr,prt.portType);
                     }

@@ -17,6 +17,11 @@ namespace NORTANIX
         public event DataChangeHandler dataChangeHandle;
 
         /// <summary>
+        /// 由 StartProc 启动的外部程序
+        /// </summary>
+        public Process AppProcess { get; set; }
+
+        /// <summary>
         /// 通知数据改变
         /// </summary>
         public void dataChanged(ObjHelper.DATAEVT evt)
@@ -37,7 +42,8 @@ namespace NORTANIX
                 ProcessStartInfo psi = new ProcessStartInfo(fileName, arguments);
                 psi.WorkingDirectory = Path.GetDirectoryName(Path.GetFullPath(fileName));
                 psi.UseShellExecute = false;
-                return Process.Start(psi);
+                AppProcess = Process.Start(psi);
+                return AppProcess;
             }
             catch (Exception ex)
             {

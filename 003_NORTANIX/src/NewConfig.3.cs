@@ -37,7 +37,7 @@ namespace NORTANIX
                                 DialogResult dr = AlnoTor.Show("Modbus local slave device is already bound to another port. Do you want to switch to this port?", "System Prompt", MessageBoxButtons.OKCancel);
                                 if (dr == DialogResult.OK)
                                 {
-                                    mPorts[i].portType = Port.PortType.MS_NONE;
+                                    mPorts[i].portType = Port.PortType.PT_MAX;
                                     mPorts[i].drvType = ObjHelper.DRIVER_TYPE.NONE;
                                 }
                                 else
@@ -115,7 +115,7 @@ namespace NORTANIX
             }
             if (ced.SelectedIndex == 0)//none
             {
-                pt.portType = Port.PortType.MS_NONE;
+                pt.portType = Port.PortType.PT_MAX;
                 pt.drvType = ObjHelper.DRIVER_TYPE.NONE;
                 // mNewLocalPort records which port holds the local slave (-1 for none). Any driver
                 // other than the slave releases it if this port held it.
@@ -127,7 +127,7 @@ namespace NORTANIX
             }
             if (ced.SelectedIndex == 1)
             {
-                pt.portType = isNetPort() ? Port.PortType.UDP_BACnet : Port.PortType.MM_BIP_LOCOL_RS485;
+                pt.portType = isNetPort() ? Port.PortType.PT_UDP : Port.PortType.PT_RS485;
                 pt.drvType = ObjHelper.DRIVER_TYPE.Modbus_Master;
 
                 spinEditMinFrameInterval.Value = pt.minRtuTime;
@@ -146,9 +146,9 @@ namespace NORTANIX
             {
                 pt.drvType = ObjHelper.DRIVER_TYPE.Modbus_Slave;
                 mNewLocalPort = PortIndex();
-                // MM_BAC_WAN is kept; any other type is reset to UDP for a network port or RS485
+                // PT_TCP is kept; any other type is reset to UDP for a network port or RS485
                 // for a serial one.
-                if (pt.portType != Port.PortType.MM_BAC_WAN) pt.portType = isNetPort() ? Port.PortType.UDP_BACnet : Port.PortType.MM_BIP_LOCOL_RS485;
+                if (pt.portType != Port.PortType.PT_TCP) pt.portType = isNetPort() ? Port.PortType.PT_UDP : Port.PortType.PT_RS485;
                 spinEditMSAddr.Value = pt.slaveID;
                 comboBoxEditMSType.Enabled = isNetPort();
                 comboBoxEditMSType.SelectedIndex = (int)pt.portType;
@@ -159,7 +159,7 @@ namespace NORTANIX
             }
             if (ced.SelectedIndex == 3)
             {
-                pt.portType = Port.PortType.MM_BIP_LOCOL_RS485;
+                pt.portType = Port.PortType.PT_RS485;
                 pt.drvType = ObjHelper.DRIVER_TYPE.BAC_MSTP;
                 ObjHelper.HLDTYPE dt = GetDeviceVersion();
                 // For LSMON the "sync" tag marks that spinEditDevNum is being set from code;
@@ -187,19 +187,19 @@ namespace NORTANIX
                 // no longer be valid; 38400 is then chosen and remembered through dftRateSet.
                 if (mPage == STR_PAGE_NONE && !pt.dftRateSet || comboBoxEditBitRate.SelectedIndex < 0)
                 {
-                    comboBoxEditBitRate.Text = BitBaud2String(Port.BitBaud.BR_38400);
+                    comboBoxEditBitRate.Text = BitBaud2String(Port.BitBaud.BB_38400);
                     pt.dftRateSet = true;
                 }
                 // MS/TP is fixed to 8 data bits, 1 stop bit and parity index 0, and these boxes
                 // are locked.
-                comboBoxEditDataBit.SelectedIndex = DataBit2Index(Port.DataBit.BIT_8);
-                comboBoxEditStopBit.SelectedIndex = StopBit2Index(Port.StopBit.LEN_1);
+                comboBoxEditDataBit.SelectedIndex = DataBit2Index(Port.DataBit.DB_8BITS);
+                comboBoxEditStopBit.SelectedIndex = StopBit2Index(Port.StopBit.SB_1BIT);
                 comboBoxEditParityMode.SelectedIndex = 0;
                 comboBoxEditDataBit.ReadOnly = comboBoxEditStopBit.ReadOnly = comboBoxEditParityMode.ReadOnly = true;
             }
             if (ced.SelectedIndex == 4)//lora
             {
-                pt.portType = Port.PortType.LORA_INTERNAL;
+                pt.portType = Port.PortType.PT_LORA;
                 pt.drvType = ObjHelper.DRIVER_TYPE.Lora_Gateway;
 
                 if (mNewLocalPort == PortIndex()) mNewLocalPort = -1;
@@ -266,7 +266,7 @@ namespace NORTANIX
                     {
                         comboBoxEditPort.Properties.Items.Add(port);
 
-                        mPorts.Add(new Port(Port.PortType.MS_NONE, port));
+                        mPorts.Add(new Port(Port.PortType.PT_MAX, port));
 
                         comboBoxEditPort_QueryPopUp(comboBoxEditPort, null);
                     }
@@ -320,12 +320,12 @@ namespace NORTANIX
                 comboBoxEditParityMode.SelectedIndex = (int)pt.palrityCheck;
                 comboBoxEditBitRate.ReadOnly = comboBoxEditDataBit.ReadOnly = comboBoxEditStopBit.ReadOnly = comboBoxEditParityMode.ReadOnly = isNetPort() || pt.drvType == ObjHelper.DRIVER_TYPE.Lora_Gateway;
                 comboBoxEditBitRate.Enabled = comboBoxEditDataBit.Enabled = comboBoxEditStopBit.Enabled = comboBoxEditParityMode.Enabled = !isNetPort() && pt.drvType != ObjHelper.DRIVER_TYPE.Lora_Gateway;
-                if (pt.portType == Port.PortType.MS_NONE)
+                if (pt.portType == Port.PortType.PT_MAX)
                 {
                     comboBoxEditMSType.Enabled = true;
                     comboBoxEditDevice.SelectedIndex = 0;
                 }
-                if (pt.portType == Port.PortType.MM_BIP_LOCOL_RS485)
+                if (pt.portType == Port.PortType.PT_RS485)
                 {
                     if (pt.drvType == ObjHelper.DRIVER_TYPE.Modbus_Master)
                     {
@@ -360,14 +360,14 @@ namespace NORTANIX
 
                         comboBoxEditMTForceOpen.SelectedIndex = pt.forceOpen ? 1 : 0;
                         if (ver == ObjHelper.HLDTYPE.CHPTR) comboBoxEditMTForceOpen.ReadOnly = true;
-                        comboBoxEditDataBit.SelectedIndex = DataBit2Index(Port.DataBit.BIT_8);
-                        comboBoxEditStopBit.SelectedIndex = StopBit2Index(Port.StopBit.LEN_1);
+                        comboBoxEditDataBit.SelectedIndex = DataBit2Index(Port.DataBit.DB_8BITS);
+                        comboBoxEditStopBit.SelectedIndex = StopBit2Index(Port.StopBit.SB_1BIT);
                         comboBoxEditParityMode.SelectedIndex = 0;
                         comboBoxEditDataBit.ReadOnly = comboBoxEditStopBit.ReadOnly = comboBoxEditParityMode.ReadOnly = true;
                     }
                 }
 
-                if (pt.portType == Port.PortType.UDP_BACnet || pt.portType == Port.PortType.MM_BAC_WAN)
+                if (pt.portType == Port.PortType.PT_UDP || pt.portType == Port.PortType.PT_TCP)
                 {
                     if (pt.drvType == ObjHelper.DRIVER_TYPE.Modbus_Master)
                     {
@@ -391,7 +391,7 @@ namespace NORTANIX
                     }
                 }
 
-                if (pt.portType == Port.PortType.LORA_INTERNAL)
+                if (pt.portType == Port.PortType.PT_LORA)
                 {
                     comboBoxEditDevice.SelectedIndex = 4;
 

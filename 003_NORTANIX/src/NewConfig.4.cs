@@ -171,7 +171,7 @@ namespace NORTANIX
         private Port.BitBaud String2BitBaud(string sbaud)
         {
             if (string.IsNullOrEmpty(sbaud) || !LibHelper.IsInt(sbaud))
-                return Port.BitBaud.Baud_9600;
+                return Port.BitBaud.BB_9600;
             return (Port.BitBaud)Convert.ToInt32(sbaud);
         }
 
@@ -183,9 +183,9 @@ namespace NORTANIX
         {
             switch (data)
             {
-                case Port.DataBit.Data_7:
+                case Port.DataBit.DB_7BITS:
                     return 0;
-                case Port.DataBit.Data_8:
+                case Port.DataBit.DB_8BITS:
                     return 1;
             }
             return -1;
@@ -193,21 +193,21 @@ namespace NORTANIX
 
         private Port.DataBit Index2DataBit(int index)
         {
-            Port.DataBit[] datas = { Port.DataBit.Data_7, Port.DataBit.Data_8 };
+            Port.DataBit[] datas = { Port.DataBit.DB_7BITS, Port.DataBit.DB_8BITS };
             // Out-of-range indices, including -1 from an empty selection, fall back to 8 data
             // bits.
             if (index >= 0 && index < datas.Length)
                 return datas[index];
-            return Port.DataBit.Data_8;
+            return Port.DataBit.DB_8BITS;
         }
 
         private int StopBit2Index(Port.StopBit stop)
         {
             switch (stop)
             {
-                case Port.StopBit.Stop_1:
+                case Port.StopBit.SB_1BIT:
                     return 0;
-                case Port.StopBit.Stop_2:
+                case Port.StopBit.SB_2BIT:
                     return 1;
             }
             return -1;
@@ -215,11 +215,11 @@ namespace NORTANIX
 
         private Port.StopBit Index2StopBit(int index)
         {
-            Port.StopBit[] stops = { Port.StopBit.Stop_1, Port.StopBit.Stop_2 };
+            Port.StopBit[] stops = { Port.StopBit.SB_1BIT, Port.StopBit.SB_2BIT };
             // Out-of-range indices fall back to 1 stop bit.
             if (index >= 0 && index < stops.Length)
                 return stops[index];
-            return Port.StopBit.Stop_1;
+            return Port.StopBit.SB_1BIT;
         }
 
         private void UpdateObjectTable(TreeListLookUpEdit tupedit)

@@ -330,22 +330,22 @@ namespace NORTANIX {
                     this.spinEditNetNum.Value = 0;
                 }
                 mPorts.Clear();
-                // A new configuration starts with ports 1, 2, 3 and 502, all of them TELNET.
+                // A new configuration starts with ports 1, 2, 3 and 502, all of them unset (PT_MAX).
                 uint[] portNums = new uint[] { 1, 2, 3, 502 };
                 for (int j = 0; j < portNums.Length; j++) {
-                    Port port = new Port(Port.PortType.TELNET, portNums[j]);
+                    Port port = new Port(Port.PortType.PT_MAX, portNums[j]);
                     mPorts.Add(port);
                     // On HI0904, port 2 is made a serial BACnet MS/TP port: 38400 baud, 8 data
                     // bits, 1 stop bit, no parity, forced open. The port is already in mPorts, so
                     // these changes apply to the listed entry.
                     if (devModel == HLDTYPE.HI0904) {
                         if (port.portNum == 2) {
-                            port.portType = Port.PortType.COM;
+                            port.portType = Port.PortType.PT_RS485;
                             port.drvType = DRIVER_TYPE.BACNET_MSTP;
-                            port.bitBaud = Port.BitBaud.BIT38400;
-                            port.dataBit = Port.DataBit.BIT8;
-                            port.stopBit = Port.StopBit.STOP1;
-                            port.palrityCheck = Port.PalrityCheck.NONE;
+                            port.bitBaud = Port.BitBaud.BB_38400;
+                            port.dataBit = Port.DataBit.DB_8BITS;
+                            port.stopBit = Port.StopBit.SB_1BIT;
+                            port.palrityCheck = Port.PalrityCheck.PC_NONE;
                             port.forceOpen = true;
                         }
                     }

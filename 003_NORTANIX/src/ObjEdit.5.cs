@@ -63,7 +63,7 @@ namespace NORTANIX
                         simpleButtonAction.Text = LanguageHelper.Globalization(STR_OPT_ADD);
                     }
                     else
-                        ((FormMain)devParent).SCHEdit(this);
+                        ((FormMain)devParent).SCHEdit(this, uint.MaxValue);
                     return;
                 }
 
@@ -572,14 +572,14 @@ namespace NORTANIX
                         // The setpoint value starts at 0. All loop units are set to none, and
                         // every reference points at the present value property.
                         parameters.Add("SetpointValue", "0");
-                        parameters.Add("ProportionalConstantUnits", ((int)UnitMgr.Units.NO_UNITS).ToString());
-                        parameters.Add("IntegralConstantUnits", ((int)UnitMgr.Units.NO_UNITS).ToString());
-                        parameters.Add("DerivativeConstantUnits", ((int)UnitMgr.Units.NO_UNITS).ToString());
-                        parameters.Add("OutputUnits", ((int)UnitMgr.Units.NO_UNITS).ToString());
-                        parameters.Add("ControlledVariableUnits", ((int)UnitMgr.Units.NO_UNITS).ToString());
-                        parameters.Add("ManipulatedVariableRefProp", ((int)PropIdEnum.PID_PRESENT_VALUE).ToString());
-                        parameters.Add("SetpointReferenceProp", ((int)PropIdEnum.PID_PRESENT_VALUE).ToString());
-                        parameters.Add("ControlledVariableRefProp", ((int)PropIdEnum.PID_PRESENT_VALUE).ToString());
+                        parameters.Add("ProportionalConstantUnits", ((int)UnitMgr.UMGR_NO_UNITS).ToString());
+                        parameters.Add("IntegralConstantUnits", ((int)UnitMgr.UMGR_NO_UNITS).ToString());
+                        parameters.Add("DerivativeConstantUnits", ((int)UnitMgr.UMGR_NO_UNITS).ToString());
+                        parameters.Add("OutputUnits", ((int)UnitMgr.UMGR_NO_UNITS).ToString());
+                        parameters.Add("ControlledVariableUnits", ((int)UnitMgr.UMGR_NO_UNITS).ToString());
+                        parameters.Add("ManipulatedVariableRefProp", ((int)BacEnum.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE).ToString());
+                        parameters.Add("SetpointReferenceProp", ((int)BacEnum.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE).ToString());
+                        parameters.Add("ControlledVariableRefProp", ((int)BacEnum.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE).ToString());
                         break;
                     case ObjHelper.OBJECT_TYPE.OT_FILE:
 
@@ -601,11 +601,9 @@ namespace NORTANIX
                     case ObjHelper.OBJECT_TYPE.OT_DEVICE:
                     case ObjHelper.OBJECT_TYPE.OT_EVENT_LOG:
                     case ObjHelper.OBJECT_TYPE.OT_GROUP:
-                    case ObjHelper.OBJECT_TYPE.OT_NOTIFICATION:
                     case ObjHelper.OBJECT_TYPE.OT_NOTIFCLASS:
                     case ObjHelper.OBJECT_TYPE.OT_PULSECONVERTER:
                     case ObjHelper.OBJECT_TYPE.OT_SCHEDULE:
-                    case ObjHelper.OBJECT_TYPE.OT_SC:
                     case ObjHelper.OBJECT_TYPE.OT_TRENDLOGMULTIPLE:
 
                     default:

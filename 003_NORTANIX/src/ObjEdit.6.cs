@@ -784,12 +784,12 @@ end";
         /// <summary>
         /// Unit text is expected in the form "name(id)", and the part inside the first pair of
         /// parentheses is returned. For example, "Celsius(62)" gives "62". A null or empty editor
-        /// gives the numeric code of noitem.
+        /// gives the numeric code of no units.
         /// </summary>
         private string getUnitId(ComboBoxEdit edit)
         {
             if (edit == null || string.IsNullOrEmpty(edit.Text))
-                return ((int)UNIT_TYPE.noitem).ToString();
+                return ((int)UnitMgr.UMGR_NO_UNITS).ToString();
             return edit.Text.Split('(', ')')[1];
         }
     }

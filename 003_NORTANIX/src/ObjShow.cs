@@ -2101,7 +2101,7 @@ namespace NORTANIX
                 {
                     // A subscription is only made when mCIL reports a model other than 0xff and
                     // the firmware version is at least 7.19; otherwise nothing is added.
-                    if (mCIL.GetModel() != 0xff)
+                    if ((int)mCIL.GetModel() != 0xff)
                     {
                         double sVersion = ObjHelper.sver2ver(DevMgr.GetInstance().GetSVerByDevId(mDevId));
                         if (sVersion >= 7.19)

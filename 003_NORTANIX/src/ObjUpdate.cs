@@ -86,7 +86,7 @@ namespace NORTANIX
             // A parent node that is not MB_RTU keeps the plain MyXtraUserControl.
             if (node.HasChildren)
             {
-                DevInfo di = node.Tag as DevInfo;
+                PELNOZA.DevInfo di = node.Tag as PELNOZA.DevInfo;
                 if (di.Type == ObjHelper.DRIVER_TYPE.DRIVER_MB_RTU) //child of mbs,也就是mb dev
                     ccc = new MbTile(node, this);
             }
@@ -137,7 +137,7 @@ namespace NORTANIX
             document.Disposed += doc_Disposed;      //Tile默认没有Dispose，但是我们后台有记录（这个很重要，否则每次拽拉动作几乎都完全重新构建了记录信息）。
 
             // Only MB_RTU device nodes get a maximise button, which opens the MBSData telnet view.
-            if (node.HasChildren && ((DevInfo)node.Tag).Type == ObjHelper.DRIVER_TYPE.DRIVER_MB_RTU)
+            if (node.HasChildren && ((PELNOZA.DevInfo)node.Tag).Type == ObjHelper.DRIVER_TYPE.DRIVER_MB_RTU)
             {
                 document.Properties.ShowMaximizeButton = DevExpress.Utils.DefaultBoolean.True;
                 document.Maximized += doc_Maximized;
@@ -239,12 +239,12 @@ namespace NORTANIX
             // Folder nodes have children but no Tag, and are refused.
             if (node == null || (node.Tag == null && node.HasChildren)) //left tree dir
                 return;
-            if (node.HasChildren && !(((DevInfo)node.Tag).Type == ObjHelper.DRIVER_TYPE.DRIVER_MB_RTU)) //left tree dir,除了modbus以外，其他dev并不支持拖拽
+            if (node.HasChildren && !(((PELNOZA.DevInfo)node.Tag).Type == ObjHelper.DRIVER_TYPE.DRIVER_MB_RTU)) //left tree dir,除了modbus以外，其他dev并不支持拖拽
                 return;
 
             if (node.HasChildren)
             {
-                DevInfo di = node.Tag as DevInfo;
+                PELNOZA.DevInfo di = node.Tag as PELNOZA.DevInfo;
                 if (di.Type == ObjHelper.DRIVER_TYPE.DRIVER_MB_RTU)
                 {
                     string devkey = GetNodeKey(node);
@@ -303,7 +303,7 @@ namespace NORTANIX
             string id = node.GetDisplayText(XtraTreeListCol.XtraTreeListCol_id).Trim();
             if (node.HasChildren)
             {
-                DevInfo di = node.Tag as DevInfo;
+                PELNOZA.DevInfo di = node.Tag as PELNOZA.DevInfo;
                 if (di.Type == ObjHelper.DRIVER_TYPE.DRIVER_MB_RTU)
                     return id + ":" + di.Port + ":" + di.Addr;
                 else

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Windows.Forms;
+using ALSADEX;
 
 namespace NORTANIX
 {
@@ -16,7 +17,19 @@ namespace NORTANIX
             Environment.CurrentDirectory = Path.GetDirectoryName(Application.ExecutablePath);
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // The workspace (folders, settings, project list) is set up before the main window
+            // reads it; configurations saved from here are stamped with this program's version.
+            SysInfo.GetInstance().AssemblyVersion = GetAssemblyVersion();
+            SysInfo.GetInstance().GenSysInfo();
             Application.Run(new FormMain());
+        }
+
+        /// <summary>
+        /// The program's version ("yy.mm.dd"), compared digit-wise with a configuration's edit version.
+        /// </summary>
+        public static string GetAssemblyVersion()
+        {
+            return Splash_selrevo.AssemblyVersion;
         }
     }
 }

@@ -45,6 +45,7 @@ namespace ALSADEX
         public const string STR_COL_SYSBACBAUD = "bacbaud";
         public const string STR_COL_SYSBACMAXHOST = "bacmaxhost";
         public const string STR_COL_MODAUTOUPDATE = "modupdate";
+        public const string STR_COL_UPDATESERVER = "updateserver";
         public const string STR_DFTSKIN = "DevExpress Style";
         public const string STR_DFTECOD = "utf-8";
         public const string STR_DFTLANGUAGE = "RU";
@@ -88,6 +89,7 @@ namespace ALSADEX
         private bool mDevUnknownShow;
         private bool mDevListSort;
         private bool mModAutoUpdate = true;
+        private string mUpdateServer = "";
         private string mEditorLS;
         private string mGraphicLS;
         private string mHDTLS;
@@ -1589,6 +1591,14 @@ namespace ALSADEX
                     mDftUdiskPath = LibHelper.GetUsableDiskPath("ServerAyncDownload");
                 }
             }
+            // The update server ([UpdateServer] Url=http://user:password@host:port/) is kept in
+            // sysinfo, as FormMain deletes the ini file.
+            string strUpdateServer = ReadIniData("UpdateServer", "Url", Environment.CurrentDirectory + @"\systemsetting.ini");
+            if (!string.IsNullOrEmpty(strUpdateServer))
+            {
+                mUpdateServer = strUpdateServer;
+            }
+            HttpsHelper.SetServer(mUpdateServer);
             // Saving at the end writes back the merged state, so the packed file always exists
             // after the first run.
             SaveSysInfo();
@@ -1863,6 +1873,10 @@ namespace ALSADEX
             {
                 mModAutoUpdate = Convert.ToBoolean(dr[STR_COL_MODAUTOUPDATE]);
             }
+            if (dtSystem.Columns.Contains(STR_COL_UPDATESERVER))
+            {
+                mUpdateServer = dr[STR_COL_UPDATESERVER].ToString();
+            }
             if (dtSystem.Columns.Contains(STR_COL_EDITORFONTSIZE))
             {
                 mEditorFontSize = (float)Convert.ToDouble(dr[STR_COL_EDITORFONTSIZE]);
@@ -2011,10 +2025,11 @@ namespace ALSADEX
             dtSystem.Columns.Add(STR_COL_DEVLISTSORT, typeof(bool));
             dtSystem.Columns.Add(STR_COL_DEUNKNOWNSHOW, typeof(bool));
             dtSystem.Columns.Add(STR_COL_MODAUTOUPDATE, typeof(bool));
+            dtSystem.Columns.Add(STR_COL_UPDATESERVER, typeof(string));
             // Values must follow the column order added above; getters are used so defaults are
             // stored when fields are unset.
             dtSystem.Rows.Add(SkinName, GetCurProId(), GetCurProName(), GetCurConfig(), LocalLink, APDUTmOut, RFInterval, BacIPPort, BacMac, BacBaud, BacMaxHost,
-                DftProPath, DftUdiskPath, DftQemuPath, RCMini, Language, EnCodeName, SysEnCodeName, EditorMax, EditorLS, EditorFontSize, mGraphicMax, mGraphicLS, mHDTMax, mHDTLS, DevListSort, DevUnkonwShow, ModAutoUpdate);
+                DftProPath, DftUdiskPath, DftQemuPath, RCMini, Language, EnCodeName, SysEnCodeName, EditorMax, EditorLS, EditorFontSize, mGraphicMax, mGraphicLS, mHDTMax, mHDTLS, DevListSort, DevUnkonwShow, ModAutoUpdate, mUpdateServer);
 
             DataTable dtProject = ds.Tables.Add(strTmpProName);
             dtProject.Columns.Add("type", typeof(int));
@@ -2742,7 +2757,7 @@ namespace ALSADEX
         {
             return (withDot ? "." : "") + strLuaSuffix;
         }
-        public string GetHdtSuffix(bool withDot = false)
+        public string GetHdtSuffix(bool withDot = true)
         {
             return (withDot ? "." : "") + strHdtSuffix;
         }

@@ -67,6 +67,7 @@ namespace DDCDevice
         readonly List<Sub> subs = new List<Sub>();
         readonly StringBuilder term = new StringBuilder();
         bool termOpen, logcat;
+        string pwdDown = "", pwdUp = "";            // the configuration's download/upload passwords (ProjectMsg)
         TimeSpan clock = TimeSpan.Zero;
         DateTime restart;
         Thread thread;
@@ -136,6 +137,7 @@ namespace DDCDevice
             lock (sync)
             {
                 objs.Clear();
+                pwdDown = pwdUp = "";
                 restart = DateTime.Now;
                 Obj dev = Add(BacnetObjectTypes.OBJECT_DEVICE, devId, "DDC" + devId);
                 dev.P[121] = V(STR, "DDCDevice stand-in");             // vendor name
@@ -172,6 +174,11 @@ namespace DDCDevice
                     if (t.TableName == "BACServerMsg" && t.Rows.Count > 0) SetColumns(dev, t.Rows[t.Rows.Count - 1]);
                     if (t.TableName == "ProjectMsg" && t.Rows.Count > 0 && t.Columns.Contains("LogInedex"))
                         dev.P[4200] = V(UINT, (uint)Convert.ToInt64(t.Rows[t.Rows.Count - 1]["LogInedex"]));
+                    if (t.TableName == "ProjectMsg" && t.Rows.Count > 0 && t.Columns.Contains("DDCDBDownloadPwd"))
+                    {
+                        pwdDown = t.Rows[t.Rows.Count - 1]["DDCDBDownloadPwd"].ToString();
+                        pwdUp = t.Columns.Contains("DDCDBUploadPwd") ? t.Rows[t.Rows.Count - 1]["DDCDBUploadPwd"].ToString() : "";
+                    }
                     if (!tables.ContainsKey(t.TableName) || !t.Columns.Contains("ObjectIdentifier")) continue;
                     foreach (DataRow row in t.Rows)
                     {
@@ -401,7 +408,13 @@ namespace DDCDevice
                 return true;
             }
             if (prop == P_RESET && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) { Load(); return true; }
-            if (prop == 4211 || prop == 4212) return true;      // no download/upload password is set on this device
+            if (prop == 4211 || prop == 4212)                   // download/upload password check; an empty one is sent as ""
+            {
+                string pwd = (prop == 4211 ? pwdDown : pwdUp) ?? "", given = Convert.ToString(v.Value);
+                if (pwd == "" || given == pwd) return true;
+                err = Err(4, BacnetErrorCodes.ERROR_CODE_PASSWORD_FAILURE);
+                return false;
+            }
             if (prop == P_PROGRAM_CHANGE && o.Id.type == BacnetObjectTypes.OBJECT_PROGRAM)
             {
                 uint[] state = { 2, 2, 2, 4, 2, 0 };            // ready, load, run, halt, restart, unload -> running/halted/idle

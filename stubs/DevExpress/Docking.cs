@@ -113,7 +113,8 @@ namespace DevExpress.XtraBars.Docking
             {
                 if (value == null) return;
                 if (value is ControlContainer cc) { owner.container = cc; base.Add(cc); cc.BringToFront(); return; }
-                if (value is ToolStrip && value == owner.header || value is DockPanel) { base.Add(value); return; }
+                if (value is ToolStrip && value == owner.header) { base.Add(value); return; }
+                if (value is DockPanel) { base.Add(value); owner.header.Visible = false; owner.PerformLayout(); return; }
                 owner.ControlContainer.Controls.Add(value);
             }
             public override void Clear() { base.Clear(); owner.container = null; base.Add(owner.header); }
@@ -239,6 +240,7 @@ namespace DevExpress.XtraBars.Docking
                 return;
             }
             if (floatForm != null) { floatForm.Controls.Remove(this); floatForm.FloatPanel = null; floatForm.Dispose(); floatForm = null; }
+            if (Parent is DockPanel split) { base.Dock = DockStyle.None; base.Visible = show; split.PerformLayout(); return; }
             Control host = DockManager?.Form;
             if (host != null && Parent == null) host.Controls.Add(this);
             switch (dock)
@@ -252,6 +254,31 @@ namespace DevExpress.XtraBars.Docking
             if (dock != DockingStyle.Fill && Parent != null) { if (dock == DockingStyle.Left || dock == DockingStyle.Right) { if (OriginalSize.Width > 0) Width = OriginalSize.Width; } else if (OriginalSize.Height > 0) Height = OriginalSize.Height; }
             base.Visible = show;
             if (dock == DockingStyle.Fill) BringToFront(); else SendToBack();
+        }
+
+        // A panel that holds panels (a split container, captionless) stacks them one under the other
+        // (side by side when it is docked Top or Bottom), each at its OriginalSize; the last takes the rest.
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            var kids = Controls.OfType<DockPanel>().Where(p => p.dock != DockingStyle.Float && p.visibility != DockVisibility.Hidden).ToList();
+            Rectangle r = DisplayRectangle;
+            if (header.Visible) { r.Y += header.Height; r.Height -= header.Height; }
+            bool across = dock == DockingStyle.Top || dock == DockingStyle.Bottom;
+            for (int i = 0; i < kids.Count; i++)
+            {
+                bool last = i == kids.Count - 1;
+                if (across)
+                {
+                    int w = last ? r.Width : Math.Min(r.Width, kids[i].OriginalSize.Width > 0 ? kids[i].OriginalSize.Width : r.Width / (kids.Count - i));
+                    kids[i].SetBounds(r.X, r.Y, w, r.Height); r.X += w; r.Width -= w;
+                }
+                else
+                {
+                    int h = last ? r.Height : Math.Min(r.Height, kids[i].OriginalSize.Height > 0 ? kids[i].OriginalSize.Height : r.Height / (kids.Count - i));
+                    kids[i].SetBounds(r.X, r.Y, r.Width, h); r.Y += h; r.Height -= h;
+                }
+            }
         }
 
         protected override void Dispose(bool disposingManaged)

@@ -13,6 +13,13 @@ namespace DevExpress.XtraBars.Commands
         public void EndInit() { }
     }
 
+    public class ControlCommandBarControllerBase<TControl, TCommandId> : CommandBarController
+    {
+        public ControlCommandBarControllerBase() { }
+        public ControlCommandBarControllerBase(IContainer container) : base(container) { }
+        public TControl Control { get; set; }
+    }
+
     public class CommandBarGalleryDropDown : GalleryDropDown
     {
         public CommandBarGalleryDropDown() { }

@@ -84,6 +84,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageGroupCollection Groups { get; private set; }
         public RibbonControl Ribbon { get; internal set; }
         public RibbonPageCategory Category { get; internal set; }
+        public List<ReduceOperation> ReduceOperations { get; } = new List<ReduceOperation>();
     }
 
     public class RibbonPageCollection : CollectionBase
@@ -351,8 +352,15 @@ namespace DevExpress.XtraBars.Ribbon.Gallery
         public AppearanceObject Pressed { get; } = new AppearanceObject();
     }
 
-    public class InRibbonGallery : BaseGallery { }
-    public class StandaloneGallery : BaseGallery { }
+    public class InRibbonGallery : BaseGallery
+    {
+        public int MinimumColumnCount { get; set; }
+    }
+    public class StandaloneGallery : BaseGallery
+    {
+        public bool FixedImageSize { get; set; }
+        public bool StretchItems { get; set; }
+    }
 }
 
 namespace DevExpress.XtraBars

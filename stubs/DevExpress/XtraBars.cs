@@ -368,6 +368,7 @@ namespace DevExpress.XtraBars
             : this(userDefine, item, caption, beginGroup, visible, userPaintStyleVisible, width, paintStyle) { }
         public LinkPersistInfo(BarItem item, bool beginGroup, string keyTip) : this(item, beginGroup) { }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) : this(item) { UserDefine = userDefine; PaintStyle = paintStyle; }
+        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption) : this(item) { UserDefine = userDefine; UserCaption = caption; }
         public BarItem Item { get; private set; }
         public bool BeginGroup { get; set; }
         public bool Visible { get; set; } = true;

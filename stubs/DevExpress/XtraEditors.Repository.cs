@@ -383,6 +383,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPopupGalleryEdit : RepositoryItemPopupBase
     {
-        public XtraBars.Ribbon.Gallery.StandaloneGallery Gallery { get; set; }
+        public XtraBars.Ribbon.Gallery.StandaloneGallery Gallery { get; set; } = new XtraBars.Ribbon.Gallery.StandaloneGallery();
+        public bool ShowButtons { get; set; }
+        public bool ShowSizeGrip { get; set; }
     }
 }

@@ -82,11 +82,10 @@ namespace DevExpress.XtraSpreadsheet.UI
         public string CommandName { get; set; }
     }
 
-    public class SpreadsheetBarController : CommandBarController
+    public class SpreadsheetBarController : ControlCommandBarControllerBase<SpreadsheetControl, SpreadsheetCommandId>
     {
         public SpreadsheetBarController() { }
         public SpreadsheetBarController(IContainer container) : base(container) { }
-        public SpreadsheetControl Control { get; set; }
     }
 
     public class ChangeFontNameItem : BarEditItem { }

@@ -7,18 +7,21 @@ using System.Net.Http;
 using System.Net.Http.Headers;
 using System.IO;
 using System.Net.NetworkInformation;
+using System.Text;
 using HtmlAgilityPack;
 
 namespace SYLETIX
 {
     public class HttpsHelper
     {
-        public const string hxLuaUrl = "";
-        public const string hxAppUrl = "";
-        public const string hxLogUrl = "";
-        public const string hxHdtUrl = "";
-        public const string hxHtmlUrl = "";
-        public const string hxVmUrl = "";
+        public static string hxLuaUrl = "";
+        public static string hxAppUrl = "";
+        public static string hxLogUrl = "";
+        public static string hxHdtUrl = "";
+        public static string hxHtmlUrl = "";
+        public static string hxVmUrl = "";
+        private static string mServerUrl = "";
+        private static string mBasicAuth = "";
 
         private static Dictionary<ObjHelper.HLDTYPE, string> DDCDirDic = new Dictionary<ObjHelper.HLDTYPE, string>();
         private static Dictionary<ObjHelper.HMTYPE, string> IOMDirDic = new Dictionary<ObjHelper.HMTYPE, string>();
@@ -42,14 +45,70 @@ namespace SYLETIX
             {
                 DefaultRequestHeaders =
                 {
-                    Authorization = new AuthenticationHeaderValue("Basic", "<BASIC_AUTH_CREDENTIALS>"),
+                    Authorization = new AuthenticationHeaderValue("Basic", mBasicAuth),
                 },
-                Timeout = TimeSpan.FromSeconds(30)
+                Timeout = TimeSpan.FromSeconds(timeout)
             };
             return httpClient;
         }
 
         public HttpsHelper() { }
+
+        /// <summary>
+        /// Points every address at the update server url ("http://user:password@host:port/", the
+        /// setting SysInfo reads); the user part becomes the Basic credential. Firmware lies in
+        /// app/&lt;type name&gt;/, PUBLIC.lua in lua/, the HDT packs in hdt/, logs go to log.
+        /// An empty url leaves the addresses blank, so NetworkState answers false.
+        /// </summary>
+        public static void SetServer(string url)
+        {
+            Uri uri;
+            DDCDirDic.Clear();
+            IOMDirDic.Clear();
+            DEVDirDic.Clear();
+            mServerUrl = hxLuaUrl = hxAppUrl = hxLogUrl = hxHdtUrl = hxHtmlUrl = hxVmUrl = mBasicAuth = "";
+            if (string.IsNullOrEmpty(url) || !Uri.TryCreate(url.Trim(), UriKind.Absolute, out uri))
+                return;
+            mBasicAuth = Convert.ToBase64String(Encoding.UTF8.GetBytes(Uri.UnescapeDataString(uri.UserInfo)));
+            mServerUrl = uri.Scheme + "://" + uri.Authority + uri.AbsolutePath.TrimEnd('/');
+            hxLuaUrl = mServerUrl + "/lua/PUBLIC.lua";
+            hxAppUrl = mServerUrl + "/app";
+            hxLogUrl = mServerUrl + "/log";
+            hxHdtUrl = mServerUrl + "/hdt";
+            hxHtmlUrl = hxHdtUrl + "/html.pack";
+            hxVmUrl = hxHdtUrl + "/DDC_VM.pack";
+            foreach (ObjHelper.HLDTYPE type in Enum.GetValues(typeof(ObjHelper.HLDTYPE)))
+                if (type != ObjHelper.HLDTYPE.UNKNOWN)
+                    DDCDirDic[type] = hxAppUrl + "/" + ObjHelper.talnotix2Str(type, true);
+            foreach (ObjHelper.HMTYPE type in Enum.GetValues(typeof(ObjHelper.HMTYPE)))
+                if (type != ObjHelper.HMTYPE.INVALID)
+                    IOMDirDic[type] = hxAppUrl + "/" + ObjHelper.hm2Str(type, true);
+            foreach (ObjHelper.PDTYPE type in Enum.GetValues(typeof(ObjHelper.PDTYPE)))
+                if (type != ObjHelper.PDTYPE.INVALID)
+                    DEVDirDic[type] = hxAppUrl + "/" + ObjHelper.pd2Str(type);
+        }
+
+        /// <summary>
+        /// Firmware versions on the server per type (file names without ".bin", newest first);
+        /// types without files are left out, and the map is empty when the server does not answer.
+        /// </summary>
+        private Dictionary<T, ArrayList> GetVerList<T>(Dictionary<T, string> dirDic)
+        {
+            Dictionary<T, ArrayList> verList = new Dictionary<T, ArrayList>();
+            if (!NetworkState())
+                return verList;
+            foreach (KeyValuePair<T, string> item in dirDic)
+            {
+                ArrayList vers = GetFileList(item.Value, ObjHelper.fotaFileSuffix(ObjHelper.HLDTYPE.UNKNOWN));
+                if (vers.Count > 0)
+                    verList.Add(item.Key, vers);
+            }
+            return verList;
+        }
+
+        public Dictionary<ObjHelper.HLDTYPE, ArrayList> GetDDCVerList(string localPath) { return GetVerList(DDCDirDic); }
+        public Dictionary<ObjHelper.HMTYPE, ArrayList> GetIOMVerList(string localPath) { return GetVerList(IOMDirDic); }
+        public Dictionary<ObjHelper.PDTYPE, ArrayList> GetDEVVerList(string localPath) { return GetVerList(DEVDirDic); }
 
 
         public string GetDDCRemoteDirPath(ObjHelper.HLDTYPE type)
@@ -250,9 +309,22 @@ namespace SYLETIX
         public string GetRemoteAppPath() { return HttpsHelper.hxAppUrl; }
         public string GetRemoteLogPath() { return HttpsHelper.hxLogUrl; }
 
+        /// <summary>Whether the update server answers within timeout seconds.</summary>
         public bool NetworkState(uint timeout = 30)
         {
-            return false;
+            if (string.IsNullOrEmpty(mServerUrl))
+                return false;
+            try
+            {
+                using (HttpResponseMessage response = CreateHttpClient(timeout).GetAsync(mServerUrl + "/", HttpCompletionOption.ResponseHeadersRead).Result)
+                {
+                    return response.IsSuccessStatusCode;
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
 
 

@@ -466,7 +466,7 @@ namespace SYLETIX
             ArrayList list = new ArrayList();
             if (Directory.Exists(path))
                 foreach (string f in Directory.GetFiles(path, "*." + suffix).OrderBy(f => f))
-                    list.Add(Path.GetFileName(f));
+                    list.Add(Path.GetFileNameWithoutExtension(f));
             return list;
         }
         /// <summary>
@@ -509,7 +509,10 @@ namespace SYLETIX
         #region 系统与网络
         public static Version GetFrameworkVersion()
         {
-            return Environment.Version;
+            // The CLR stays 4.0.30319 for every 4.x framework; 4.5 and later carry ReflectionContext.
+            Version v = Environment.Version;
+            if (v.Major == 4 && v.Minor == 0 && Type.GetType("System.Reflection.ReflectionContext", false) != null) return new Version(4, 5);
+            return v;
         }
         public static string Command(string cmd)
         {
@@ -528,10 +531,10 @@ namespace SYLETIX
                 return output;
             }
         }
-        /// <summary>本机是否有可用的网络连接(不发送数据)</summary>
+        /// <summary>Whether the update server (HttpsHelper) answers, within timeout seconds (0: its default)</summary>
         public static bool GetInternetState(int timeout = 0)
         {
-            return NetworkInterface.GetIsNetworkAvailable();
+            return timeout > 0 ? HttpsHelper.GetInstance().NetworkState((uint)timeout) : HttpsHelper.GetInstance().NetworkState();
         }
         /// <summary>本机地址列表, 形如"192.168.1.2 (eth0)"</summary>
         public static List<string> GetIPAddr()

@@ -19,6 +19,14 @@ namespace CALTATIA
         private DataTable mDevTable = new DataTable();                  // 设备列表
 
         /// <summary>
+        /// 对象树的列下标(设备节点的设备ID所在列)
+        /// </summary>
+        public enum HLDTREECOL
+        {
+            HLDTREECOL_NAME = 3,
+        }
+
+        /// <summary>
         /// 构造函数
         /// </summary>
         private DevMgr()
