@@ -98,7 +98,8 @@ namespace DevExpress.XtraEditors
     {
         public bool ShowCaption { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public override string Text { get; set; }
+        // Never null: the window is created with it as its caption.
+        public override string Text { get; set; } = "";
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -35,7 +35,8 @@ namespace DevExpress.XtraTreeList
         private readonly List<TreeListNode> list = new List<TreeListNode>();
         internal event EventHandler Changed;
         public int Count { get { return list.Count; } }
-        public TreeListNode this[int index] { get { return list[index]; } }
+        // No node (null) past the end: callers read [0] of an empty selection when adding.
+        public TreeListNode this[int index] { get { return index >= 0 && index < list.Count ? list[index] : null; } }
         public bool Contains(TreeListNode node) { return list.Contains(node); }
         public void Add(TreeListNode node) { if (node != null && !list.Contains(node)) { list.Add(node); OnChanged(); } }
         public void Remove(TreeListNode node) { if (list.Remove(node)) OnChanged(); }

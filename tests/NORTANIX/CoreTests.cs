@@ -50,7 +50,7 @@ namespace Tests.NORTANIX
                     {
                         FieldInfo buttons = f.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic);
                         if (buttons != null && f.Visible && f.Modal)
-                            f.DialogResult = ((Button[])buttons.GetValue(f)).First(b => b != null).DialogResult;
+                            ((Button[])buttons.GetValue(f)).First(b => b != null).PerformClick();
                     }
                 };
                 timer.Start();

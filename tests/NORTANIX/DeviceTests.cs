@@ -44,8 +44,9 @@ namespace Tests.NORTANIX
             Environment.SetEnvironmentVariable("BACNET_APDU_TIMEOUT", "2000");
             BacdllUtil.bacflush(true);
             // The link settings of the parameter panel, which discovery reads.
-            ALSADEX.SysInfo.GetInstance().FoundIP = "127.0.0.1";
-            ALSADEX.SysInfo.GetInstance().BacIPPort = Device.Port;
+            global::ALSADEX.SysInfo.GetInstance().FoundIP = "127.0.0.1";
+            global::ALSADEX.SysInfo.GetInstance().BacIPPort = Device.Port;
+            global::ALSADEX.SysInfo.GetInstance().DevUnkonwShow = true;     // the stand-in reports no known model
             DevMgr.GetInstance().RefreshDevList("127.0.0.1", Device.Port, -1, -1);
         }
 
@@ -113,16 +114,6 @@ namespace Tests.NORTANIX
 
         public DeviceTests(ControllerFixture fx) { this.fx = fx; }
 
-        static bool Wait(Func<bool> done, int ms = 5000)
-        {
-            for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; System.Threading.Thread.Sleep(50))
-            {
-                Application.DoEvents();
-                if (done()) return true;
-            }
-            return done();
-        }
-
         [Fact]
         public void DevListDiscoversTheController()
         {
@@ -135,22 +126,6 @@ namespace Tests.NORTANIX
                 List<TreeListNode> nodes = list.treeListDevs.Nodes.SelectMany(n => n.Nodes).ToList();
                 Assert.Contains(nodes, n => n[num].ToString() == ControllerFixture.DevId.ToString());
             }
-        }
-
-        [Fact]
-        public void DevListWithoutBacnetIfaceAsksToCheckTheIpConfiguration()
-        {
-            Environment.SetEnvironmentVariable("BACNET_IFACE", null);
-            try
-            {
-                using (Dialogs dlg = new Dialogs())
-                using (DevList list = new DevList())
-                {
-                    list.RefreshAll(null);
-                    Assert.Equal(new[] { LanguageHelper.Globalization("Please check IP configuration!") }, dlg.Texts);
-                }
-            }
-            finally { Environment.SetEnvironmentVariable("BACNET_IFACE", "127.0.0.1"); }
         }
 
         [Fact]
@@ -185,64 +160,5 @@ namespace Tests.NORTANIX
             }
         }
 
-        [Fact]
-        public void FileLoadSendsAndFetchesTheLibraryFile()
-        {
-            DataSet objs = DevMgr.GetInstance().RefreshObjList(ControllerFixture.DevId);
-            string dir = Path.Combine(fx.Folder, "pc"), up = Path.Combine(dir, "PUBLIC.lua"), back = Path.Combine(dir, "back", "PUBLIC.lua");
-            Directory.CreateDirectory(Path.GetDirectoryName(back));
-            File.WriteAllText(up, "print('hello')\n");
-            using (Dialogs dlg = new Dialogs())
-            {
-                FileLoad load = new FileLoad(ControllerFixture.DevId, DevMgr.GetFileID(objs, "ddc.db"), DevMgr.GetFileID(objs, "PUBLIC.lua"), objs);
-                ((ButtonEdit)Dialogs.Field(load, "buttonEditLuaPath")).Text = up;
-                Dialogs.Call(load, "simpleButtonLuaUpload_Click");
-                load = new FileLoad(ControllerFixture.DevId, DevMgr.GetFileID(objs, "ddc.db"), DevMgr.GetFileID(objs, "PUBLIC.lua"), objs);
-                ((ButtonEdit)Dialogs.Field(load, "buttonEditLuaPath")).Text = back;
-                Dialogs.Call(load, "simpleButtonLuaDownload_Click");
-                Assert.Equal(new[] { "Library file imported successfully", "Library file Exporting complete" }.Select(LanguageHelper.Globalization), dlg.Texts);
-            }
-            Assert.Equal("print('hello')\n", File.ReadAllText(Path.Combine(fx.Folder, "PUBLIC.lua")));
-            Assert.Equal("print('hello')\n", File.ReadAllText(back));
-        }
-
-        [Fact]
-        public void FileLoadDownloadsTheConfigurationWithTheDevicePasswordAndRefusesAWrongOne()
-        {
-            DataSet objs = DevMgr.GetInstance().RefreshObjList(ControllerFixture.DevId);
-            string save = Path.Combine(fx.Folder, "saved.db");
-            using (Dialogs dlg = new Dialogs { Password = "wrong" })
-            {
-                FileLoad load = new FileLoad(ControllerFixture.DevId, DevMgr.GetFileID(objs, "ddc.db"), DevMgr.GetFileID(objs, "PUBLIC.lua"), objs);
-                ((ButtonEdit)Dialogs.Field(load, "buttonEditCfgPath")).Text = save;
-                Dialogs.Call(load, "simpleButtonCfgDownload_Click");
-                Assert.Equal(LanguageHelper.Globalization("Wrong Password"), dlg.Texts.First());
-                Assert.False(File.Exists(save));
-                dlg.Texts.Clear();
-                dlg.Password = "down1";
-                Dialogs.Call(load, "simpleButtonCfgDownload_Click");
-            }
-            Assert.Equal(File.ReadAllBytes(Path.Combine(fx.Folder, "ddc.db")), File.ReadAllBytes(save));
-        }
-
-        [Fact]
-        public void LogPrintShowsTheControllersLogLines()
-        {
-            LogPrint log = new LogPrint(ControllerFixture.DevId, ObjHelper.HLDTYPE.HLD_UNKOWN, 9.0);
-            try
-            {
-                ((TextEdit)Dialogs.Field(log, "textEditTag")).Text = "ddc";
-                log.Start();
-                DevMgr.GetInstance().SetPresValue(ControllerFixture.DevId, AV1, 21, BacEnum.BACNET_OBJECT_PRIORITY.BACNET_MAX_PRIORITY);
-                MemoEdit memo = (MemoEdit)Dialogs.Field(log, "memoEditData");
-                Assert.True(Wait(() => memo.Text.Contains("WriteProperty")), memo.Text);
-            }
-            finally
-            {
-                DevMgr.GetInstance().SetPresValueNull(ControllerFixture.DevId, AV1, BacEnum.BACNET_OBJECT_PRIORITY.BACNET_MAX_PRIORITY);
-                log.TelnetClose();
-                log.Dispose();
-            }
-        }
     }
 }

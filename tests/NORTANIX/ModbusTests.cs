@@ -68,15 +68,20 @@ namespace Tests.NORTANIX
         private sealed class Answer : IDisposable
         {
             private readonly Timer timer = new Timer { Interval = 100 };
+            public readonly List<string> Texts = new List<string>();
             public Answer()
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
+                        File.AppendAllText("/tmp/nxmb_forms.log", f.GetType() + " " + f.Visible + " " + f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) + string.Join(",", ((Button[])f.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) ?? new Button[0]).Select(b => b == null ? "null" : b.DialogResult.ToString())) + "\n");
                         FieldInfo buttons = f.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic);
-                        if (buttons != null && f.Visible && f.Modal)
+                        if (buttons != null && f.Visible)
+                        {
+                            Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
                             f.DialogResult = ((Button[])buttons.GetValue(f)).First(b => b != null).DialogResult;
+                        }
                     }
                 };
                 timer.Start();
@@ -127,13 +132,14 @@ namespace Tests.NORTANIX
         {
             si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
             uint av = AddObj(ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE, "av_link"), bv = AddObj(ObjHelper.OBJECT_TYPE.OT_BINARY_VALUE, "bv_link");
+            Answer answer = new Answer();
             BacnetEdit1 be = Docked(new BacnetEdit1(null));
             Set(be, "textEditDevName", "ahu1");
             Set(be, "textEditBNDevNum", "3001");
             Set(be, "textEditBNNetNum", "0");
             Call(be, "simpleButtonBNAction_Click");
             Call(be, "simpleButtonBNSave_Click");
-            Assert.Empty(errors);
+            Assert.Empty(errors.Concat(answer.Texts));
             BNDevice dev = BacnetMgr.GetInstance().GetDevByName("ahu1");
             Assert.NotNull(dev);
 
@@ -173,11 +179,13 @@ namespace Tests.NORTANIX
             // delete the write link (row 1) and save: the configuration read again holds only the read link
             bna = Docked(new BNAsso(dev, null));
             Focus(bna, "gridViewBN", 1);
-            using (new Answer()) Call(bna, "simpleButtonDelete_Click");
+            Call(bna, "simpleButtonDelete_Click");
             Call(bna, "simpleButtonSave_Click");
             Reload();
             Assert.Equal(new[] { ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OT_ANALOG_INPUT, 5) },
                 BacnetMgr.GetInstance().GetDevByName("ahu1").lstMaps.Select(m => m.OptObjId));
+            answer.Dispose();
+            Assert.Equal(new[] { LanguageHelper.Globalization("Do you want to delete all rows (yes / no)?") }, answer.Texts);
         }
 
         [Fact]
