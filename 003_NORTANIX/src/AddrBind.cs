@@ -46,8 +46,8 @@ namespace NORTANIX
                     // The numeric type code is replaced in place by display text. Later reads map
                     // it back by comparing with the localized "Bacnet/IP Device" text, and
                     // anything else counts as MSTP (1).
-                    ObjHelper.DRIVER_TYPE t = (ObjHelper.DRIVER_TYPE)Convert.ToInt32(dr["BacnetType"]);
-                    dr["BacnetType"] = (t == ObjHelper.DRIVER_TYPE.BACNET_IP) ? LanguageHelper.Globalization("Bacnet/IP Device") : LanguageHelper.Globalization("Bacnet/MSTP Device");
+                    int t = Convert.ToInt32(dr["BacnetType"]);
+                    dr["BacnetType"] = (t == 0) ? LanguageHelper.Globalization("Bacnet/IP Device") : LanguageHelper.Globalization("Bacnet/MSTP Device");
                 }
                 foreach (DataColumn dc in dt.Columns)
                 {

@@ -64,29 +64,20 @@ namespace Tests.NORTANIX
             return ctrl;
         }
 
-        /// <summary>Answers the confirmation boxes an action opens with their first button (Yes/OK).</summary>
+        /// <summary>Answers the message boxes an action opens with Yes/OK and records their texts.</summary>
         private sealed class Answer : IDisposable
         {
-            private readonly Timer timer = new Timer { Interval = 100 };
             public readonly List<string> Texts = new List<string>();
+            private readonly Func<string, string, MessageBoxButtons, DialogResult> before = XtraMessageBox.Answer;
             public Answer()
             {
-                timer.Tick += (s, e) =>
+                XtraMessageBox.Answer = (text, caption, buttons) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        File.AppendAllText("/tmp/nxmb_forms.log", f.GetType() + " " + f.Visible + " " + f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) + string.Join(",", ((Button[])f.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) ?? new Button[0]).Select(b => b == null ? "null" : b.DialogResult.ToString())) + "\n");
-                        FieldInfo buttons = f.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic);
-                        if (buttons != null && f.Visible)
-                        {
-                            Texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                            f.DialogResult = ((Button[])buttons.GetValue(f)).First(b => b != null).DialogResult;
-                        }
-                    }
+                    Texts.Add(text);
+                    return buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                 };
-                timer.Start();
             }
-            public void Dispose() { timer.Dispose(); }
+            public void Dispose() { XtraMessageBox.Answer = before; }
         }
 
         private static object Field(object o, string name)
@@ -157,6 +148,7 @@ namespace Tests.NORTANIX
             Call(bna, "simpleButtonAction_Click");
             Assert.Equal(2, Grid(bna, "gridControlBN").Rows.Count);
             // change the read link's remote object to AI:5 (row 0 after sorting: reads first)
+            Focus(bna, "gridViewBN", 0);
             Call(bna, "gridViewBN_RowClick", Click(2, 0));
             Set(bna, "textEditObjAsso", "av_link");
             ((ComboBoxEdit)Field(bna, "comboBoxEditRW")).SelectedIndex = 0;
@@ -186,6 +178,177 @@ namespace Tests.NORTANIX
                 BacnetMgr.GetInstance().GetDevByName("ahu1").lstMaps.Select(m => m.OptObjId));
             answer.Dispose();
             Assert.Equal(new[] { LanguageHelper.Globalization("Do you want to delete all rows (yes / no)?") }, answer.Texts);
+        }
+
+        private static string Rows(DataTable dt)
+        {
+            return string.Join(";", dt.Rows.Cast<DataRow>().Select(r => string.Join(",", r.ItemArray)));
+        }
+
+        [Fact]
+        public void AddrBind_and_BDTable_keep_their_rows_through_save_and_reload()
+        {
+            Answer answer = new Answer();
+            AddrBind ab = Docked(new AddrBind());
+            ((ComboBoxEdit)Field(ab, "comboBoxEditABType")).SelectedIndex = 0;     // BACnet/IP
+            foreach (var a in new[] { new[] { "11", "127.0.0.11" }, new[] { "12", "127.0.0.12" } })
+            {
+                Set(ab, "textEditABDevid", a[0]);
+                Set(ab, "textEditABAddr", a[1]);
+                Set(ab, "textEditABPort", "47808");
+                Call(ab, "simpleButtonABAction_Click");
+            }
+            // an address that is no IP is refused
+            Set(ab, "textEditABAddr", "127.0.0");
+            Call(ab, "simpleButtonABAction_Click");
+            Assert.Equal(new[] { LanguageHelper.Globalization("Please enter the correct address") }, errors);
+            // device 12 moves to port 47809, device 11 is deleted
+            Focus(ab, "gridViewAB", 1);
+            Call(ab, "gridViewAB_RowClick", Click(1, 1));
+            Call(ab, "gridViewAB_RowClick", Click(2, 1));
+            Set(ab, "textEditABAddr", "127.0.0.12");
+            Set(ab, "textEditABPort", "47809");
+            Call(ab, "simpleButtonABAction_Click");
+            Focus(ab, "gridViewAB", 0);
+            Call(ab, "simpleButtonABDelete_Click");
+            Call(ab, "simpleButtonABSave_Click");
+
+            BDTable bdt = Docked(new BDTable(null));
+            foreach (string addr in new[] { "127.0.0.21", "127.0.0.22" })
+            {
+                Set(bdt, "textEditAddr", addr);
+                Set(bdt, "textEditMask", "255.0.0.0");
+                Set(bdt, "textEditPort", "47808");
+                Call(bdt, "simpleButtonABAction_Click");
+            }
+            Focus(bdt, "gridViewAB", 0);
+            Call(bdt, "gridViewAB_RowClick", Click(1, 0));
+            Call(bdt, "gridViewAB_RowClick", Click(2, 0));
+            Set(bdt, "textEditMask", "255.255.0.0");
+            Call(bdt, "simpleButtonABAction_Click");
+            Focus(bdt, "gridViewAB", 1);
+            Call(bdt, "simpleButtonABDelete_Click");
+            Call(bdt, "simpleButtonABSave_Click");
+            answer.Dispose();
+            Assert.Single(errors);
+
+            Reload();
+            Assert.Equal("0,12,127.0.0.12,47809", Rows(BacAddrMgr.GetInstance().GetShowTable()));
+            Assert.Equal("127.0.0.21,255.255.0.0,47808", Rows(BDTMgr.GetInstance().GetShowTable()));
+        }
+
+        [Fact]
+        public void ModbusEdit_adds_a_slave_and_DevModel1_its_read_commands()
+        {
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
+            // a Modbus master port 1, as the configuration's port page leaves it
+            DataSet ports = new DataSet();
+            DataTable t = ports.Tables.Add("ModbusMasterMsg");
+            foreach (string c in new[] { "DriverId", "ModbusType", "PortName", "Baud" }) t.Columns.Add(c, typeof(int));
+            t.Rows.Add((int)ObjHelper.DRIVER_TYPE.MODBUS_M2S, 0, 1, 9600);
+            PortMgr.GetInstance().DataLoad(ports, si.CurCfg.CfgModel);
+            si.Save("ModbusMasterMsg");
+
+            Answer answer = new Answer();
+            ModbusEdit me = Docked(new ModbusEdit(null));
+            Call(me, "simpleButtonMBReset_Click");
+            Set(me, "textEditMBAddr", "5");
+            Call(me, "simpleButtonMBAction_Click");
+            Call(me, "simpleButtonMBSave_Click");
+            Assert.Empty(errors.Concat(answer.Texts));
+            MSDevice dev = MSlaveMgr.GetInstance().GetDevByPortAndSAddr("", 1, 5);
+            Assert.NotNull(dev);
+
+            DevModel1 dm = Docked(new DevModel1(dev));
+            ((ComboBoxEdit)Field(dm, "comboBoxEditRFunc")).SelectedIndex = 2;     // 3-Read Holding Registers
+            Set(dm, "textEditRegAddr", "100");
+            Set(dm, "textEditRegCount", "126");
+            Call(dm, "simpleButtonAction_Click");
+            Assert.Equal(new[] { LanguageHelper.Globalization("The number of register should not be larger than 125, please check") }, errors);
+            Set(dm, "textEditRegCount", "10");
+            Call(dm, "simpleButtonAction_Click");
+            Set(dm, "textEditRegAddr", "200");
+            Call(dm, "simpleButtonAction_Click");
+            // the command at 200 reads 20 registers, the one at 100 is deleted
+            Focus(dm, "gridViewModel", 1);
+            Call(dm, "gridViewModel_RowClick", Click(1, 1));
+            Call(dm, "gridViewModel_RowClick", Click(2, 1));
+            Set(dm, "textEditRegCount", "20");
+            Call(dm, "simpleButtonAction_Click");
+            Focus(dm, "gridViewModel", 0);
+            Call(dm, "simpleButtonDelete_Click");
+            Call(dm, "simpleButtonSave_Click");
+            answer.Dispose();
+            Assert.Single(errors);
+
+            Reload();
+            dev = MSlaveMgr.GetInstance().GetDevByPortAndSAddr("", 1, 5);
+            Assert.Equal(new[] { "3 200 20" }, dev.ReadCmdList.Select(c => c.RFunc + " " + c.RegAddr + " " + c.RegCount));
+        }
+
+        [Fact]
+        public void PgmInst_refuses_an_empty_name_and_renames_the_instance_program()
+        {
+            // an instance "fan1" of model type 70 with one point, as DevInst adds it
+            DevMSI msi = new DevMSI();
+            foreach (var kv in new Dictionary<string, string> { { "DevName", "fan1" }, { "DeviceType", "70" }, { "Function", "3" },
+                { "RegAddr", "10" }, { "BitMask", "65535" }, { "ObjectType", "2" }, { "ObjectName", "fan1_av" } })
+                msi.SetValue(kv.Key, kv.Value);
+            DevInstMgr.GetInstance().AddMSI(msi);
+            PgmInstUnit unit = DevInstMgr.GetInstance().GetPgmByName("fan1", ObjHelper.PGM_TYPE.K_PT_CTRL);
+
+            using (PgmInst dlg = new PgmInst(unit))
+            {
+                Set(dlg, "textEditName", " ");
+                Call(dlg, "simpleButtonOK_Click");
+                Assert.Equal(new[] { LanguageHelper.Globalization("Empty object name is not legal, please check") }, errors);
+                Assert.Equal(DialogResult.None, dlg.DialogResult);
+                Set(dlg, "textEditName", "fan1_ctrl");
+                Set(dlg, "textEditInterval", "5");
+                Call(dlg, "simpleButtonOK_Click");
+                Assert.Equal(DialogResult.OK, dlg.DialogResult);
+            }
+            si.Save("ModbusDevInst", false);
+            si.Save("ProgramInst", false);
+
+            Reload();
+            PgmInstUnit back = DevInstMgr.GetInstance().GetPgmByName("fan1", ObjHelper.PGM_TYPE.K_PT_CTRL);
+            Assert.Equal("fan1_ctrl 5", back.Name + " " + back.Interval);
+            Assert.StartsWith("function init_lua_main()", back.Instance);
+        }
+
+        [Fact]
+        public void BacInst_exports_an_instance_to_a_bcf_file_that_imports_back()
+        {
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
+            Answer answer = new Answer();
+            BacInst bi = Docked(new BacInst(null, ""));
+            ((ComboBoxEdit)Field(bi, "comboBoxEditDevName")).Text = "vav1";
+            ((ComboBoxEdit)Field(bi, "comboBoxEditObjType")).SelectedIndex = 2;       // AV
+            Set(bi, "textEditAObjName", "vav1_sp");
+            Set(bi, "textEditCOVInc", "0.5");
+            Set(bi, "textEditAReDft", "21");
+            ((ComboBoxEdit)Field(bi, "comboBoxEditBNObjType")).Text = "AV";
+            Set(bi, "textEditBNObjIdx", "7");
+            Call(bi, "simpleButtonAction_Click");
+            Call(bi, "simpleButtonSave_Click");
+            Assert.Empty(errors.Concat(answer.Texts));
+
+            // the export writes the instance's table as the Outport handler does; the import
+            // reads it back through the form after the instance is gone
+            string bcf = Path.Combine(dir, "vav1." + si.GetBacInstSuffix(false));
+            DataSet dsOut = new DataSet("vav1");
+            dsOut.Tables.Add(LibHelper.CloneFull(BacInstMgr.GetInstance().GetInstTable("vav1")));
+            XmlHelper.SaveSetToFile(dsOut, bcf);
+            BacInstMgr.GetInstance().DelMSI("vav1");
+            Assert.False(BacInstMgr.GetInstance().IsNameExist("vav1"));
+            bi.GetType().GetMethod("files_Open", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bi, new object[] { new[] { bcf } });
+            si.Save("BACnetDevInst", false);
+            answer.Dispose();
+
+            Reload();
+            var inst = BacInstMgr.GetInstance().GetDevByName("vav1", (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_NONE);
+            Assert.Equal(new[] { "vav1_sp AV7" }, inst.Value.Select(m => m.ObjectName + " " + ObjHelper.ObjId2Str(m.OptId)));
         }
 
         [Fact]
