@@ -132,22 +132,11 @@ namespace Tests.NORTANIX
             using (AsyncVer f = new AsyncVer())
             {
                 IntPtr handle = f.Handle;
-                List<string> texts = new List<string>();
-                using (Timer t = new Timer { Interval = 100 })
+                using (Dialogs d = new Dialogs())
                 {
-                    // the message box is read and closed as soon as it shows
-                    t.Tick += (s, e) =>
-                    {
-                        foreach (Form m in Application.OpenForms.Cast<Form>().Where(m => m.Modal).ToList())
-                        {
-                            texts.Add((string)Dialogs.Field(m, "msgbox_text"));
-                            m.Close();
-                        }
-                    };
-                    t.Start();
                     Dialogs.Call(f, "AsyncVer_Shown");
+                    Assert.Equal(new[] { "Please check your internet connection!" }, d.Texts);
                 }
-                Assert.Equal(new[] { LanguageHelper.Globalization("Please check your internet connection!") }, texts);
                 Assert.Empty(Field<DevExpress.XtraEditors.CheckedListBoxControl>(f, "checkedListBoxControl").Items);
             }
             Assert.False(LibHelper.GetInternetState(5));
