@@ -67,6 +67,9 @@ namespace DDCDevice
         readonly List<Sub> subs = new List<Sub>();
         readonly StringBuilder term = new StringBuilder();
         bool termOpen, logcat;
+        uint received, sent;                        // packets, for the status block (4213)
+        // hardware id of each I/O module type of ModbusSlaveDevList.DevType (DevTypeMgr.HW2DevType read backwards)
+        static readonly Dictionary<uint, byte> iomHw = new Dictionary<uint, byte> { { 15, 2 }, { 13, 3 }, { 12, 4 }, { 17, 5 }, { 16, 6 }, { 18, 8 }, { 521, 9 }, { 522, 10 }, { 523, 11 } };
         string pwdDown = "", pwdUp = "";            // the configuration's download/upload passwords (ProjectMsg)
         TimeSpan clock = TimeSpan.Zero;
         DateTime restart;
@@ -157,7 +160,7 @@ namespace DDCDevice
                 dev.P[4217] = V(UINT, 0u);                              // database type
                 dev.P[4225] = V(ENUM, 0u);                              // debug setup
                 dev.P[4226] = V(STR, "v1.0.0");                         // library version
-                foreach (uint p in new uint[] { 4208, 4209, 4210, 4213, 4214, 4220, 4221, 4222, 4224 }) dev.P[p] = V(OCTETS, new byte[0]);
+                foreach (uint p in new uint[] { 4208, 4209, 4210, 4214, 4220, 4221, 4222, 4224 }) dev.P[p] = V(OCTETS, new byte[0]);
                 for (uint i = 0; i < files.Length; i++) Add(BacnetObjectTypes.OBJECT_FILE, i, files[i]).File = files[i];
 
                 DataSet ds = null;
@@ -169,8 +172,22 @@ namespace DDCDevice
                     SQLiteHelper.ConnectionString = null;
                 }
                 if (ds == null) return;
+                List<byte> ioms = new List<byte> { 1, 0 }, pdevs = new List<byte> { 1, 0 };
                 foreach (DataTable t in ds.Tables)
                 {
+                    // I/O modules: port, address, version 1.0, hardware id, enabled/online state, no upgrade progress
+                    if (t.TableName == "ModbusSlaveDevList" && t.Columns.Contains("DevType"))
+                        foreach (DataRow row in t.Rows)
+                        {
+                            uint type;
+                            if (!uint.TryParse(row["DevType"].ToString(), out type) || !iomHw.ContainsKey(type)) continue;
+                            byte state = (byte)(row.Table.Columns.Contains("DeviceStatus") && row["DeviceStatus"].ToString() == "0" ? 0x02 : 0x12);
+                            foreach (uint addr in ObjHelper.ParseAddr2Lst(row["SlaveAddr"].ToString()))
+                                ioms.AddRange(new byte[] { (byte)(row["Port"] == DBNull.Value ? 0 : Convert.ToInt32(row["Port"])), (byte)addr, 1, 0, iomHw[type], state, 0 });
+                        }
+                    // peripherals: the LoRa master module of each LoraMasterMsg row, version 1.0, online
+                    if (t.TableName == "LoraMasterMsg")
+                        foreach (DataRow row in t.Rows) pdevs.AddRange(new byte[] { 1, 0, 1, 0x12, 0 });
                     if (t.TableName == "BACServerMsg" && t.Rows.Count > 0) SetColumns(dev, t.Rows[t.Rows.Count - 1]);
                     if (t.TableName == "DeviceMsg" && t.Rows.Count > 0 && t.Columns.Contains("Version"))      // the model: "model version"
                         dev.P[12] = V(STR, t.Rows[t.Rows.Count - 1]["Version"] + " 9.0.0(stand-in)");
@@ -193,6 +210,10 @@ namespace DDCDevice
                             o.P[P_RELINQUISH_DEFAULT] = o.P[P_PRESENT_VALUE] = V(PvTag(o.Id.type), Coerce(row["RelinquishDefault"], PvTag(o.Id.type)));
                     }
                 }
+                ioms[1] = (byte)((ioms.Count - 2) / 7);
+                pdevs[1] = (byte)((pdevs.Count - 2) / 5);
+                dev.P[4208] = V(OCTETS, ioms.ToArray());
+                dev.P[4222] = V(OCTETS, pdevs.ToArray());
             }
         }
 
@@ -224,13 +245,14 @@ namespace DDCDevice
                 try { d = udp.Receive(ref from); }
                 catch (ObjectDisposedException) { return; }
                 catch (SocketException) { if (udp.Client == null) return; continue; }
-                try { lock (sync) Handle(d, from); }
+                try { lock (sync) { received++; Handle(d, from); } }
                 catch (Exception ex) { Console.Error.WriteLine(ex); }
             }
         }
 
         void Send(List<byte> apdu, IPEndPoint to)
         {
+            sent++;
             byte[] f = BacCodec.Frame(apdu, false);
             udp.Send(f, f.Length, to);
         }
@@ -312,6 +334,7 @@ namespace DDCDevice
             else if (prop == P_LOCAL_DATE && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(BacnetApplicationTags.BACNET_APPLICATION_TAG_DATE, DateTime.Now + clock);
             else if (prop == P_LOCAL_TIME && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(BacnetApplicationTags.BACNET_APPLICATION_TAG_TIME, DateTime.Now + clock);
             else if (prop == 203 && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(BacnetApplicationTags.BACNET_APPLICATION_TAG_TIMESTAMP, restart);
+            else if (prop == 4213 && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(OCTETS, Status());
             else if (prop == P_TERMINAL && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE && (index == 1 || index == 2))
             {
                 byte[] text = Encoding.UTF8.GetBytes(term.ToString());
@@ -327,6 +350,20 @@ namespace DDCDevice
                 else { err = Err(2, BacnetErrorCodes.ERROR_CODE_INVALID_ARRAY_INDEX); return false; }
             }
             return true;
+        }
+
+        /// <summary>
+        /// The status block: 1, CPU in tenths of a percent, then SDRAM, SRAM1 (KB), SRAM2 (bytes) and FLASH
+        /// (KB) as size and free pairs, then the packets sent and received, all big-endian. The stand-in
+        /// states nominal memory sizes; its flash holds the files of its folder.
+        /// </summary>
+        byte[] Status()
+        {
+            long flashUsed = files.Select(f => Path.Combine(folder, f)).Where(File.Exists).Sum(f => new FileInfo(f).Length) / 1024;
+            List<byte> b = new List<byte> { 1, 0, 0 };
+            foreach (long v in new long[] { 65536, 32768, 512, 256, 65536, 32768, 16384, 16384 - flashUsed, sent, received })
+                b.AddRange(new[] { (byte)(v >> 24), (byte)(v >> 16), (byte)(v >> 8), (byte)v });
+            return b.ToArray();
         }
 
         bool ReadProperty(BacCodec.Reader r, List<byte> body, out BacnetError err)

@@ -157,7 +157,7 @@ namespace DevExpress.XtraCharts
         public new void RemoveAt(int index) { lock (this) base.RemoveAt(index); Changed?.Invoke(); }
     }
 
-    public class Series
+    public class Series : ISupportInitialize
     {
         private SeriesViewBase view;
         public Series() : this("", ViewType.Line) { }
@@ -173,6 +173,8 @@ namespace DevExpress.XtraCharts
         public DefaultBoolean LabelsVisibility { get; set; }
         public SeriesViewBase View { get { return view; } set { view = value ?? new LineSeriesView(); } }
         public SeriesPointCollection Points { get; private set; }
+        public void BeginInit() { }
+        public void EndInit() { }
         public override string ToString() { return Name; }
     }
 

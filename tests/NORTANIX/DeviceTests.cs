@@ -17,8 +17,8 @@ namespace Tests.NORTANIX
 {
     /// <summary>
     /// The stand-in controller on a free loopback port, loaded from a ddc.db with AV1, AV2, BI1
-    /// and MV1 whose ProjectMsg holds the download/upload passwords "down1"/"up1" and whose
-    /// DeviceMsg names the model.
+    /// and MV1 whose ProjectMsg holds the download/upload passwords "down1"/"up1", whose
+    /// DeviceMsg names the model, with an HM0704 I/O module at port 2 address 3 and a LoRa master.
     /// </summary>
     public class ControllerFixture : IDisposable
     {
@@ -48,6 +48,11 @@ namespace Tests.NORTANIX
             pro.Rows.Add("p1", "down1", "up1");
             ds.Tables.Add("DeviceMsg").Columns.Add("Version");
             ds.Tables["DeviceMsg"].Rows.Add(((int)ObjHelper.HLDTYPE.TALNOTIX17).ToString());
+            DataTable mods = ds.Tables.Add("ModbusSlaveDevList");
+            foreach (string c in new[] { "Port", "SlaveAddr", "DevType", "DeviceStatus" }) mods.Columns.Add(c);
+            mods.Rows.Add(2, "3", (int)global::PELNOZA.DevTypeMgr.PRIOM_TYPE.PITYPE_0704, 1);
+            ds.Tables.Add("LoraMasterMsg").Columns.Add("PortName");
+            ds.Tables["LoraMasterMsg"].Rows.Add(3);
             SQLiteHelper.ConnectionString = db;
             SQLiteHelper.UpdateDataSet2DB(ds);
             SQLiteHelper.ConnectionString = null;
@@ -100,10 +105,12 @@ namespace Tests.NORTANIX
         }
     }
 
+    [Collection("PELNOZA singletons")]      // SysInfo's link settings and the message box answers are shared
     public class DeviceTests : IClassFixture<ControllerFixture>
     {
         readonly ControllerFixture fx;
-        static readonly uint AV1 = Tests.CALTATIA.DeviceFixture.AV1, AV2 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_ANALOG_VALUE, 2);
+        static readonly uint AV1 = Tests.CALTATIA.DeviceFixture.AV1, AV2 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_ANALOG_VALUE, 2),
+            mv1Id = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_MULTI_STATE_VALUE, 1);
 
         public DeviceTests(ControllerFixture fx) { this.fx = fx; }
 
@@ -296,6 +303,164 @@ namespace Tests.NORTANIX
             using (ObjTile tile = new ObjTile(ControllerFixture.DevId, AV1, AV1, "AV1", upd))
             {
                 Assert.True(Until(() => tile.labelControlValue.Text.StartsWith("20.5")), tile.labelControlValue.Text);
+            }
+        }
+
+        [Fact]
+        public void ObjCurvePlotsTheValuesOfADroppedObject()
+        {
+            using (Dialogs dlg = new Dialogs())
+            using (Form host = new Form())
+            using (DevExpress.XtraBars.Docking.DockPanel panel = new DevExpress.XtraBars.Docking.DockPanel())
+            {
+                ObjShow show = new ObjShow(null, ControllerFixture.DevId, false);
+                panel.Controls.Add(show);
+                show.RefreshAll(true);
+                TreeList tree = (TreeList)Dialogs.Field(show, "treeListObjs");
+                TreeListNode mv1 = tree.Nodes.SelectMany(n => n.Nodes).Single(n => n.GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_OBJNAME) == "MV1");
+                ObjCurve curve = new ObjCurve();
+                host.Controls.Add(curve);
+                IntPtr h = curve.Handle;
+                DragEventArgs drop = new DragEventArgs(new DataObject(mv1), 0, 0, 0, DragDropEffects.Move, DragDropEffects.None);
+                typeof(ObjCurve).GetMethod("comboBoxEditObjList_DragEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(curve, new object[] { curve, drop });
+                DevExpress.XtraCharts.Series series = ((DevExpress.XtraCharts.ChartControl)Dialogs.Field(curve, "chartControlData")).Series["MV1"];
+                bool first = Until(() => series.Points.Any(p => p.Values[0] == 2));
+                DevMgr.GetInstance().SetPresValue(ControllerFixture.DevId, mv1Id, 3, (BacEnum.BACNET_OBJECT_PRIORITY)9);
+                bool then = Until(() => series.Points.Any(p => p.Values[0] == 3));
+                Dialogs.Call(curve, "simpleButtonReset_Click");
+                DevMgr.GetInstance().SetPresValueNull(ControllerFixture.DevId, mv1Id, (BacEnum.BACNET_OBJECT_PRIORITY)9);
+                Assert.True(first && then, string.Join(" ", series.Points.Select(p => p.Argument + ":" + p.Values[0])));
+                Assert.Empty(dlg.Texts);
+            }
+        }
+
+        [Fact]
+        public void DevInfoShowsTheControllersStatus()
+        {
+            using (DevInfo info = new DevInfo(ControllerFixture.DevId))
+            {
+                DevExpress.XtraNavBar.NavBarGroup basic = ((DevExpress.XtraNavBar.NavBarControl)Dialogs.Field(info, "navBarControlInfo")).Groups[0];
+                List<string> lines = basic.Items.Select(i => i.Caption).ToList();
+                Assert.Equal(new[] { "CPU", "SRAM1", "SRAM2", "SDRAM", "FLASH", "NET" }, lines.Select(l => l.Split(':')[0]));
+                Assert.Matches(@"^NET: TX [1-9]\d*packs  RX [1-9]\d*packs$", lines[5]);
+            }
+        }
+
+        [Fact]
+        public void PDevListAndIOMListShowTheControllersPeripheralsAndModules()
+        {
+            using (PDevList pdev = new PDevList(ControllerFixture.DevId, null))
+            using (IOMList iom = new IOMList(ControllerFixture.DevId, null))
+            {
+                DataTable p = (DataTable)((TreeList)Dialogs.Field(pdev, "treeListDevs")).DataSource;
+                Assert.Equal(new[] { "LORA16S|1.0|Online|Run Normally" }, p.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+                DataTable m = (DataTable)((TreeList)Dialogs.Field(iom, "treeListDevs")).DataSource;
+                Assert.Equal(new[] { "2|3|HM0704|1.0|Online|Run Normally" }, m.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+            }
+        }
+    }
+}
+
+namespace Tests.NORTANIX
+{
+    /// <summary>
+    /// A configuration of the workspace (from templet.db, for a TALNOTIX17 numbered 4378 with an
+    /// AV "T1") and a second stand-in controller with that number that has no passwords, holding
+    /// at first only its model: configuration download and sync through CfgUpload, upload back
+    /// through FileLoad.
+    /// </summary>
+    [Collection("PELNOZA singletons")]
+    public class DeviceTestsCfgTransfer : IClassFixture<Tests.ALSADEX.Workspace>, IDisposable
+    {
+        const uint DevId = 4378;
+        readonly string folder;
+        readonly DDCDevice.Device device;
+        readonly TreeListNode cfgNode;
+        readonly uint t1;
+        static global::ALSADEX.SysInfo si { get { return global::ALSADEX.SysInfo.GetInstance(); } }
+
+        public DeviceTestsCfgTransfer(Tests.ALSADEX.Workspace ws)
+        {
+            folder = ws.NewDir();
+            DataSet ds = new DataSet();
+            ds.Tables.Add("DeviceMsg").Columns.Add("Version");
+            ds.Tables["DeviceMsg"].Rows.Add(((int)ObjHelper.HLDTYPE.TALNOTIX17).ToString());
+            SQLiteHelper.ConnectionString = Path.Combine(folder, "ddc.db");
+            SQLiteHelper.UpdateDataSet2DB(ds);
+            SQLiteHelper.ConnectionString = null;
+            device = new DDCDevice.Device(DevId, 0, folder, "ddc.db");
+            device.Start();
+            if (Environment.GetEnvironmentVariable("BACNET_IFACE") == null) Environment.SetEnvironmentVariable("BACNET_IFACE", "127.0.0.1");
+            DevMgr.GetInstance().RefreshDevList("127.0.0.1", device.Port, -1, -1);
+
+            string dir = ws.NewDir(), pro = "P" + Path.GetFileName(dir), db = Path.Combine(dir, "c1.db");
+            si.CreateNewPro(pro, dir).AddProInfo("alice", "street 1", "", "note", "", false, true, null);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet.db"), db, true);
+            si.AddNewCfg(pro, db);
+            si.SetCurCfg(pro, "c1");
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TALNOTIX17;
+            global::PELNOZA.BacSerMgr.GetInstance().DevNum = (int)DevId;
+            Assert.True(global::PELNOZA.ObjMgr.GetInstance().Add(ObjHelper.OBJECT_TYPE.OBJECT_ANALOG_VALUE,
+                new Dictionary<string, string> { { "ObjectName", "T1" }, { "RelinquishDefault", "12.5" } }, ref t1));
+            si.Save();
+            // the configuration's row in the project tree
+            TreeList proTree = new TreeList();
+            proTree.Columns.AddVisible(ObjHelper.Localize("名称"));
+            cfgNode = proTree.AppendNode(new object[] { "c1" }, proTree.AppendNode(new object[] { pro }, null));
+        }
+
+        public void Dispose()
+        {
+            device.Stop();
+        }
+
+        /// <summary>The device list as the program shows it, discovering the second controller.</summary>
+        DevList Discover()
+        {
+            string ip = si.FoundIP;
+            int port = si.BacIPPort;
+            si.FoundIP = "127.0.0.1";
+            si.BacIPPort = device.Port;
+            DevList list = new DevList();
+            try { list.RefreshAll(null, true); }
+            finally { si.FoundIP = ip; si.BacIPPort = port; }
+            return list;
+        }
+
+        [Fact]
+        public void CfgUploadDownloadsTheConfigurationAndFileLoadFetchesItBack()
+        {
+            string back = Path.Combine(folder, "back.db");
+            using (Dialogs dlg = new Dialogs())
+            using (DevList list = Discover())
+            {
+                using (CfgUpload up = new CfgUpload(list, cfgNode))
+                    Dialogs.Call(up, "simpleButtonUpload_Click");
+                Assert.Equal("12.5", DevMgr.GetInstance().GetPresValue(DevId, t1));
+                DataSet objs = DevMgr.GetInstance().RefreshObjList(DevId, null, false);
+                using (FileLoad fl = new FileLoad(DevId, DevMgr.GetFileID(objs, "ddc.db"), DevMgr.GetFileID(objs, "PUBLIC.lua"), objs))
+                {
+                    ((ButtonEdit)Dialogs.Field(fl, "buttonEditCfgPath")).Text = back;
+                    Dialogs.Call(fl, "simpleButtonCfgDownload_Click");
+                }
+                Assert.Equal(new[] { "Configuration file is download successfully", "Exporting complete" }, dlg.Texts);
+                Assert.Equal(File.ReadAllBytes(si.GetCurCfgFullPath()), File.ReadAllBytes(back));
+            }
+        }
+
+        [Fact]
+        public void CfgUploadSyncKeepsTheControllersValuesInTheConfiguration()
+        {
+            File.Copy(si.GetCurCfgFullPath(), Path.Combine(folder, "ddc.db"), true);
+            DevMgr.GetInstance().SetDevReset(DevId, (int)ObjHelper.RESET_TYPE.COLDBOOT);
+            DevMgr.GetInstance().SetPresValue(DevId, t1, 30, (BacEnum.BACNET_OBJECT_PRIORITY)9);
+            using (Dialogs dlg = new Dialogs())
+            using (DevList list = Discover())
+            using (CfgUpload sync = new CfgUpload(list, cfgNode, true))
+            {
+                Dialogs.Call(sync, "simpleButtonUpload_Click");
+                Assert.Equal("Data synchronization completed\nAV: Success 1, Failed 0\nBV: Success 0, Failed 0\nMSV: Success 0, Failed 0", string.Join("|", dlg.Texts));
+                Assert.Equal("30", global::PELNOZA.ObjMgr.GetInstance().GetObjValue(t1, "RelinquishDefault").ToString());
             }
         }
     }

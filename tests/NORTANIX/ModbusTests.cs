@@ -48,9 +48,9 @@ namespace Tests.NORTANIX
         private void OnError(string error, string caption, Exception ex) { errors.Add(ex == null ? error : ex.ToString()); }
 
         /// <summary>The configuration read again from its file, as the program opens it.</summary>
-        private void Reload()
+        private void Reload(string cfg = "c1")
         {
-            new CfgInfo("c1", Path.GetDirectoryName(si.GetCurCfgFullPath()));
+            new CfgInfo(cfg, Path.GetDirectoryName(si.GetCurCfgFullPath()));
         }
 
         private static T Docked<T>(T ctrl) where T : Control
@@ -237,18 +237,66 @@ namespace Tests.NORTANIX
             Assert.Equal("127.0.0.21,255.255.0.0,47808", Rows(BDTMgr.GetInstance().GetShowTable()));
         }
 
-        [Fact]
-        public void ModbusEdit_adds_a_slave_and_DevModel1_its_read_commands()
+        /// <summary>A Modbus master port 1, as the configuration's port page leaves it.</summary>
+        private static void MasterPort()
         {
-            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
-            // a Modbus master port 1, as the configuration's port page leaves it
             DataSet ports = new DataSet();
             DataTable t = ports.Tables.Add("ModbusMasterMsg");
             foreach (string c in new[] { "DriverId", "ModbusType", "PortName", "Baud" }) t.Columns.Add(c, typeof(int));
             t.Rows.Add((int)ObjHelper.DRIVER_TYPE.MODBUS_M2S, 0, 1, 9600);
             PortMgr.GetInstance().DataLoad(ports, si.CurCfg.CfgModel);
             si.Save("ModbusMasterMsg");
+        }
 
+        [Fact]
+        public void MBAsso_maps_registers_to_objects()
+        {
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
+            MasterPort();
+            // slave 1:7 with a command reading holding registers 100..109, as DevModel1 adds it
+            MSDevice dev = new MSDevice { Port = 1, SlaveAddr = 7, IP = "", ObjectIdentifier = DBNull.Value };
+            MSlaveMgr.GetInstance().AddDevice(dev, null);
+            MSlaveMgr.GetInstance().AddReadCmd(dev, 3, 100, 10, (uint)ObjHelper.RWTYPE.RW_RW);
+            si.Save("ModbusSlaveDevList", false);
+            si.Save("ModbusReadList", false);
+
+            Answer answer = new Answer();
+            MBAsso mba = Docked(new MBAsso(dev, null));
+            // 3-Read Holding Registers at 100 and 101 to two new AOs; each offers its write companion 06
+            foreach (string name in new[] { "mb_ao1", "mb_ao2" })
+            {
+                Set(mba, "textEditObjAsso", name);
+                Call(mba, "simpleButtonAdd_Click");
+            }
+            // mb_ao1's read link is modified to priority 8
+            Focus(mba, "gridViewMB", 0);
+            Call(mba, "gridViewMB_RowClick", Click(1, 0));
+            Call(mba, "gridViewMB_RowClick", Click(2, 0));
+            ((ComboBoxEdit)Field(mba, "comboBoxEditPriority")).SelectedIndex = 7;
+            Call(mba, "simpleButtonAdd_Click");
+            // mb_ao2's write link (rows: 3/100, 3/101, 6/100, 6/101) is deleted
+            Focus(mba, "gridViewMB", 3);
+            Call(mba, "simpleButtonDel_Click");
+            // a link without an object is refused
+            Call(mba, "simpleButtonReset_Click");
+            Call(mba, "simpleButtonAdd_Click");
+            Call(mba, "simpleButtonSave_Click");
+            answer.Dispose();
+            Assert.Equal(new[] { LanguageHelper.Globalization("Empty linked object is not legal, please check") }, errors);
+            Assert.Equal(2, answer.Texts.Count(t => t == LanguageHelper.Globalization("Do you want to enable Write-Single-Register (06) automatically?")));
+
+            si.Save();      // F4 Save keeps the objects the map made
+            Reload();
+            uint ao1 = ObjMgr.GetInstance().GetIdByName("mb_ao1", ObjHelper.OBJECT_TYPE.OBJECT_NULL, false), ao2 = ObjMgr.GetInstance().GetIdByName("mb_ao2", ObjHelper.OBJECT_TYPE.OBJECT_NULL, false);
+            dev = MSlaveMgr.GetInstance().GetDevByPortAndSAddr("", 1, 7);
+            Assert.Equal(string.Format("3,100,{0},8,,;3,101,{1},16,,;6,100,{0},,,", ao1, ao2), Rows(MSlaveMgr.GetInstance().GetRWShowTable(dev, false)));
+        }
+
+        [Fact]
+        public void ModbusEdit_adds_a_slave_and_DevModel1_its_read_commands()
+        {
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
+            MasterPort();
             Answer answer = new Answer();
             ModbusEdit me = Docked(new ModbusEdit(null));
             Call(me, "simpleButtonMBReset_Click");
@@ -284,6 +332,67 @@ namespace Tests.NORTANIX
             Reload();
             dev = MSlaveMgr.GetInstance().GetDevByPortAndSAddr("", 1, 5);
             Assert.Equal(new[] { "3 200 20" }, dev.ReadCmdList.Select(c => c.RFunc + " " + c.RegAddr + " " + c.RegCount));
+        }
+
+        [Fact]
+        public void DevModel_and_DevInst_export_mcf_and_icf_files_that_import_into_another_configuration()
+        {
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
+            Answer answer = new Answer();
+            DevModel dm = Docked(new DevModel(null));
+            ((ComboBoxEdit)Field(dm, "comboBoxEditDevName")).Text = "pump";
+            ((ComboBoxEdit)Field(dm, "comboBoxEditRFunc")).SelectedIndex = 2;     // 3-Read Holding Registers
+            Set(dm, "textEditRegAddr", "100");
+            Set(dm, "textEditRegCount", "10");
+            // a new template's type must be above 100
+            Set(dm, "textEditDevType", "100");
+            Call(dm, "simpleButtonAction_Click");
+            Assert.Equal(new[] { LanguageHelper.Globalization("The model type cannot be less than 100, please check") }, errors);
+            Set(dm, "textEditDevType", "150");
+            Call(dm, "simpleButtonAction_Click");
+            Call(dm, "simpleButtonSave_Click");
+            var model = DevModelMgr.GetInstance().GetDevByName("pump[150]");
+            Assert.Equal(new[] { "3 100 10" }, model.Value.Select(m => m.RFunc + " " + m.RegAddr + " " + m.RegCount));
+
+            // an instance pump1 of it, its AV at register 100 (DevModel's Inst button opens DevInst on the template)
+            DevInst di = Docked(new DevInst(model));
+            ((ComboBoxEdit)Field(di, "comboBoxEditDevName")).Text = "pump1";
+            ((ComboBoxEdit)Field(di, "comboBoxEditObjType")).SelectedIndex = 2;     // AV
+            Set(di, "textEditAObjName", "pump1_flow");
+            Set(di, "textEditAReDft", "0");
+            Call(di, "simpleButtonAction_Click");
+            Call(di, "simpleButtonSave_Click");
+            Assert.Single(errors);
+
+            // the Outport handlers' files: the template alone, and template + instance
+            string mcf = Path.Combine(dir, "pump." + si.GetModelSuffix(false)), icf = Path.Combine(dir, "pump1." + si.GetInstSuffix());
+            XmlHelper.SaveSetToFile(DevModelMgr.GetInstance().GetTreeSet("pump[150]"), mcf);
+            DataSet inst = new DataSet("pump1");
+            inst.Tables.Add(LibHelper.CloneFull(DevModelMgr.GetInstance().GetTreeSetByType(150).Tables[0]));
+            inst.Tables.Add(LibHelper.CloneFull(DevInstMgr.GetInstance().GetInstTable("pump1", 150)));
+            XmlHelper.SaveSetToFile(inst, icf);
+
+            // both import into a second configuration through the forms' Import code
+            string db2 = Path.Combine(dir, "c2.db");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet.db"), db2, true);
+            Assert.Equal("c2", si.AddNewCfg(pro, db2));
+            si.SetCurCfg(pro, "c2");
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
+            Assert.Empty(DevModelMgr.GetInstance().GetDevNameList(""));
+            DevModel.files_Open(new[] { mcf });
+            si.Save("ModbusDevCmd", false);
+            di = Docked(new DevInst(new KeyValuePair<string, List<DevMS>>("pump[150]", new List<DevMS>())));
+            di.GetType().GetMethod("files_Open", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(di, new object[] { new[] { icf } });
+            si.Save("ModbusDevInst", false);
+            si.Save("ProgramInst", false);
+            answer.Dispose();
+            Assert.Single(errors);
+
+            Reload("c2");
+            Assert.Equal(new[] { "pump[150] 3 100 10" }, DevModelMgr.GetInstance().GetDevNameList("")
+                .SelectMany(n => DevModelMgr.GetInstance().GetDevByName(n).Value.Select(m => n + " " + m.RFunc + " " + m.RegAddr + " " + m.RegCount)));
+            var back = DevInstMgr.GetInstance().GetDevByName("pump1", 150);
+            Assert.Equal(new[] { "3 100 pump1_flow" }, back.Value.Select(m => m.Func + " " + m.RegAddr + " " + m.ObjectName));
         }
 
         [Fact]

@@ -378,11 +378,12 @@ namespace SYLETIX
         {
             DT_HDT = 0,
             DT_DLC = 1,
-            DBT_SQLITEDB = 2,
+            // GetDBType answers only these two: the SQLite database (.db) and the memory image (.ddc)
+            DBT_SQLITEDB = DT_HDT,
             DBT_SQLITE = DBT_SQLITEDB,
-            DBT_MEMORY = 3,
+            DBT_MEMORY = DT_DLC,
             DBT_BINARY = DBT_MEMORY,
-            DBTYPE_MODBUS = 4,
+            DBTYPE_MODBUS = DBT_SQLITEDB,
         }
 
         public enum PORT_TYPE

@@ -158,10 +158,12 @@ namespace CALTATIA
                             DataTable table = new DataTable(tableName);
                             ds.Tables.Add(table);
                         }
-                        cType = ObjHelper.Str2ObjType(tableName);
-                        if (cType == ObjHelper.OBJECT_TYPE.OBJECT_PULSE_CONVERTER) continue;
+                        // a skipped object leaves cType at the last listed type, whose table the end flushes into
+                        ObjHelper.OBJECT_TYPE listedType = ObjHelper.Str2ObjType(tableName);
+                        if (listedType == ObjHelper.OBJECT_TYPE.OBJECT_PULSE_CONVERTER) continue;
                         // OT过滤
-                        if (otypes != null && !otypes.Contains(cType)) continue;
+                        if (otypes != null && !otypes.Contains(listedType)) continue;
+                        cType = listedType;
                         // 转换ID为int32                        
                         objid = ObjHelper.GetObjId(cType, Convert.ToUInt32(bobj.Instance));
                        

@@ -1,0 +1,273 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ALSADEX;
+using DevExpress.XtraBars.Docking;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList.Nodes;
+using NORTANIX;
+using PELNOZA;
+using SYLETIX;
+using Xunit;
+
+namespace Tests.NORTANIX
+{
+    /// <summary>
+    /// The workspace with the configuration template beside the program and one project, as the
+    /// program has them when the user starts editing configurations.
+    /// </summary>
+    public class CfgWorkspace : Tests.ALSADEX.Workspace
+    {
+        public const string Pro = "CfgPro";
+        public readonly List<string> Errors = new List<string>();
+
+        public CfgWorkspace()
+        {
+            string app = SysInfo.GetInstance().GetCurDirectory();
+            Directory.CreateDirectory(app);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet.db"), Path.Combine(app, "templet.db"), true);
+            SysInfo.GetInstance().CreateNewPro(Pro, NewDir());
+            // The program shows these in its error panel.
+            LogHelper.ErrorGen += (msg, caption, ex) => Errors.Add(ex == null ? msg : ex.ToString());
+        }
+    }
+
+    [Collection("PELNOZA singletons")]
+    public class CfgTests : IClassFixture<CfgWorkspace>
+    {
+        private readonly CfgWorkspace ws;
+        private static SysInfo si { get { return SysInfo.GetInstance(); } }
+
+        public CfgTests(CfgWorkspace ws)
+        {
+            this.ws = ws;
+        }
+
+        private static T F<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static void Click(object o, string handler, object args = null)
+        {
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, args ?? EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// A docked editor as FormMain.showDockPanel hosts it.
+        /// </summary>
+        private static T Docked<T>(T ctrl) where T : Control
+        {
+            DockPanel panel = new DockPanel();
+            panel.Controls.Add(ctrl);
+            return ctrl;
+        }
+
+
+        /// <summary>
+        /// Answers the message boxes the action raises by pressing the named button.
+        /// </summary>
+        private static void Answer(string button, Action act)
+        {
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (Button b in f.Controls.OfType<Button>().ToList())
+                        if (f.Modal && b.Text.Replace("&", "") == button) b.PerformClick();
+            };
+            t.Start();
+            try { act(); }
+            finally { t.Dispose(); }
+        }
+
+        private static ObjEdit ObjEditOn(string page)
+        {
+            ObjEdit oe = new ObjEdit(null);
+            // Shown in a window, as in its dock panel, so its grid binds its rows.
+            Form f = new Form();
+            f.Controls.Add(Docked(oe));
+            f.Show();
+            F<DevExpress.XtraBars.Navigation.TabPane>(oe, "tabPaneObjs").SelectedPage = F<DevExpress.XtraBars.Navigation.TabNavigationPage>(oe, "tabNavigationPage" + page);
+            return oe;
+        }
+
+        /// <summary>
+        /// F3 New Config: the dialog with its name filled in and OK pressed.
+        /// </summary>
+        private static string NewCfg(string name)
+        {
+            NewConfig nc = new NewConfig(null, CfgWorkspace.Pro, NewConfig.STR_PAGE_NONE);
+            F<TextEdit>(nc, "textEditCfgName").Text = name;
+            // A new configuration's network page starts empty and must hold valid addresses.
+            foreach (string f in new[] { "textEditIPAddr", "textEditMask", "textEditGateway", "textEditDNS", "textEditDNS2" })
+                F<TextEdit>(nc, f).Text = f == "textEditMask" ? "255.255.255.0" : "192.168.1.1";
+            Click(nc, "simpleButtonOK_Click");
+            Assert.Equal(DialogResult.OK, nc.DialogResult);
+            si.Save("", true);
+            return si.GetCurConfig();
+        }
+
+        [Fact]
+        public void J7_NewConfig_creates_a_configuration_and_its_pages_save_and_read_again()
+        {
+            Assert.Equal("ahu", NewCfg("ahu"));
+
+            NewConfig net = new NewConfig(null, CfgWorkspace.Pro, NewConfig.STR_PAGE_NET);
+            F<TextEdit>(net, "textEditIPAddr").Text = "192.168.5.20";
+            F<SpinEdit>(net, "spinEditDevNum").Value = 4321;
+            Click(net, "simpleButtonOK_Click");
+            Assert.Equal(DialogResult.OK, net.DialogResult);
+            si.Save("", true);
+
+            si.SetCurCfg(CfgWorkspace.Pro, "ahu");
+            NewConfig again = new NewConfig(null, CfgWorkspace.Pro, NewConfig.STR_PAGE_BASIC);
+            Assert.Equal("ahu", F<TextEdit>(again, "textEditCfgName").Text);
+            Assert.Equal("192.168.5.20", F<TextEdit>(again, "textEditIPAddr").Text);
+            Assert.Equal(4321, (int)F<SpinEdit>(again, "spinEditDevNum").Value);
+        }
+
+        [Fact]
+        public void J10_ObjEdit_adds_modifies_and_deletes_objects_refuses_an_empty_name_and_IDMod_renumbers()
+        {
+            NewCfg("objs");
+            ws.Errors.Clear();
+            ObjEdit av = ObjEditOn("AV");
+            // The user fills the fields the form checks.
+            foreach (var v in new[] { "ReDft=0", "COVInc=0.5", "COVTime=0", "Priority=FFFF" })
+                F<TextEdit>(av, "textEditAV" + v.Split('=')[0]).Text = v.Split('=')[1];
+            F<TextEdit>(av, "textEditAVName").Text = "av_[1-3]";
+            Click(av, "simpleButtonAdd_Click");
+            foreach (string n in new[] { "av_1", "av_2", "av_3" })
+                Assert.True(uint.MaxValue != ObjMgr.GetInstance().GetIdByName(n, ObjHelper.OBJECT_TYPE.OT_AV), string.Join("|", ws.Errors));
+
+            ObjEdit bv = ObjEditOn("BV");
+            foreach (var v in new[] { "ReDft=0", "MinOn=0", "MinOff=0", "Active=on", "Inactive=off" })
+                F<TextEdit>(bv, "textEditBV" + v.Split('=')[0]).Text = v.Split('=')[1];
+            F<TextEdit>(bv, "textEditBVName").Text = "bv_1";
+            Click(bv, "simpleButtonAdd_Click");
+            uint bvId = ObjMgr.GetInstance().GetIdByName("bv_1", ObjHelper.OBJECT_TYPE.OT_BV);
+            Assert.True(uint.MaxValue != bvId, string.Join("|", ws.Errors));
+
+            ws.Errors.Clear();
+            F<TextEdit>(bv, "textEditBVName").Text = "  ";
+            Click(bv, "simpleButtonAdd_Click");
+            Assert.Contains(LanguageHelper.Globalization("Empty object name is not legal, please check"), ws.Errors);
+
+            // Modify: the row is selected and the button reads Modify.
+            DevExpress.XtraGrid.Views.Grid.GridView grid = F<DevExpress.XtraGrid.Views.Grid.GridView>(bv, "gridViewObjs");
+            grid.ClearSelection();
+            grid.FocusedRowHandle = 0;
+            F<SimpleButton>(bv, "simpleButtonAction").Text = LanguageHelper.Globalization(ObjEdit.STR_OPT_MOD);
+            F<TextEdit>(bv, "textEditBVName").Text = "bv_fan";
+            F<MemoExEdit>(bv, "memoExEditBVDesc").Text = "fan";
+            Click(bv, "simpleButtonAdd_Click");
+            Assert.Equal(bvId, ObjMgr.GetInstance().GetIdByName("bv_fan", ObjHelper.OBJECT_TYPE.OT_BV));
+
+            // Instance number change.
+            uint avId = ObjMgr.GetInstance().GetIdByName("av_2", ObjHelper.OBJECT_TYPE.OT_AV, false);
+            IDMod idm = new IDMod(ObjHelper.GetObjIndex(ObjMgr.GetInstance().GetIdByName("av_2", ObjHelper.OBJECT_TYPE.OT_AV, true)), avId);
+            F<TextEdit>(idm, "textEditObjIdx").Text = "77";
+            Click(idm, "simpleButtonConfirm_Click");
+            Assert.Equal(DialogResult.OK, idm.DialogResult);
+            Assert.Equal(ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OT_AV, 77), ObjMgr.GetInstance().GetIdByName("av_2", ObjHelper.OBJECT_TYPE.OT_AV, false));
+
+            // Delete the first AV row, confirming the question.
+            av.ResetGridControl(ObjHelper.OBJECT_TYPE.OT_AV);
+            grid = F<DevExpress.XtraGrid.Views.Grid.GridView>(av, "gridViewObjs");
+            grid.ClearSelection();
+            grid.FocusedRowHandle = 0;
+            string gone = grid.GetDataRow(0)[ObjHelper.Localize("ObjectName")].ToString();
+            Answer("Yes", () => Click(av, "simpleButtonDel_Click"));
+            Assert.Equal(uint.MaxValue, ObjMgr.GetInstance().GetIdByName(gone, ObjHelper.OBJECT_TYPE.OT_AV));
+        }
+
+        [Fact]
+        public void J11_SchEdit_saves_a_weekly_schedule_with_an_exception()
+        {
+            NewCfg("sch");
+            ObjEdit bo = ObjEditOn("BV");
+            foreach (var v in new[] { "ReDft=0", "MinOn=0", "MinOff=0", "Active=on", "Inactive=off" })
+                F<TextEdit>(bo, "textEditBV" + v.Split('=')[0]).Text = v.Split('=')[1];
+            F<TextEdit>(bo, "textEditBVName").Text = "pump";
+            Click(bo, "simpleButtonAdd_Click");
+
+            SchEdit se = Docked(new SchEdit(null, uint.MaxValue));
+            F<TextEdit>(se, "textEditName").Text = "sch_week";
+            F<MemoEdit>(se, "memoEditDesc").Text = "office hours";
+            F<TextEdit>(se, "textEditDftValue").Text = "0";
+            F<ComboBoxEdit>(se, "comboBoxEditWeek").SelectedIndex = 0;
+            F<TimeEdit>(se, "timeEditWeekTime").Time = new DateTime(2024, 1, 1, 8, 0, 0);
+            F<TextEdit>(se, "textEditWeekValue").Text = "1";
+            Click(se, "simpleButtonWeekAction_Click");
+            F<ComboBoxEdit>(se, "comboBoxEditDateType").SelectedIndex = 0;
+            F<DateTimePicker>(se, "dateTime_exp_1").Value = new DateTime(2024, 12, 25);
+            F<TimeEdit>(se, "timeEditExpectTime").Time = new DateTime(2024, 1, 1, 0, 0, 0);
+            F<TextEdit>(se, "textEditExpectValue").Text = "0";
+            Click(se, "simpleButtonExpAction_Click");
+            F<ComboBoxEdit>(se, "comboBoxEditRefer").Properties.Items.Add("pump/" + ObjHelper.Localize("PresentValue"));
+            F<DateTimePicker>(se, "dateTime_end").Value = DateTime.Now.AddYears(1);
+            Click(se, "simpleButtonConfirm_Click");
+
+            uint id = ObjMgr.GetInstance().GetIdByName("sch_week", ObjHelper.OBJECT_TYPE.OBJECT_SCHEDULE, false);
+            Assert.NotEqual(uint.MaxValue, id);
+            List<List<string>> week = ObjParse.wkJson2Lst(ObjMgr.GetInstance().GetObjValue(id, "WeeklySchedule").ToString());
+            Assert.Contains("08:00:00 1", week[0]);
+            List<List<string>> exceptions = ObjParse.expJson2Lst(ObjMgr.GetInstance().GetObjValue(id, "ExceptionSchedule").ToString());
+            Assert.Equal("2024/12/25", exceptions.Single()[0]);
+        }
+
+        [Fact]
+        public void J12_StatesEdit_adds_a_table_exported_and_imported_back()
+        {
+            NewCfg("states");
+            StatesEdit st = Docked(new StatesEdit());
+            F<ComboBoxEdit>(st, "comboBoxEditStasName").Text = "fan_states";
+            foreach (string n in new[] { "off", "low", "high" })
+            {
+                F<TextEdit>(st, "textEditStaValue").Text = (Array.IndexOf(new[] { "off", "low", "high" }, n) + 1).ToString();
+                F<TextEdit>(st, "textEditStaName").Text = n;
+                Click(st, "simpleButtonAction_Click");
+            }
+            Assert.True(StatesMgr.GetInstance().GetNameList(false).Contains("fan_states"), string.Join("|", ws.Errors));
+
+            // Export writes the table's tree set as the form does after its save dialog.
+            string file = Path.Combine(ws.NewDir(), "fan_states.scf");
+            XmlHelper.SaveSetToFile(StatesMgr.GetInstance().GetTreeSet("fan_states"), file);
+            Assert.Equal(3, StatesMgr.GetInstance().GetValueCountByName("fan_states"));
+            StatesMgr.GetInstance().Del("fan_states");
+            Assert.DoesNotContain("fan_states", StatesMgr.GetInstance().GetNameList(false));
+            StatesEdit.files_Open(new[] { file });
+            Assert.Contains("fan_states", StatesMgr.GetInstance().GetNameList(false));
+            Assert.Equal(3, StatesMgr.GetInstance().GetValueCountByName("fan_states"));
+        }
+
+        [Fact]
+        public void J13_LinearTable_adds_points_exported_and_imported_back()
+        {
+            NewCfg("linear");
+            LinearTable lt = Docked(new LinearTable());
+            F<ComboBoxEdit>(lt, "comboBoxEditTabName").Text = "ntc";
+            foreach (var p in new[] { Tuple.Create("0", "-20"), Tuple.Create("100", "80") })
+            {
+                F<TextEdit>(lt, "textEditCollect").Text = p.Item1;
+                F<TextEdit>(lt, "textEditTransfor").Text = p.Item2;
+                Click(lt, "simpleButtonAction_Click");
+            }
+            Assert.True(LinearTabMgr.GetInstance().GetNameList().Contains("ntc"), string.Join("|", ws.Errors));
+            Assert.True(2 == LinearTabMgr.GetInstance().GetTreeSet("ntc").Tables["ntc"].Rows.Count, string.Join("|", ws.Errors.Where(x => !x.Contains("files_Open"))));
+
+            string file = Path.Combine(ws.NewDir(), "ntc.lcf");
+            XmlHelper.SaveSetToFile(LinearTabMgr.GetInstance().GetTreeSet("ntc"), file);
+            LinearTabMgr.GetInstance().Del("ntc");
+            Assert.DoesNotContain("ntc", LinearTabMgr.GetInstance().GetNameList());
+            LinearTable.files_Open(new[] { file });
+            Assert.Contains("ntc", LinearTabMgr.GetInstance().GetNameList());
+            Assert.Equal(2, LinearTabMgr.GetInstance().GetTreeSet("ntc").Tables["ntc"].Rows.Count);
+        }
+    }
+}
