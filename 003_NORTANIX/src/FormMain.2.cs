@@ -730,10 +730,12 @@ namespace NORTANIX
 
         private void barButtonItemSqliteConvert_ItemClick(object sender, ItemClickEventArgs e)
         {
+            showDockPanel(new SqliteConvert(), SqliteConvert.caption, DockingStyle.Float, false, true, true);
         }
 
         private void barButtonItemDPack_ItemClick(object sender, ItemClickEventArgs e)
         {
+            showDockPanel(new DPack(), DPack.caption, DockingStyle.Float, false, true, true);
         }
 
         private void barButtonItemDev_ItemClick(object sender, ItemClickEventArgs e)

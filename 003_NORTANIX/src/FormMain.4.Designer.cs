@@ -232,6 +232,7 @@ namespace NORTANIX {
 			this.ribbonPageGroupDbg.ItemLinks.Add(this.barButtonItemMBSlave);
 			this.ribbonPageGroupDbg.ItemLinks.Add(this.barButtonItemTftpd);
 			this.ribbonPageGroupDbg.ItemLinks.Add(this.barButtonItemHexEditor);
+			this.ribbonPageGroupDbg.ItemLinks.Add(this.barButtonItemDPack);
 			this.ribbonPageGroupDbg.Name = "ribbonPageGroupDbg";
 			resources.ApplyResources(this.ribbonPageGroupDbg, "ribbonPageGroupDbg");
 			// 
@@ -239,6 +240,7 @@ namespace NORTANIX {
 			// 
 			this.ribbonPageGroupChk.CaptionButtonVisible = DevExpress.Utils.DefaultBoolean.False;
 			this.ribbonPageGroupChk.ItemLinks.Add(this.barButtonItemCfgCmp);
+			this.ribbonPageGroupChk.ItemLinks.Add(this.barButtonItemSqliteConvert);
 			this.ribbonPageGroupChk.ItemLinks.Add(this.barButtonItemWireChk);
 			this.ribbonPageGroupChk.Name = "ribbonPageGroupChk";
 			resources.ApplyResources(this.ribbonPageGroupChk, "ribbonPageGroupChk");

@@ -534,6 +534,8 @@ namespace NORTANIX
                                 { 0, 0, 0, 16, 6 },
                                 { 6, 2, 0, 8, 4 } 
                         };
+            // a model without a row here has no local ports
+            if ((int)devType < 1 || (int)devType > talnotix_array.GetLength(0)) return ret.ToArray();
 
             if (objType == ObjHelper.OBJECT_TYPE.OBJECT_INVALID)
             {
@@ -564,7 +566,7 @@ namespace NORTANIX
         /// <summary>
         /// Port names for TALNOTIX20 and later. Columns are indexed by the IOPORTTYPE value and
         /// cells hold port counts. TALNOTIX603 uses row 3, and other models use their offset from
-        /// TALNOTIX20, so TALNOTIX20 maps to row 0.
+        /// TALNOTIX20, so TALNOTIX20 maps to row 0. A model past the table has no local ports.
         /// </summary>
         private string[] GetPortArray2(ObjHelper.HLDTYPE devType, ObjHelper.OBJECT_TYPE objType)
         {
@@ -575,6 +577,8 @@ namespace NORTANIX
                                 { 6, 0, 3, 0, 2, 0, 2, 0, 0 },
                                 { 4, 0, 0, 0, 0, 0, 0, 0, 12 }
                         };
+            int row = devType == ObjHelper.HLDTYPE.TALNOTIX603 ? 3 : (int)devType - (int)ObjHelper.HLDTYPE.TALNOTIX20;
+            if (row >= talnotix_array.GetLength(0)) return ret.ToArray();
             // Fixes the order in which port groups appear in the list. It is independent of the
             // column order of the table above.
             int[] portLists = {2, 0, 1, 6, 3, 4, 5, 7, 8};
@@ -599,7 +603,7 @@ namespace NORTANIX
                 { continue; }
 
                 String typeString = IOUnit.PortType2Str((IOUnit.IOPORTTYPE)idx);
-                for (int index = 0; index < talnotix_array[devType == ObjHelper.HLDTYPE.TALNOTIX603 ? 3 : (int)devType - (int)ObjHelper.HLDTYPE.TALNOTIX20, idx]; index++)
+                for (int index = 0; index < talnotix_array[row, idx]; index++)
                 {
                     ret.Add(typeString + (index + 1));
                 }

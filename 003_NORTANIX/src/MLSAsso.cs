@@ -385,13 +385,11 @@ namespace NORTANIX
             // CopyToDataTable throws on an empty sequence, so an empty table is returned as it is.
             if (dt.Rows.Count > 0)
             {
-                // Rows are looked up by Globalization("Function Code") and Globalization("Register
-                // Address"), so these must resolve to the names Localize gave Function and
-                // RegAddr, or the lookup throws. Both columns are parsed as int, so the sort is
-                // numeric.
+                // Rows are looked up by the names Localize gave Function and RegAddr. Both
+                // columns are parsed as int, so the sort is numeric.
                 dt1 = dt.AsEnumerable().OrderBy(row =>
-                      int.Parse(row[LanguageHelper.Globalization("Function Code")].ToString())).
-                      ThenBy(row => int.Parse(row[LanguageHelper.Globalization("Register Address")].ToString())).CopyToDataTable();
+                      int.Parse(row[SYLETIX.ObjHelper.Localize("Function")].ToString())).
+                      ThenBy(row => int.Parse(row[SYLETIX.ObjHelper.Localize("RegAddr")].ToString())).CopyToDataTable();
             }
             else
             {

@@ -12,29 +12,42 @@ namespace Tests.ALSADEX
 {
     /// <summary>
     /// The workspace as the program starts it: TEMP and the working folder point into a temp folder,
-    /// with a systemsetting.ini beside the program.
+    /// with a systemsetting.ini beside the program. SysInfo makes its workspace once per process and
+    /// keeps both folders from then on, so every test class shares this one; it goes at exit.
     /// </summary>
     public class Workspace : IDisposable
     {
-        public readonly string Root = Path.Combine(Path.GetTempPath(), "als_" + Guid.NewGuid().ToString("N"));
+        private static readonly string root = Path.Combine(Path.GetTempPath(), "als_" + Guid.NewGuid().ToString("N"));
+        private static bool made;
+        public readonly string Root = root;
 
         public Workspace()
         {
-            Directory.CreateDirectory(Path.Combine(Root, "app"));
-            Directory.CreateDirectory(Path.Combine(Root, "temp"));
-            File.WriteAllText(Path.Combine(Root, "app", "systemsetting.ini"), "[Other]\nLanguage=FR\n[ChangeLanguage]\n language = EN \n");
-            // SysInfo keeps both folders from its first use on.
-            string temp = Environment.GetEnvironmentVariable("TEMP"), cwd = Environment.CurrentDirectory;
-            Environment.SetEnvironmentVariable("TEMP", Path.Combine(Root, "temp"));
-            Environment.CurrentDirectory = Path.Combine(Root, "app");
-            try
+            lock (root)
             {
-                SysInfo.GetInstance().GenSysInfo();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("TEMP", temp);
-                Environment.CurrentDirectory = cwd;
+                if (made) return;
+                made = true;
+                Directory.CreateDirectory(Path.Combine(Root, "app"));
+                Directory.CreateDirectory(Path.Combine(Root, "temp"));
+                File.WriteAllText(Path.Combine(Root, "app", "systemsetting.ini"), "[Other]\nLanguage=FR\n[ChangeLanguage]\n language = EN \n");
+                string temp = Environment.GetEnvironmentVariable("TEMP"), cwd = Environment.CurrentDirectory;
+                Environment.SetEnvironmentVariable("TEMP", Path.Combine(Root, "temp"));
+                Environment.CurrentDirectory = Path.Combine(Root, "app");
+                try
+                {
+                    SysInfo.GetInstance().GenSysInfo();
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("TEMP", temp);
+                    Environment.CurrentDirectory = cwd;
+                }
+                AppDomain.CurrentDomain.ProcessExit += (s, e) =>
+                {
+                    // Its finalizer would pack the settings into the deleted folders at exit.
+                    GC.SuppressFinalize(SysInfo.GetInstance());
+                    try { Directory.Delete(root, true); } catch (Exception) { }
+                };
             }
         }
 
@@ -47,9 +60,6 @@ namespace Tests.ALSADEX
 
         public void Dispose()
         {
-            // Its finalizer would pack the settings into the deleted folders at exit.
-            GC.SuppressFinalize(SysInfo.GetInstance());
-            try { Directory.Delete(Root, true); } catch (Exception) { }
         }
     }
 

@@ -112,6 +112,126 @@ namespace Tests.NORTANIX
             return si.GetCurConfig();
         }
 
+        private static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
+        }
+
+        /// <summary>
+        /// The main window on the workspace, its message boxes answered Yes and their texts kept.
+        /// </summary>
+        private static void WithMain(List<string> boxes, Action<FormMain> act)
+        {
+            XtraMessageBox.Answer = (text, caption, buttons) => { boxes.Add(text); return DialogResult.Yes; };
+            FormMain fm = new FormMain();
+            try
+            {
+                fm.Show();
+                Application.DoEvents();
+                act(fm);
+            }
+            finally
+            {
+                fm.Close();
+                fm.Dispose();
+                XtraMessageBox.Answer = null;
+            }
+        }
+
+        /// <summary>
+        /// The control a ribbon item opened in its dock panel.
+        /// </summary>
+        private static T Panel<T>(FormMain fm, string caption) where T : MyXtraUserControl
+        {
+            return (T)Call(fm, "getUserControl", typeof(T), LanguageHelper.Globalization(caption));
+        }
+
+        /// <summary>
+        /// The object tables' rows of a configuration file, as the comparison marks them.
+        /// </summary>
+        private static Dictionary<string, string> Compare(DBCmp cmp, string left, string right)
+        {
+            F<ButtonEdit>(cmp, "buttonEditLeft").Text = Path.GetFileName(left);
+            F<ButtonEdit>(cmp, "buttonEditLeft").Tag = left;
+            F<ButtonEdit>(cmp, "buttonEditRight").Text = Path.GetFileName(right);
+            F<ButtonEdit>(cmp, "buttonEditRight").Tag = right;
+            // The user picks "compare data", which loads both files.
+            F<RadioGroup>(cmp, "radioGroupChoose").SelectedIndex = 1;
+            System.Collections.IDictionary types = F<System.Collections.IDictionary>(cmp, "dicTabType");
+            return types.Keys.Cast<string>().ToDictionary(k => k, k => types[k].ToString());
+        }
+
+        [Fact]
+        public void J23_the_tool_items_compare_two_configurations_convert_db_to_ddc_and_back_and_pack_a_folder()
+        {
+            NewCfg("cmpA");
+            string a = si.GetCfgFullPath(CfgWorkspace.Pro, "cmpA");
+            NewCfg("cmpB");
+            uint id = 0;
+            Assert.True(ObjMgr.GetInstance().Add(ObjHelper.OBJECT_TYPE.OT_AV, new Dictionary<string, string> { { "ObjectName", "only_b" } }, ref id));
+            si.Save("", true);
+            string b = si.GetCfgFullPath(CfgWorkspace.Pro, "cmpB");
+            string dir = ws.NewDir();
+            string db = Path.Combine(dir, "cmpA.db");
+            File.Copy(a, db);
+            List<string> boxes = new List<string>();
+            WithMain(boxes, fm =>
+            {
+                Item(fm, "barButtonItemCfgCmp_ItemClick");
+                DBCmp cmp = Panel<DBCmp>(fm, DBCmp.caption);
+                Dictionary<string, string> diff = Compare(cmp, a, b);
+                Assert.True(false, string.Join(",", diff.Select(kv => kv.Key + "=" + kv.Value)));
+
+                // .db -> .ddc beside it, then that .ddc -> .db again; each loaded as the file button does.
+                Item(fm, "barButtonItemSqliteConvert_ItemClick");
+                SqliteConvert conv = Panel<SqliteConvert>(fm, SqliteConvert.caption);
+                SetField(conv, "strPath", dir);
+                SetField(conv, "strName", "cmpA");
+                SetField(conv, "strSuff", si.GetDBSuffix(false));
+                SQLiteHelper.ConnectionString = db;
+                SetField(conv, "DBSet", SQLiteHelper.GetAll2DataSet(""));
+                SQLiteHelper.ConnectionString = null;
+                Click(conv, "simpleButtonConvert_Click");
+                string ddc = Path.Combine(dir, "cmpA" + si.GetDDCSuffix(true));
+                Assert.True(File.Exists(ddc), string.Join("|", ws.Errors));
+                File.Delete(db);
+                SetField(conv, "strSuff", si.GetDDCSuffix(false));
+                SetField(conv, "DBSet", new CfgConvert().DDC2Cfg(File.ReadAllBytes(ddc).ToList()));
+                Click(conv, "simpleButtonConvert_Click");
+                Assert.True(File.Exists(db), string.Join("|", ws.Errors));
+                Assert.Equal(2, boxes.Count(x => x == LanguageHelper.Globalization("Conversion successful!")));
+                Dictionary<string, string> back = Compare(cmp, a, db);
+                Assert.Equal("CmpType_Same", back["ObjectAV"]);
+
+                // D Pack: the folder packed to a file beside it.
+                Item(fm, "barButtonItemDPack_ItemClick");
+                DPack pack = Panel<DPack>(fm, DPack.caption);
+                string folder = Path.Combine(dir, "MOD_1001");
+                Directory.CreateDirectory(folder);
+                File.WriteAllText(Path.Combine(folder, "a.txt"), "packed");
+                F<ButtonEdit>(pack, "buttonPackPath").Text = folder;
+                Click(pack, "simpleButtonPack_Click");
+                string packed = folder + si.GetHdtSuffix(true);
+                Assert.True(File.Exists(packed), string.Join("|", ws.Errors));
+                string unpacked = Path.Combine(dir, "out");
+                LibHelper.UnpackFile2Path(unpacked, packed, si.GetTmpPath(false));
+                Assert.Equal("packed", File.ReadAllText(Directory.GetFiles(unpacked, "a.txt", SearchOption.AllDirectories).Single()));
+            });
+        }
+
+        /// <summary>
+        /// A ribbon item of the main window pressed.
+        /// </summary>
+        private static void Item(FormMain fm, string handler)
+        {
+            typeof(FormMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, new object[] { null, null });
+        }
+
+        private static void SetField(object o, string name, object value)
+        {
+            o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
+        }
+
         [Fact]
         public void J7_NewConfig_creates_a_configuration_and_its_pages_save_and_read_again()
         {

@@ -28,6 +28,7 @@ namespace Tests.NORTANIX
 
         public ControllerFixture()
         {
+            new Tests.ALSADEX.Workspace();
             Directory.CreateDirectory(Folder);
             string db = Path.Combine(Folder, "ddc.db");
             Tests.CALTATIA.DeviceFixture.WriteConfig(db);
@@ -105,7 +106,6 @@ namespace Tests.NORTANIX
         }
     }
 
-    [Collection("PELNOZA singletons")]      // SysInfo's link settings and the message box answers are shared
     public class DeviceTests : IClassFixture<ControllerFixture>
     {
         readonly ControllerFixture fx;
@@ -364,7 +364,7 @@ namespace Tests.NORTANIX
 namespace Tests.NORTANIX
 {
     /// <summary>
-    /// A configuration of the workspace (from templet.db, for a TALNOTIX17 numbered 4378 with an
+    /// A configuration of the workspace (from templet.db, for a TALNOTIX20 numbered 4378 with an
     /// AV "T1") and a second stand-in controller with that number that has no passwords, holding
     /// at first only its model: configuration download and sync through CfgUpload, upload back
     /// through FileLoad.
@@ -384,7 +384,7 @@ namespace Tests.NORTANIX
             folder = ws.NewDir();
             DataSet ds = new DataSet();
             ds.Tables.Add("DeviceMsg").Columns.Add("Version");
-            ds.Tables["DeviceMsg"].Rows.Add(((int)ObjHelper.HLDTYPE.TALNOTIX17).ToString());
+            ds.Tables["DeviceMsg"].Rows.Add(((int)ObjHelper.HLDTYPE.TALNOTIX20).ToString());
             SQLiteHelper.ConnectionString = Path.Combine(folder, "ddc.db");
             SQLiteHelper.UpdateDataSet2DB(ds);
             SQLiteHelper.ConnectionString = null;
@@ -393,12 +393,13 @@ namespace Tests.NORTANIX
             if (Environment.GetEnvironmentVariable("BACNET_IFACE") == null) Environment.SetEnvironmentVariable("BACNET_IFACE", "127.0.0.1");
             DevMgr.GetInstance().RefreshDevList("127.0.0.1", device.Port, -1, -1);
 
+            si.SetCurCfg("");       // none current: the one an earlier class left is gone with its folder
             string dir = ws.NewDir(), pro = "P" + Path.GetFileName(dir), db = Path.Combine(dir, "c1.db");
             si.CreateNewPro(pro, dir).AddProInfo("alice", "street 1", "", "note", "", false, true, null);
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet.db"), db, true);
             si.AddNewCfg(pro, db);
             si.SetCurCfg(pro, "c1");
-            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TALNOTIX17;
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TALNOTIX20;
             global::PELNOZA.BacSerMgr.GetInstance().DevNum = (int)DevId;
             Assert.True(global::PELNOZA.ObjMgr.GetInstance().Add(ObjHelper.OBJECT_TYPE.OBJECT_ANALOG_VALUE,
                 new Dictionary<string, string> { { "ObjectName", "T1" }, { "RelinquishDefault", "12.5" } }, ref t1));
@@ -412,6 +413,7 @@ namespace Tests.NORTANIX
         public void Dispose()
         {
             device.Stop();
+            si.SetCurCfg("");
         }
 
         /// <summary>The device list as the program shows it, discovering the second controller.</summary>

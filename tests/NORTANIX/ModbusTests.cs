@@ -396,6 +396,110 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void MLSAsso_maps_the_local_slave_and_exports_its_xls_and_csv_point_tables()
+        {
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.SLAVE_230;
+            // a Modbus RTU slave port 2 with slave id 1, as the configuration's port page leaves it
+            DataSet ports = new DataSet();
+            DataTable t = ports.Tables.Add("ModbusSlaveMsg");
+            foreach (string c in new[] { "DriverId", "SlaveId", "ModbusType", "PortName", "Baud" }) t.Columns.Add(c, typeof(int));
+            t.Rows.Add((int)ObjHelper.DRIVER_TYPE.DRIVER_MBSL, 1, 0, 2, 9600);
+            PortMgr.GetInstance().DataLoad(ports, si.CurCfg.CfgModel);
+            si.Save("ModbusSlaveMsg");
+            uint av = AddObj(ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE, "mls_av");
+            AddObj(ObjHelper.OBJECT_TYPE.OT_BINARY_VALUE, "mls_bv");
+            si.Save();
+
+            Answer answer = new Answer();
+            MLSAsso mls = Docked(new MLSAsso(2));
+            // 3 / 10 -> mls_av, 1 / 5 -> mls_bv
+            foreach (var m in new[] { new { f = 2, a = "10", o = "mls_av" }, new { f = 0, a = "5", o = "mls_bv" } })
+            {
+                ((ComboBoxEdit)Field(mls, "comboBoxEditFunc")).SelectedIndex = m.f;
+                Set(mls, "textEditRegAddr", m.a);
+                Set(mls, "textEditObjAsso", m.o);
+                Call(mls, "simpleButtonAdd_Click");
+            }
+            // a map without an object is refused
+            Call(mls, "simpleButtonReset_Click");
+            Set(mls, "textEditRegAddr", "7");
+            Call(mls, "simpleButtonAdd_Click");
+            Assert.Equal(new[] { LanguageHelper.Globalization("Empty linked object is not legal, please check") }, errors);
+            // mls_av moves to register 12 with ratio 10; the coil map (row 0: sorted by function) is deleted
+            Focus(mls, "gridViewMLS", 1);
+            Call(mls, "gridViewMLS_RowClick", Click(1, 1));
+            Call(mls, "gridViewMLS_RowClick", Click(2, 1));
+            Set(mls, "textEditRegAddr", "12");
+            Set(mls, "textEditRatio", "10");
+            Call(mls, "simpleButtonAdd_Click");
+            Focus(mls, "gridViewMLS", 0);
+            Call(mls, "simpleButtonDel_Click");
+            Call(mls, "simpleButtonSave_Click");
+            answer.Dispose();
+            Assert.Single(errors);
+
+            Reload();
+            Assert.Equal(new[] { "2 3 12 " + av + " 10" }, MLSlaveMgr.GetInstance().MapList.Select(m => m.Port + " " + m.Func + " " + m.RegAddr + " " + m.ObjectIdentifier + " " + m.Ratio));
+
+            // F6 OutInst / OutCsv on the tree's local slave node
+            string devName = MLSlaveMgr.GetInstance().DevName;
+            global::PELNOZA.DevInfo device = new global::PELNOZA.DevInfo(devName);
+            string xls = Path.Combine(dir, "slave.xls"), csv = Path.Combine(dir, "slave.csv");
+            MLSlaveMgr.GetInstance().GenExcelFile(xls, (uint)device.Port);
+            MLSlaveMgr.GetInstance().GenCSVFile(csv, device);
+            using (FileStream fs = File.OpenRead(xls))
+            {
+                NPOI.SS.UserModel.IRow row = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0).GetRow(1);
+                Assert.Equal("3 12 mls_av 10", string.Join(" ", row.Cells.Where((c, i) => i != 3).Select(c => c.ToString())));
+            }
+            string[] lines = File.ReadAllLines(csv);
+            Assert.Equal(2, lines.Length);
+            Assert.StartsWith(",mls_av,Device1:[LocalCOM2:Modbus RTU],4X,Word,1,FALSE,12,", lines[1]);
+        }
+
+        [Fact]
+        public void LocalIO_binds_objects_to_the_ports_of_the_model()
+        {
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.HD2;      // a model with local I/O ports
+            Answer answer = new Answer();
+            LocalIO io = Docked(new LocalIO(null));
+            ComboBoxEdit port = (ComboBoxEdit)Field(io, "comboBoxEditIOPort"), type = (ComboBoxEdit)Field(io, "comboBoxEditIOType");
+            Assert.Equal(8 + 4 + 14 + 4, port.Properties.Items.Count);
+            // t_room on the first analog input, fan_cmd on the first binary output
+            foreach (var b in new[] { new { p = "AI1", o = "t_room" }, new { p = "BO1", o = "fan_cmd" } })
+            {
+                port.SelectedIndex = port.Properties.Items.IndexOf(b.p);
+                Set(io, "textEditIOObj", b.o);
+                Call(io, "simpleButtonIOAction_Click");
+            }
+            // an empty name is refused
+            Call(io, "simpleButtonIOReset_Click");
+            port.SelectedIndex = 0;
+            Set(io, "textEditIOObj", "");
+            Call(io, "simpleButtonIOAction_Click");
+            Assert.Equal(new[] { LanguageHelper.Globalization("Empty object name is not legal, please check") }, errors);
+            DataTable grid = Grid(io, "gridControlIO");
+            int room = grid.Rows.IndexOf(grid.Rows.Cast<DataRow>().Single(r => r[ObjHelper.Localize("ObjectIdentifier")].ToString().StartsWith("t_room")));
+            // t_room gets offset 1.5, fan_cmd is deleted
+            Focus(io, "gridViewIO", room);
+            Call(io, "gridViewIO_RowClick", Click(1, room));
+            Call(io, "gridViewIO_RowClick", Click(2, room));
+            Set(io, "textEditIOffset1", "1.5");
+            Call(io, "simpleButtonIOAction_Click");
+            Focus(io, "gridViewIO", 1 - room);
+            Call(io, "simpleButtonIODelete_Click");
+            Call(io, "simpleButtonIOSave_Click");
+            si.Save();      // F4 Save keeps the objects the binding made
+            answer.Dispose();
+            Assert.Single(errors);
+
+            Reload();
+            DataTable dt = IOMgr.GetInstance().GetShowTable(si.CurCfg.CfgModel);
+            Assert.Equal(new[] { ObjMgr.GetInstance().GetIdByName("t_room") + " AI1 1.5" },
+                dt.Rows.Cast<DataRow>().Select(r => r["ObjectIdentifier"] + " " + r["IoTypeIdentifier"] + " " + r["Offset1"]));
+        }
+
+        [Fact]
         public void PgmInst_refuses_an_empty_name_and_renames_the_instance_program()
         {
             // an instance "fan1" of model type 70 with one point, as DevInst adds it
@@ -467,8 +571,8 @@ namespace Tests.NORTANIX
             Docked(new DevModel(null));
             Docked(new BacnetEdit1(null));
             Docked(new BacInst(null, ""));
-            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TALNOTIX20;      // a model with local I/O ports
-            Docked(new LocalIO(null));
+            // a model without local I/O ports (TYPE_IOU, past LocalIO's port tables) opens with none
+            Assert.Empty(((ComboBoxEdit)Field(Docked(new LocalIO(null)), "comboBoxEditIOPort")).Properties.Items.Cast<object>());
             Docked(new AddrBind());
             Docked(new BDTable(null));
             Docked(new MLSAsso(502));

@@ -14,8 +14,8 @@ namespace Tests.NORTANIX
 {
     /// <summary>
     /// The stand-in update server on a free loopback port over a temp folder laid out as the
-    /// server's (app/&lt;type&gt;/*.bin, lua/PUBLIC.lua, hdt/*.pack), and the workspace started with
-    /// a systemsetting.ini whose [UpdateServer] Url points at it.
+    /// server's (app/&lt;type&gt;/*.bin, lua/PUBLIC.lua, hdt/*.pack), with HttpsHelper's setting pointing
+    /// at it.
     /// </summary>
     public class UpdateServerFixture : IDisposable
     {
@@ -43,25 +43,9 @@ namespace Tests.NORTANIX
             Server = new UpdateServer.Server(Www, port, "upd:pw");
             Server.Start();
 
-            Directory.CreateDirectory(Path.Combine(Root, "app"));
-            Directory.CreateDirectory(Path.Combine(Root, "temp"));
-            File.WriteAllText(Path.Combine(Root, "app", "systemsetting.ini"), "[UpdateServer]\nUrl=" + Url + "\n");
-            string temp = Environment.GetEnvironmentVariable("TEMP"), cwd = Environment.CurrentDirectory;
-            Environment.SetEnvironmentVariable("TEMP", Path.Combine(Root, "temp"));
-            Environment.CurrentDirectory = Path.Combine(Root, "app");
-            try
-            {
-                SysInfo.GetInstance().GenSysInfo();
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("TEMP", temp);
-                Environment.CurrentDirectory = cwd;
-            }
-            // SysInfo starts once per process: when another test class started it first, the
-            // setting of this one was not read.
-            if (!HttpsHelper.hxAppUrl.StartsWith("http://127.0.0.1:" + port + "/"))
-                HttpsHelper.SetServer(Url);
+            // The shared workspace: SysInfo reads systemsetting.ini only when it first starts.
+            new Tests.ALSADEX.Workspace();
+            HttpsHelper.SetServer(Url);
         }
 
         public byte[] Put(string rel, int size)
@@ -77,7 +61,6 @@ namespace Tests.NORTANIX
         {
             Server.Stop();
             HttpsHelper.SetServer("");
-            GC.SuppressFinalize(SysInfo.GetInstance());
             try { Directory.Delete(Root, true); } catch (Exception) { }
         }
     }
@@ -159,11 +142,20 @@ namespace Tests.NORTANIX
             SysInfo si = SysInfo.GetInstance();
             foreach (string pack in new[] { "html", "DDC_VM", "MOD1" })
                 if (File.Exists(si.GetCurHdtPath() + "\\" + pack + ".pack")) File.Delete(si.GetCurHdtPath() + "\\" + pack + ".pack");
-            Assert.True(LogicGP.UpdateHdtPack());
-            Assert.Equal(File.ReadAllBytes(Path.Combine(fx.Www, "hdt", "MOD1.pack")), File.ReadAllBytes(si.GetCurHdtPath() + "\\MOD1.pack"));
-            Assert.Equal("html 1", File.ReadAllText(si.GetCurDirectory() + "\\nginx-1.23.1\\html\\buildtime.txt"));
-            Assert.Equal("DDC_VM 1", File.ReadAllText(si.GetHdtPath() + "\\DDC_VM\\buildtime.txt"));
-            Assert.Equal("MOD1 1", File.ReadAllText(si.GetHdtPath() + "\\MOD1\\buildtime.txt"));
+            try
+            {
+                Assert.True(LogicGP.UpdateHdtPack());
+                Assert.Equal(File.ReadAllBytes(Path.Combine(fx.Www, "hdt", "MOD1.pack")), File.ReadAllBytes(si.GetCurHdtPath() + "\\MOD1.pack"));
+                Assert.Equal("html 1", File.ReadAllText(si.GetCurDirectory() + "\\nginx-1.23.1\\html\\buildtime.txt"));
+                Assert.Equal("DDC_VM 1", File.ReadAllText(si.GetHdtPath() + "\\DDC_VM\\buildtime.txt"));
+                Assert.Equal("MOD1 1", File.ReadAllText(si.GetHdtPath() + "\\MOD1\\buildtime.txt"));
+            }
+            finally
+            {
+                // The shared workspace goes on without the simulator and pages unpacked here.
+                foreach (string dir in new[] { si.GetCurHdtPath(), si.GetCurDirectory() + "\\nginx-1.23.1" })
+                    if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            }
         }
 
         [Fact]

@@ -132,7 +132,8 @@ namespace SYLETIX
             foreach (IOPORTTYPE t in Enum.GetValues(typeof(IOPORTTYPE)))
                 if (PortType2Str(t) != "" && PortType2Str(t) == str)
                     return t;
-            return IOPORTTYPE.INVALID;
+            // old models name their ports by object type (AI1, BO2)
+            return ObjType2Chann(ObjHelper.Str2ObjType(str));
         }
 
         /// <summary>
