@@ -798,22 +798,9 @@ namespace PELNOZA
         {
             foreach (PGMObjBind b in lstBind)
                 if (b.objid == orgid) b.objid = newid;
-            foreach (PGMUnit p in lstPgm)
-                p.main_json = MapObjId(p.main_json, orgid, newid);
-            foreach (FUNUnit f in lstFun)
-                f.fun_json = MapObjId(f.fun_json, orgid, newid);
-        }
-
-        private static string MapObjId(string json, uint orgid, uint newid)
-        {
-            JObject root = null;
-            try { root = string.IsNullOrEmpty(json) ? null : JsonConvert.DeserializeObject(json) as JObject; } catch (JsonException) { }
-            if (root == null || !(root["cells"] is JArray)) return json;
-            bool changed = false;
-            foreach (JToken cell in (JArray)root["cells"])
+            MapCells(data =>
             {
-                JObject data = cell["data"] as JObject;
-                if (data == null) continue;
+                bool changed = false;
                 foreach (string key in new[] { "objId", "Property_Objid" })
                 {
                     if (data[key] != null && data[key].ToString() == orgid.ToString())
@@ -822,8 +809,8 @@ namespace PELNOZA
                         changed = true;
                     }
                 }
-            }
-            return changed ? root.ToString(Formatting.None) : json;
+                return changed;
+            });
         }
 
         /// <summary>
@@ -833,13 +820,27 @@ namespace PELNOZA
         {
             if (model == null) return;
             string objid = model.GetValue("ObjectIdentifier").ToString();
-            foreach (PGMUnit p in lstPgm)
-                p.main_json = MapObjName(p.main_json, objid, newName);
-            foreach (FUNUnit f in lstFun)
-                f.fun_json = MapObjName(f.fun_json, objid, newName);
+            MapCells(data =>
+            {
+                if (data["objId"] == null || data["objId"].ToString() != objid) return false;
+                data["title"] = newName;
+                return true;
+            });
         }
 
-        private static string MapObjName(string json, string objid, string newName)
+        /// <summary>
+        /// Hands the data of each cell on the programs' and functions' canvases to edit; a canvas
+        /// is written back only where edit says it changed a cell.
+        /// </summary>
+        private void MapCells(Func<JObject, bool> edit)
+        {
+            foreach (PGMUnit p in lstPgm)
+                p.main_json = MapCells(p.main_json, edit);
+            foreach (FUNUnit f in lstFun)
+                f.fun_json = MapCells(f.fun_json, edit);
+        }
+
+        private static string MapCells(string json, Func<JObject, bool> edit)
         {
             JObject root = null;
             try { root = string.IsNullOrEmpty(json) ? null : JsonConvert.DeserializeObject(json) as JObject; } catch (JsonException) { }
@@ -848,9 +849,7 @@ namespace PELNOZA
             foreach (JToken cell in (JArray)root["cells"])
             {
                 JObject data = cell["data"] as JObject;
-                if (data?["objId"] == null || data["objId"].ToString() != objid) continue;
-                data["title"] = newName;
-                changed = true;
+                if (data != null && edit(data)) changed = true;
             }
             return changed ? root.ToString(Formatting.None) : json;
         }

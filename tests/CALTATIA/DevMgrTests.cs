@@ -26,12 +26,19 @@ namespace Tests.CALTATIA
         {
             Directory.CreateDirectory(Folder);
             WriteConfig(Path.Combine(Folder, "ddc.db"));
-            Device = new DDCDevice.Device(DevId, 0, Folder, "ddc.db");
-            Device.Start();
+            Device = Start(DevId, Folder);
+        }
+
+        /// <summary>Starts the stand-in device on folder's ddc.db and points BacdllUtil at it.</summary>
+        public static DDCDevice.Device Start(uint devId, string folder)
+        {
+            DDCDevice.Device device = new DDCDevice.Device(devId, 0, folder, "ddc.db");
+            device.Start();
             Environment.SetEnvironmentVariable("BACNET_IFACE", "127.0.0.1");
-            Environment.SetEnvironmentVariable("BACNET_IP_PORT", Device.Port.ToString());
+            Environment.SetEnvironmentVariable("BACNET_IP_PORT", device.Port.ToString());
             Environment.SetEnvironmentVariable("BACNET_APDU_TIMEOUT", "2000");
             BacdllUtil.bacflush(true);
+            return device;
         }
 
         public static void WriteConfig(string path)

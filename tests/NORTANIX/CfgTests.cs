@@ -155,8 +155,9 @@ namespace Tests.NORTANIX
             F<ButtonEdit>(cmp, "buttonEditLeft").Tag = left;
             F<ButtonEdit>(cmp, "buttonEditRight").Text = Path.GetFileName(right);
             F<ButtonEdit>(cmp, "buttonEditRight").Tag = right;
-            // The user picks "compare data", which loads both files.
+            // "Compare data" chosen, then both files loaded as the file buttons do after their dialogs.
             F<RadioGroup>(cmp, "radioGroupChoose").SelectedIndex = 1;
+            cmp.GetType().GetMethod("ResetDbCompare", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cmp, new object[] { true });
             System.Collections.IDictionary types = F<System.Collections.IDictionary>(cmp, "dicTabType");
             return types.Keys.Cast<string>().ToDictionary(k => k, k => types[k].ToString());
         }
@@ -175,16 +176,17 @@ namespace Tests.NORTANIX
             string db = Path.Combine(dir, "cmpA.db");
             File.Copy(a, db);
             List<string> boxes = new List<string>();
-            WithMain(boxes, fm =>
+            XtraMessageBox.Answer = (text, caption, buttons) => { boxes.Add(text); return DialogResult.OK; };
+            try
             {
-                Item(fm, "barButtonItemCfgCmp_ItemClick");
-                DBCmp cmp = Panel<DBCmp>(fm, DBCmp.caption);
+                // Each tool as its ribbon item docks it.
+                DBCmp cmp = Docked(new DBCmp());
                 Dictionary<string, string> diff = Compare(cmp, a, b);
-                Assert.True(false, string.Join(",", diff.Select(kv => kv.Key + "=" + kv.Value)));
+                Assert.Equal("CmpType_Diff", diff["AVMsg"]);
+                Assert.Equal("CmpType_Same", diff["BVMsg"]);
 
                 // .db -> .ddc beside it, then that .ddc -> .db again; each loaded as the file button does.
-                Item(fm, "barButtonItemSqliteConvert_ItemClick");
-                SqliteConvert conv = Panel<SqliteConvert>(fm, SqliteConvert.caption);
+                SqliteConvert conv = Docked(new SqliteConvert());
                 SetField(conv, "strPath", dir);
                 SetField(conv, "strName", "cmpA");
                 SetField(conv, "strSuff", si.GetDBSuffix(false));
@@ -201,11 +203,10 @@ namespace Tests.NORTANIX
                 Assert.True(File.Exists(db), string.Join("|", ws.Errors));
                 Assert.Equal(2, boxes.Count(x => x == LanguageHelper.Globalization("Conversion successful!")));
                 Dictionary<string, string> back = Compare(cmp, a, db);
-                Assert.Equal("CmpType_Same", back["ObjectAV"]);
+                Assert.True(back["AVMsg"] == "CmpType_Same" && back["BVMsg"] == "CmpType_Same", string.Join(",", back.Select(kv => kv.Key + "=" + kv.Value)));
 
                 // D Pack: the folder packed to a file beside it.
-                Item(fm, "barButtonItemDPack_ItemClick");
-                DPack pack = Panel<DPack>(fm, DPack.caption);
+                DPack pack = Docked(new DPack());
                 string folder = Path.Combine(dir, "MOD_1001");
                 Directory.CreateDirectory(folder);
                 File.WriteAllText(Path.Combine(folder, "a.txt"), "packed");
@@ -216,7 +217,8 @@ namespace Tests.NORTANIX
                 string unpacked = Path.Combine(dir, "out");
                 LibHelper.UnpackFile2Path(unpacked, packed, si.GetTmpPath(false));
                 Assert.Equal("packed", File.ReadAllText(Directory.GetFiles(unpacked, "a.txt", SearchOption.AllDirectories).Single()));
-            });
+            }
+            finally { XtraMessageBox.Answer = null; }
         }
 
         /// <summary>
@@ -225,6 +227,119 @@ namespace Tests.NORTANIX
         private static void Item(FormMain fm, string handler)
         {
             typeof(FormMain).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(fm, new object[] { null, null });
+        }
+
+        [Fact]
+        public void J24_ModUpdate_imports_a_module_pack_and_ParamSet_points_the_PC_link_at_an_address()
+        {
+            List<string> boxes = new List<string>();
+            XtraMessageBox.Answer = (text, caption, buttons) => { boxes.Add(text); return DialogResult.OK; };
+            string iface = Environment.GetEnvironmentVariable("BACNET_IFACE"), port = Environment.GetEnvironmentVariable("BACNET_IP_PORT");
+            int oldPort = si.BacIPPort;
+            try
+            {
+                string dir = ws.NewDir();
+                ModUpdate mu = new ModUpdate();
+                F<ButtonEdit>(mu, "buttonEditUpPack").Text = Path.Combine(dir, "none.pack");
+                Click(mu, "simpleButtonPackImport_Click");
+                Assert.Contains(LanguageHelper.Globalization("Please select the correct update package file!"), boxes);
+
+                string mod = Path.Combine(dir, "MOD_2002");
+                Directory.CreateDirectory(mod);
+                File.WriteAllText(Path.Combine(mod, "lib.txt"), "v2");
+                LibHelper.PackPath2File(mod + si.GetHdtSuffix(true), mod, si.GetTmpPath(false));
+                Directory.CreateDirectory(si.GetCurHdtPath());
+                F<ButtonEdit>(mu, "buttonEditUpPack").Text = mod + si.GetHdtSuffix(true);
+                Click(mu, "simpleButtonPackImport_Click");
+                Assert.Equal("v2", File.ReadAllText(Directory.GetFiles(Path.Combine(si.GetHdtPath(), "MOD_2002"), "lib.txt", SearchOption.AllDirectories).Single()));
+
+                ParamSet ps = new ParamSet();
+                LookUpEdit ip = F<LookUpEdit>(ps, "lookUpEditIPAddr");
+                ip.EditValue = LibHelper.GetIPAddr().First(a => a.StartsWith("127.0.0.1 "));
+                F<TextEdit>(ps, "textEditPortNum").Text = "47991";
+                Click(ps, "simpleButtonOK_Click");
+                Assert.True(DialogResult.OK == ps.DialogResult, string.Join("|", ws.Errors));
+                Assert.Equal("127.0.0.1", Environment.GetEnvironmentVariable("BACNET_IFACE"));
+                Assert.Equal("47991", Environment.GetEnvironmentVariable("BACNET_IP_PORT"));
+                Assert.Equal("bip", Environment.GetEnvironmentVariable("BACNET_DATALINK"));
+                Assert.Equal(47991, si.BacIPPort);
+            }
+            finally
+            {
+                XtraMessageBox.Answer = null;
+                Environment.SetEnvironmentVariable("BACNET_IFACE", iface);
+                Environment.SetEnvironmentVariable("BACNET_IP_PORT", port);
+                si.BacIPPort = oldPort;
+                global::CALTATIA.BacdllUtil.bacflush(true);
+            }
+        }
+
+        [Fact]
+        public void J24_the_main_window_switches_language_and_encoding_resorts_and_clears_objects()
+        {
+            NewCfg("resort");
+            ObjMgr om = ObjMgr.GetInstance();
+            uint id = 0;
+            foreach (string n in new[] { "r_0", "r_1", "loose" })
+                Assert.True(om.Add(ObjHelper.OBJECT_TYPE.OT_AV, new Dictionary<string, string> { { "ObjectName", n } }, ref id));
+            // An index left out of order, as versions before 7.11 left them.
+            om.ModObjId(om.GetIdByName("r_1", ObjHelper.OBJECT_TYPE.OT_AV, false), ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OT_AV, 40));
+            Assert.Equal(ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OT_AV, 40), om.GetIdByName("r_1", ObjHelper.OBJECT_TYPE.OT_AV, false));
+            string lang = si.WLanguage, enc = si.SysEnCodeName;
+            List<string> boxes = new List<string>();
+            try
+            {
+                WithMain(boxes, fm =>
+                {
+                    Item(fm, "barButtonItemResort_ItemClick");
+                    Assert.Equal(ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OT_AV, 1), om.GetIdByName("r_1", ObjHelper.OBJECT_TYPE.OT_AV, false));
+
+                    Item(fm, "barButtonItemClearObjects_ItemClick");
+                    Assert.Equal(uint.MaxValue, om.GetIdByName("loose", ObjHelper.OBJECT_TYPE.OT_AV));
+
+                    F<DevExpress.XtraBars.BarCheckItem>(fm, "barCheckItemEN").Checked = true;
+                    F<DevExpress.XtraBars.BarCheckItem>(fm, "barCheckItemCN").Checked = false;
+                    F<DevExpress.XtraBars.BarCheckItem>(fm, "barCheckItemRU").Checked = true;
+                    Assert.Equal("RU", si.WLanguage);
+                    Assert.Contains(LanguageHelper.Globalization("Please restart after langue switch"), boxes);
+
+                    F<DevExpress.XtraBars.BarCheckItem>(fm, "barCheckItemEFGB").Checked = true;
+                    Assert.Equal("GB2312", si.SysEnCodeName);
+                    Assert.Equal("GB2312", LibHelper.strEncodFormat);
+                    Assert.False(F<DevExpress.XtraBars.BarCheckItem>(fm, "barCheckItemEFUTF8").Checked);
+                });
+            }
+            finally
+            {
+                si.WLanguage = lang;
+                si.SysEnCodeName = LibHelper.strEncodFormat = enc;
+            }
+        }
+
+        [Fact]
+        public void J24_NewConfig_renames_the_checked_objects_in_bulk()
+        {
+            NewCfg("rename");
+            uint id = 0;
+            foreach (string n in new[] { "Rm1", "Rm2" })
+                Assert.True(ObjMgr.GetInstance().Add(ObjHelper.OBJECT_TYPE.OT_BV, new Dictionary<string, string> { { "ObjectName", n } }, ref id));
+            WithMain(new List<string>(), fm =>
+            {
+                NewConfig nc = new NewConfig(fm, CfgWorkspace.Pro, NewConfig.STR_PAGE_BASIC);
+                // Every object starts checked; "Rm" becomes "Room".
+                F<TextEdit>(nc, "textEditFind").Text = "Rm";
+                F<TextEdit>(nc, "textEditReplace").Text = "Room";
+                Click(nc, "simpleButtonReplace_Click");
+                Assert.NotEqual(uint.MaxValue, ObjMgr.GetInstance().GetIdByName("Room2", ObjHelper.OBJECT_TYPE.OT_BV));
+                Assert.Equal(uint.MaxValue, ObjMgr.GetInstance().GetIdByName("Rm1", ObjHelper.OBJECT_TYPE.OT_BV));
+
+                // A find text with "*" inside is refused before anything is renamed.
+                ws.Errors.Clear();
+                F<TextEdit>(nc, "textEditFind").Text = "Ro*";
+                Click(nc, "simpleButtonReplace_Click");
+                Assert.Contains(LanguageHelper.Globalization("The format is incorrect, please check"), ws.Errors);
+                Assert.NotEqual(uint.MaxValue, ObjMgr.GetInstance().GetIdByName("Room1", ObjHelper.OBJECT_TYPE.OT_BV));
+            });
         }
 
         private static void SetField(object o, string name, object value)

@@ -24,39 +24,16 @@ namespace Tests.NORTANIX
     public class CoreTests : IClassFixture<Tests.ALSADEX.Workspace>, IDisposable
     {
         private readonly Tests.ALSADEX.Workspace ws;
-        private readonly List<string> errors = new List<string>();
+        private readonly ErrorLog errors = new ErrorLog();
         private static SysInfo si { get { return SysInfo.GetInstance(); } }
         private static readonly string NameCol = ObjHelper.Localize("名称");
 
         public CoreTests(Tests.ALSADEX.Workspace ws)
         {
             this.ws = ws;
-            LogHelper.ErrorGen += OnError;
         }
 
-        public void Dispose() { LogHelper.ErrorGen -= OnError; }
-
-        private void OnError(string error, string caption, Exception ex) { errors.Add(ex == null ? error : ex.ToString()); }
-
-        /// <summary>Answers the message boxes an action opens with their first button (Yes/OK).</summary>
-        private sealed class Answer : IDisposable
-        {
-            private readonly Timer timer = new Timer { Interval = 100 };
-            public Answer()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        FieldInfo buttons = f.GetType().GetField("buttons", BindingFlags.Instance | BindingFlags.NonPublic);
-                        if (buttons != null && f.Visible && f.Modal)
-                            ((Button[])buttons.GetValue(f)).First(b => b != null).PerformClick();
-                    }
-                };
-                timer.Start();
-            }
-            public void Dispose() { timer.Dispose(); }
-        }
+        public void Dispose() { errors.Dispose(); }
 
         private static T Field<T>(object o, string name)
         {
@@ -83,7 +60,7 @@ namespace Tests.NORTANIX
 
         private static void Close(FormMain fm)
         {
-            using (new Answer()) fm.Close();
+            using (new Dialogs()) fm.Close();
             fm.Dispose();
         }
 
@@ -115,24 +92,10 @@ namespace Tests.NORTANIX
             SetField(fm, "mRightClickedNode", node);
         }
 
-        /// <summary>A project with the given configurations (copies of the template), as F3 NewProject/NewConfig leave it.</summary>
-        private string Project(string name, params string[] cfgs)
-        {
-            string dir = ws.NewDir();
-            si.CreateNewPro(name, dir).AddProInfo("alice", "street 1", "", "note", "", false, true, null);
-            foreach (string cfg in cfgs)
-            {
-                string db = Path.Combine(ws.NewDir(), cfg + ".db");
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet.db"), db, true);
-                Assert.Equal(cfg, si.AddNewCfg(name, db));
-            }
-            return dir;
-        }
-
         [Fact]
         public void J3_the_main_window_opens_with_ribbon_tree_and_panels_and_closing_saves_the_layout()
         {
-            Project("Start1");
+            ws.Project("Start1");
             FormMain fm = Start();
             Assert.True(Field<RibbonControl>(fm, "ribbonControl").Pages.Count > 0);
             Assert.True(Field<MyTreeList>(fm, "treeListProList").Visible);
@@ -213,8 +176,8 @@ namespace Tests.NORTANIX
         [Fact]
         public void J8_the_tree_renames_copies_and_deletes_configurations()
         {
-            Project("TreeA", "ca1", "ca2");
-            Project("TreeB");
+            ws.Project("TreeA", "ca1", "ca2");
+            ws.Project("TreeB");
             FormMain fm = Start();
             try
             {
@@ -236,7 +199,7 @@ namespace Tests.NORTANIX
 
                 // delete, confirmed
                 RightClick(fm, Node(fm, "ca3", 1));
-                using (new Answer()) Call(fm, "barButtonItemDelCfg_ItemClick", null, null);
+                using (new Dialogs()) Call(fm, "barButtonItemDelCfg_ItemClick", null, null);
                 Assert.DoesNotContain("ca3", Cfgs(fm, "TreeA"));
                 Assert.Null(Node(fm, "ca3", 1));
             }

@@ -57,12 +57,7 @@ namespace Tests.NORTANIX
             SQLiteHelper.ConnectionString = db;
             SQLiteHelper.UpdateDataSet2DB(ds);
             SQLiteHelper.ConnectionString = null;
-            Device = new DDCDevice.Device(DevId, 0, Folder, "ddc.db");
-            Device.Start();
-            Environment.SetEnvironmentVariable("BACNET_IFACE", "127.0.0.1");
-            Environment.SetEnvironmentVariable("BACNET_IP_PORT", Device.Port.ToString());
-            Environment.SetEnvironmentVariable("BACNET_APDU_TIMEOUT", "2000");
-            BacdllUtil.bacflush(true);
+            Device = Tests.CALTATIA.DeviceFixture.Start(DevId, Folder);
             // The link settings of the parameter panel, which discovery reads.
             global::ALSADEX.SysInfo.GetInstance().FoundIP = "127.0.0.1";
             global::ALSADEX.SysInfo.GetInstance().BacIPPort = Device.Port;
@@ -73,36 +68,6 @@ namespace Tests.NORTANIX
         {
             Device.Stop();
             try { Directory.Delete(Folder, true); } catch (Exception) { }
-        }
-    }
-
-    /// <summary>
-    /// Answers the message boxes the forms show while an action runs (Yes, else OK) and records
-    /// their texts.
-    /// </summary>
-    public sealed class Dialogs : IDisposable
-    {
-        public readonly List<string> Texts = new List<string>();
-
-        public Dialogs()
-        {
-            XtraMessageBox.Answer = (text, caption, buttons) =>
-            {
-                Texts.Add(text);
-                return buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
-            };
-        }
-
-        public void Dispose() { XtraMessageBox.Answer = null; }
-
-        public static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        public static void Call(object o, string handler)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, EventArgs.Empty });
         }
     }
 
@@ -394,10 +359,8 @@ namespace Tests.NORTANIX
             DevMgr.GetInstance().RefreshDevList("127.0.0.1", device.Port, -1, -1);
 
             si.SetCurCfg("");       // none current: the one an earlier class left is gone with its folder
-            string dir = ws.NewDir(), pro = "P" + Path.GetFileName(dir), db = Path.Combine(dir, "c1.db");
-            si.CreateNewPro(pro, dir).AddProInfo("alice", "street 1", "", "note", "", false, true, null);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet.db"), db, true);
-            si.AddNewCfg(pro, db);
+            string pro = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            ws.Project(pro, "c1");
             si.SetCurCfg(pro, "c1");
             si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TALNOTIX20;
             global::PELNOZA.BacSerMgr.GetInstance().DevNum = (int)DevId;

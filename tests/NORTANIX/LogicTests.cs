@@ -79,11 +79,7 @@ namespace Tests.NORTANIX
         {
             SysInfo si = SysInfo.GetInstance();
             si.SetCurCfg("", "");
-            string dir = Ws.NewDir();
-            si.CreateNewPro("Logic", dir).AddProInfo("bob", "", "", "", "", false, true, null);
-            string db = Path.Combine(Ws.NewDir(), "plant.db");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet.db"), db);
-            si.AddNewCfg("Logic", db);
+            Ws.Project("Logic", "plant");
             si.SetCurCfg("Logic", "plant");
             ObjMgr.GetInstance().Add(ObjHelper.OBJECT_TYPE.OBJECT_ANALOG_VALUE, new Dictionary<string, string> { { "ObjectName", "av_out" } }, ref Av);
             ObjMgr.GetInstance().Add(ObjHelper.OBJECT_TYPE.OBJECT_PROGRAM, new Dictionary<string, string> { { "ObjectName", "pgm_lua" }, { "Instance", "" } }, ref Pgm);

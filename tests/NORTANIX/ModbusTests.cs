@@ -12,6 +12,7 @@ using NORTANIX;
 using PELNOZA;
 using SYLETIX;
 using Xunit;
+using static Tests.NORTANIX.Dialogs;
 
 namespace Tests.NORTANIX
 {
@@ -25,27 +26,21 @@ namespace Tests.NORTANIX
         private readonly Tests.ALSADEX.Workspace ws;
         private readonly string dir;
         private readonly string pro;
-        private readonly List<string> errors = new List<string>();
+        private readonly ErrorLog errors;
         private static SysInfo si { get { return SysInfo.GetInstance(); } }
 
         public ModbusTests(Tests.ALSADEX.Workspace ws)
         {
             this.ws = ws;
-            dir = ws.NewDir();
-            pro = "P" + Path.GetFileName(dir);
-            si.CreateNewPro(pro, dir).AddProInfo("alice", "street 1", "", "note", "", false, true, null);
-            string db = Path.Combine(dir, "c1.db");
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet.db"), db, true);
-            Assert.Equal("c1", si.AddNewCfg(pro, db));
+            pro = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            dir = ws.Project(pro, "c1");
             si.SetCurCfg(pro, "c1");
             si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
             si.Save();
-            LogHelper.ErrorGen += OnError;
+            errors = new ErrorLog();
         }
 
-        public void Dispose() { LogHelper.ErrorGen -= OnError; }
-
-        private void OnError(string error, string caption, Exception ex) { errors.Add(ex == null ? error : ex.ToString()); }
+        public void Dispose() { errors.Dispose(); }
 
         /// <summary>The configuration read again from its file, as the program opens it.</summary>
         private void Reload(string cfg = "c1")
@@ -62,32 +57,6 @@ namespace Tests.NORTANIX
             // the Load a shown panel raises
             typeof(UserControl).GetMethod("OnLoad", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ctrl, new object[] { EventArgs.Empty });
             return ctrl;
-        }
-
-        /// <summary>Answers the message boxes an action opens with Yes/OK and records their texts.</summary>
-        private sealed class Answer : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            private readonly Func<string, string, MessageBoxButtons, DialogResult> before = XtraMessageBox.Answer;
-            public Answer()
-            {
-                XtraMessageBox.Answer = (text, caption, buttons) =>
-                {
-                    Texts.Add(text);
-                    return buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
-                };
-            }
-            public void Dispose() { XtraMessageBox.Answer = before; }
-        }
-
-        private static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
-        }
-
-        private static void Call(object o, string handler, EventArgs e = null)
-        {
-            o.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, new object[] { o, e ?? EventArgs.Empty });
         }
 
         private static void Set(object o, string name, string text) { ((Control)Field(o, name)).Text = text; }
@@ -123,7 +92,7 @@ namespace Tests.NORTANIX
         {
             si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
             uint av = AddObj(ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE, "av_link"), bv = AddObj(ObjHelper.OBJECT_TYPE.OT_BINARY_VALUE, "bv_link");
-            Answer answer = new Answer();
+            Dialogs answer = new Dialogs();
             BacnetEdit1 be = Docked(new BacnetEdit1(null));
             Set(be, "textEditDevName", "ahu1");
             Set(be, "textEditBNDevNum", "3001");
@@ -188,7 +157,7 @@ namespace Tests.NORTANIX
         [Fact]
         public void AddrBind_and_BDTable_keep_their_rows_through_save_and_reload()
         {
-            Answer answer = new Answer();
+            Dialogs answer = new Dialogs();
             AddrBind ab = Docked(new AddrBind());
             ((ComboBoxEdit)Field(ab, "comboBoxEditABType")).SelectedIndex = 0;     // BACnet/IP
             foreach (var a in new[] { new[] { "11", "127.0.0.11" }, new[] { "12", "127.0.0.12" } })
@@ -260,7 +229,7 @@ namespace Tests.NORTANIX
             si.Save("ModbusSlaveDevList", false);
             si.Save("ModbusReadList", false);
 
-            Answer answer = new Answer();
+            Dialogs answer = new Dialogs();
             MBAsso mba = Docked(new MBAsso(dev, null));
             // 3-Read Holding Registers at 100 and 101 to two new AOs; each offers its write companion 06
             foreach (string name in new[] { "mb_ao1", "mb_ao2" })
@@ -297,7 +266,7 @@ namespace Tests.NORTANIX
         {
             si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
             MasterPort();
-            Answer answer = new Answer();
+            Dialogs answer = new Dialogs();
             ModbusEdit me = Docked(new ModbusEdit(null));
             Call(me, "simpleButtonMBReset_Click");
             Set(me, "textEditMBAddr", "5");
@@ -338,7 +307,7 @@ namespace Tests.NORTANIX
         public void DevModel_and_DevInst_export_mcf_and_icf_files_that_import_into_another_configuration()
         {
             si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
-            Answer answer = new Answer();
+            Dialogs answer = new Dialogs();
             DevModel dm = Docked(new DevModel(null));
             ((ComboBoxEdit)Field(dm, "comboBoxEditDevName")).Text = "pump";
             ((ComboBoxEdit)Field(dm, "comboBoxEditRFunc")).SelectedIndex = 2;     // 3-Read Holding Registers
@@ -410,7 +379,7 @@ namespace Tests.NORTANIX
             AddObj(ObjHelper.OBJECT_TYPE.OT_BINARY_VALUE, "mls_bv");
             si.Save();
 
-            Answer answer = new Answer();
+            Dialogs answer = new Dialogs();
             MLSAsso mls = Docked(new MLSAsso(2));
             // 3 / 10 -> mls_av, 1 / 5 -> mls_bv
             foreach (var m in new[] { new { f = 2, a = "10", o = "mls_av" }, new { f = 0, a = "5", o = "mls_bv" } })
@@ -461,7 +430,7 @@ namespace Tests.NORTANIX
         public void LocalIO_binds_objects_to_the_ports_of_the_model()
         {
             si.CurCfg.CfgModel = ObjHelper.HLDTYPE.HD2;      // a model with local I/O ports
-            Answer answer = new Answer();
+            Dialogs answer = new Dialogs();
             LocalIO io = Docked(new LocalIO(null));
             ComboBoxEdit port = (ComboBoxEdit)Field(io, "comboBoxEditIOPort"), type = (ComboBoxEdit)Field(io, "comboBoxEditIOType");
             Assert.Equal(8 + 4 + 14 + 4, port.Properties.Items.Count);
@@ -534,7 +503,7 @@ namespace Tests.NORTANIX
         public void BacInst_exports_an_instance_to_a_bcf_file_that_imports_back()
         {
             si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TYPE_IOU;
-            Answer answer = new Answer();
+            Dialogs answer = new Dialogs();
             BacInst bi = Docked(new BacInst(null, ""));
             ((ComboBoxEdit)Field(bi, "comboBoxEditDevName")).Text = "vav1";
             ((ComboBoxEdit)Field(bi, "comboBoxEditObjType")).SelectedIndex = 2;       // AV
