@@ -189,8 +189,8 @@ namespace DDCDevice
                     if (t.TableName == "LoraMasterMsg")
                         foreach (DataRow row in t.Rows) pdevs.AddRange(new byte[] { 1, 0, 1, 0x12, 0 });
                     if (t.TableName == "BACServerMsg" && t.Rows.Count > 0) SetColumns(dev, t.Rows[t.Rows.Count - 1]);
-                    if (t.TableName == "DeviceMsg" && t.Rows.Count > 0 && t.Columns.Contains("Version"))      // the model: "model version"
-                        dev.P[12] = V(STR, t.Rows[t.Rows.Count - 1]["Version"] + " 9.0.0(stand-in)");
+                    if (t.TableName == "DeviceMsg" && t.Rows.Count > 0 && t.Columns.Contains("Version"))      // the model leads the version: "17.20"
+                        dev.P[12] = V(STR, (int)ObjHelper.str2hld(t.Rows[t.Rows.Count - 1]["Version"].ToString()) + ".20(stand-in)");
                     if (t.TableName == "ProjectMsg" && t.Rows.Count > 0 && t.Columns.Contains("LogInedex"))
                         dev.P[4200] = V(UINT, (uint)Convert.ToInt64(t.Rows[t.Rows.Count - 1]["LogInedex"]));
                     if (t.TableName == "ProjectMsg" && t.Rows.Count > 0 && t.Columns.Contains("DDCDBDownloadPwd"))

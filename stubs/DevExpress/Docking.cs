@@ -101,7 +101,8 @@ namespace DevExpress.XtraBars.Docking
         private ControlContainer container;
         private bool disposing;
 
-        public DockPanel() { BuildHeader(); CustomHeaderButtons.Changed += (s, e) => BuildHeader(); }
+        // The ControlContainer exists from the start and stays Controls[0], as callers index it there.
+        public DockPanel() { BuildHeader(); Controls.Add(new ControlContainer()); CustomHeaderButtons.Changed += (s, e) => BuildHeader(); }
         public DockPanel(DockManager manager) : this() { DockManager = manager; }
         protected override ControlCollection CreateControlsInstance() => new DockPanelControls(this);
 
@@ -112,12 +113,21 @@ namespace DevExpress.XtraBars.Docking
             public override void Add(Control value)
             {
                 if (value == null) return;
-                if (value is ControlContainer cc) { owner.container = cc; base.Add(cc); cc.BringToFront(); return; }
+                if (value is ControlContainer cc)
+                {
+                    if (owner.container != cc) DropEmptyContainer();
+                    owner.container = cc; base.Add(cc); cc.BringToFront(); return;
+                }
                 if (value is ToolStrip && value == owner.header) { base.Add(value); return; }
-                if (value is DockPanel) { base.Add(value); owner.header.Visible = false; owner.PerformLayout(); return; }
+                if (value is DockPanel) { DropEmptyContainer(); base.Add(value); owner.header.Visible = false; owner.PerformLayout(); return; }
                 owner.ControlContainer.Controls.Add(value);
             }
             public override void Clear() { base.Clear(); owner.container = null; base.Add(owner.header); }
+            // A container given later (designer code) or child panels take the place of the empty one made at construction.
+            private void DropEmptyContainer()
+            {
+                if (owner.container != null && owner.container.Controls.Count == 0) { base.Remove(owner.container); owner.container = null; }
+            }
         }
 
         public DockManager DockManager { get; internal set; }

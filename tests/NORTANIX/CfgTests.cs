@@ -68,23 +68,6 @@ namespace Tests.NORTANIX
         }
 
 
-        /// <summary>
-        /// Answers the message boxes the action raises by pressing the named button.
-        /// </summary>
-        private static void Answer(string button, Action act)
-        {
-            Timer t = new Timer { Interval = 100 };
-            t.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    foreach (Button b in f.Controls.OfType<Button>().ToList())
-                        if (f.Modal && b.Text.Replace("&", "") == button) b.PerformClick();
-            };
-            t.Start();
-            try { act(); }
-            finally { t.Dispose(); }
-        }
-
         private static ObjEdit ObjEditOn(string page)
         {
             ObjEdit oe = new ObjEdit(null);
@@ -112,42 +95,44 @@ namespace Tests.NORTANIX
             return si.GetCurConfig();
         }
 
-        private static object Call(object o, string method, params object[] args)
-        {
-            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance, null, args.Select(a => a.GetType()).ToArray(), null).Invoke(o, args);
-        }
-
         /// <summary>
         /// The main window on the workspace, its message boxes answered Yes and their texts kept.
         /// </summary>
-        private static void WithMain(List<string> boxes, Action<FormMain> act)
+        private static void WithMain(Action<FormMain, List<string>> act)
         {
-            XtraMessageBox.Answer = (text, caption, buttons) => { boxes.Add(text); return DialogResult.Yes; };
+            Dialogs boxes = new Dialogs();
+            // The window points the BACnet link at its stored adapter; the link is put back after.
+            string iface = Environment.GetEnvironmentVariable("BACNET_IFACE"), link = Environment.GetEnvironmentVariable("BACNET_DATALINK");
             FormMain fm = new FormMain();
             try
             {
                 fm.Show();
                 Application.DoEvents();
-                act(fm);
+                act(fm, boxes.Texts);
             }
             finally
             {
                 fm.Close();
                 fm.Dispose();
-                XtraMessageBox.Answer = null;
+                boxes.Dispose();
+                Environment.SetEnvironmentVariable("BACNET_IFACE", iface);
+                Environment.SetEnvironmentVariable("BACNET_DATALINK", link);
             }
         }
 
         /// <summary>
         /// The control a ribbon item opened in its dock panel.
         /// </summary>
-        private static T Panel<T>(FormMain fm, string caption) where T : MyXtraUserControl
+        private static T Tool<T>(FormMain fm, string caption) where T : MyXtraUserControl
         {
-            return (T)Call(fm, "getUserControl", typeof(T), LanguageHelper.Globalization(caption));
+            object ctrl = typeof(FormMain).GetMethod("getUserControl", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Type), typeof(string) }, null)
+                .Invoke(fm, new object[] { typeof(T), LanguageHelper.Globalization(caption) });
+            Assert.NotNull(ctrl);
+            return (T)ctrl;
         }
 
         /// <summary>
-        /// The object tables' rows of a configuration file, as the comparison marks them.
+        /// The tables of two configuration files, as the comparison marks them.
         /// </summary>
         private static Dictionary<string, string> Compare(DBCmp cmp, string left, string right)
         {
@@ -175,18 +160,18 @@ namespace Tests.NORTANIX
             string dir = ws.NewDir();
             string db = Path.Combine(dir, "cmpA.db");
             File.Copy(a, db);
-            List<string> boxes = new List<string>();
-            XtraMessageBox.Answer = (text, caption, buttons) => { boxes.Add(text); return DialogResult.OK; };
-            try
+            WithMain((fm, boxes) =>
             {
-                // Each tool as its ribbon item docks it.
-                DBCmp cmp = Docked(new DBCmp());
+                // Each tool opened by its ribbon item in a dock panel.
+                Item(fm, "barButtonItemCfgCmp_ItemClick");
+                DBCmp cmp = Tool<DBCmp>(fm, DBCmp.caption);
                 Dictionary<string, string> diff = Compare(cmp, a, b);
                 Assert.Equal("CmpType_Diff", diff["AVMsg"]);
                 Assert.Equal("CmpType_Same", diff["BVMsg"]);
 
                 // .db -> .ddc beside it, then that .ddc -> .db again; each loaded as the file button does.
-                SqliteConvert conv = Docked(new SqliteConvert());
+                Item(fm, "barButtonItemSqliteConvert_ItemClick");
+                SqliteConvert conv = Tool<SqliteConvert>(fm, SqliteConvert.caption);
                 SetField(conv, "strPath", dir);
                 SetField(conv, "strName", "cmpA");
                 SetField(conv, "strSuff", si.GetDBSuffix(false));
@@ -206,7 +191,8 @@ namespace Tests.NORTANIX
                 Assert.True(back["AVMsg"] == "CmpType_Same" && back["BVMsg"] == "CmpType_Same", string.Join(",", back.Select(kv => kv.Key + "=" + kv.Value)));
 
                 // D Pack: the folder packed to a file beside it.
-                DPack pack = Docked(new DPack());
+                Item(fm, "barButtonItemDPack_ItemClick");
+                DPack pack = Tool<DPack>(fm, DPack.caption);
                 string folder = Path.Combine(dir, "MOD_1001");
                 Directory.CreateDirectory(folder);
                 File.WriteAllText(Path.Combine(folder, "a.txt"), "packed");
@@ -217,8 +203,7 @@ namespace Tests.NORTANIX
                 string unpacked = Path.Combine(dir, "out");
                 LibHelper.UnpackFile2Path(unpacked, packed, si.GetTmpPath(false));
                 Assert.Equal("packed", File.ReadAllText(Directory.GetFiles(unpacked, "a.txt", SearchOption.AllDirectories).Single()));
-            }
-            finally { XtraMessageBox.Answer = null; }
+            });
         }
 
         /// <summary>
@@ -232,8 +217,7 @@ namespace Tests.NORTANIX
         [Fact]
         public void J24_ModUpdate_imports_a_module_pack_and_ParamSet_points_the_PC_link_at_an_address()
         {
-            List<string> boxes = new List<string>();
-            XtraMessageBox.Answer = (text, caption, buttons) => { boxes.Add(text); return DialogResult.OK; };
+            Dialogs boxes = new Dialogs();
             string iface = Environment.GetEnvironmentVariable("BACNET_IFACE"), port = Environment.GetEnvironmentVariable("BACNET_IP_PORT");
             int oldPort = si.BacIPPort;
             try
@@ -242,7 +226,7 @@ namespace Tests.NORTANIX
                 ModUpdate mu = new ModUpdate();
                 F<ButtonEdit>(mu, "buttonEditUpPack").Text = Path.Combine(dir, "none.pack");
                 Click(mu, "simpleButtonPackImport_Click");
-                Assert.Contains(LanguageHelper.Globalization("Please select the correct update package file!"), boxes);
+                Assert.Contains(LanguageHelper.Globalization("Please select the correct update package file!"), boxes.Texts);
 
                 string mod = Path.Combine(dir, "MOD_2002");
                 Directory.CreateDirectory(mod);
@@ -254,19 +238,26 @@ namespace Tests.NORTANIX
                 Assert.Equal("v2", File.ReadAllText(Directory.GetFiles(Path.Combine(si.GetHdtPath(), "MOD_2002"), "lib.txt", SearchOption.AllDirectories).Single()));
 
                 ParamSet ps = new ParamSet();
+                // On screen, so that the IP page counts as the one shown.
+                ps.Show();
                 LookUpEdit ip = F<LookUpEdit>(ps, "lookUpEditIPAddr");
-                ip.EditValue = LibHelper.GetIPAddr().First(a => a.StartsWith("127.0.0.1 "));
+                // One of this machine's addresses the list offers; nothing is sent to it.
+                string addr = LibHelper.GetIPAddr().First(a => LibHelper.IsIP(a.Split('(')[0].Trim()));
+                ip.EditValue = addr;
                 F<TextEdit>(ps, "textEditPortNum").Text = "47991";
+                ws.Errors.Clear();
                 Click(ps, "simpleButtonOK_Click");
                 Assert.True(DialogResult.OK == ps.DialogResult, string.Join("|", ws.Errors));
-                Assert.Equal("127.0.0.1", Environment.GetEnvironmentVariable("BACNET_IFACE"));
+                Assert.Equal(addr.Split('(')[0].Trim(), Environment.GetEnvironmentVariable("BACNET_IFACE"));
+                Assert.Equal(addr.Split('(')[0].Trim(), LibHelper.GetLocalIPAddr(SysInfo.GetInstance().LocalLink));
                 Assert.Equal("47991", Environment.GetEnvironmentVariable("BACNET_IP_PORT"));
                 Assert.Equal("bip", Environment.GetEnvironmentVariable("BACNET_DATALINK"));
                 Assert.Equal(47991, si.BacIPPort);
+                ps.Close();
             }
             finally
             {
-                XtraMessageBox.Answer = null;
+                boxes.Dispose();
                 Environment.SetEnvironmentVariable("BACNET_IFACE", iface);
                 Environment.SetEnvironmentVariable("BACNET_IP_PORT", port);
                 si.BacIPPort = oldPort;
@@ -283,13 +274,12 @@ namespace Tests.NORTANIX
             foreach (string n in new[] { "r_0", "r_1", "loose" })
                 Assert.True(om.Add(ObjHelper.OBJECT_TYPE.OT_AV, new Dictionary<string, string> { { "ObjectName", n } }, ref id));
             // An index left out of order, as versions before 7.11 left them.
-            om.ModObjId(om.GetIdByName("r_1", ObjHelper.OBJECT_TYPE.OT_AV, false), ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OT_AV, 40));
+            om.SetObjValue(ObjHelper.OBJECT_TYPE.OT_AV, 1, "ObjectIdentifier", ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OT_AV, 40));
             Assert.Equal(ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OT_AV, 40), om.GetIdByName("r_1", ObjHelper.OBJECT_TYPE.OT_AV, false));
             string lang = si.WLanguage, enc = si.SysEnCodeName;
-            List<string> boxes = new List<string>();
             try
             {
-                WithMain(boxes, fm =>
+                WithMain((fm, boxes) =>
                 {
                     Item(fm, "barButtonItemResort_ItemClick");
                     Assert.Equal(ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OT_AV, 1), om.GetIdByName("r_1", ObjHelper.OBJECT_TYPE.OT_AV, false));
@@ -297,11 +287,10 @@ namespace Tests.NORTANIX
                     Item(fm, "barButtonItemClearObjects_ItemClick");
                     Assert.Equal(uint.MaxValue, om.GetIdByName("loose", ObjHelper.OBJECT_TYPE.OT_AV));
 
-                    F<DevExpress.XtraBars.BarCheckItem>(fm, "barCheckItemEN").Checked = true;
-                    F<DevExpress.XtraBars.BarCheckItem>(fm, "barCheckItemCN").Checked = false;
+                    // The running language stays until the restart the box asks for.
+                    boxes.Clear();
                     F<DevExpress.XtraBars.BarCheckItem>(fm, "barCheckItemRU").Checked = true;
-                    Assert.Equal("RU", si.WLanguage);
-                    Assert.Contains(LanguageHelper.Globalization("Please restart after langue switch"), boxes);
+                    Assert.Equal(new[] { LanguageHelper.Globalization("Please restart after langue switch") }, boxes);
 
                     F<DevExpress.XtraBars.BarCheckItem>(fm, "barCheckItemEFGB").Checked = true;
                     Assert.Equal("GB2312", si.SysEnCodeName);
@@ -323,7 +312,7 @@ namespace Tests.NORTANIX
             uint id = 0;
             foreach (string n in new[] { "Rm1", "Rm2" })
                 Assert.True(ObjMgr.GetInstance().Add(ObjHelper.OBJECT_TYPE.OT_BV, new Dictionary<string, string> { { "ObjectName", n } }, ref id));
-            WithMain(new List<string>(), fm =>
+            WithMain((fm, boxes) =>
             {
                 NewConfig nc = new NewConfig(fm, CfgWorkspace.Pro, NewConfig.STR_PAGE_BASIC);
                 // Every object starts checked; "Rm" becomes "Room".
@@ -417,7 +406,7 @@ namespace Tests.NORTANIX
             grid.ClearSelection();
             grid.FocusedRowHandle = 0;
             string gone = grid.GetDataRow(0)[ObjHelper.Localize("ObjectName")].ToString();
-            Answer("Yes", () => Click(av, "simpleButtonDel_Click"));
+            using (new Dialogs()) Click(av, "simpleButtonDel_Click");
             Assert.Equal(uint.MaxValue, ObjMgr.GetInstance().GetIdByName(gone, ObjHelper.OBJECT_TYPE.OT_AV));
         }
 

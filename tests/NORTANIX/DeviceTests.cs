@@ -288,6 +288,9 @@ namespace Tests.NORTANIX
                 IntPtr h = curve.Handle;
                 DragEventArgs drop = new DragEventArgs(new DataObject(mv1), 0, 0, 0, DragDropEffects.Move, DragDropEffects.None);
                 typeof(ObjCurve).GetMethod("comboBoxEditObjList_DragEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(curve, new object[] { curve, drop });
+                // an analog value is plotted too, without "Incompatible object!"
+                TreeListNode av1 = tree.Nodes.SelectMany(n => n.Nodes).Single(n => n.GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_OBJNAME) == "AV1");
+                typeof(ObjCurve).GetMethod("comboBoxEditObjList_DragEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(curve, new object[] { curve, new DragEventArgs(new DataObject(av1), 0, 0, 0, DragDropEffects.Move, DragDropEffects.None) });
                 DevExpress.XtraCharts.Series series = ((DevExpress.XtraCharts.ChartControl)Dialogs.Field(curve, "chartControlData")).Series["MV1"];
                 bool first = Until(() => series.Points.Any(p => p.Values[0] == 2));
                 DevMgr.GetInstance().SetPresValue(ControllerFixture.DevId, mv1Id, 3, (BacEnum.BACNET_OBJECT_PRIORITY)9);
@@ -426,6 +429,23 @@ namespace Tests.NORTANIX
                 Dialogs.Call(sync, "simpleButtonUpload_Click");
                 Assert.Equal("Data synchronization completed\nAV: Success 1, Failed 0\nBV: Success 0, Failed 0\nMSV: Success 0, Failed 0", string.Join("|", dlg.Texts));
                 Assert.Equal("30", global::PELNOZA.ObjMgr.GetInstance().GetObjValue(t1, "RelinquishDefault").ToString());
+            }
+        }
+
+        [Fact]
+        public void DevListShowsTheUpgradeStateOfAControllerWithANewerListedVersion()
+        {
+            // the controller reports "26.20": model TALNOTIX20 leads its version
+            using (UpdateServerFixture upd = new UpdateServerFixture())
+            {
+                upd.Put("app/TALNOTIX20/gw_img_fw_" + (int)ObjHelper.HLDTYPE.TALNOTIX20 + ".30.bin", 10);
+                File.WriteAllBytes(Path.Combine(folder, "PUBLIC.lua"), new byte[300]);     // the server's library size: no library hint
+                DevList.FlushDDCUpgradeInfo();
+                using (DevList list = Discover())
+                {
+                    TreeListNode node = list.treeListDevs.Nodes.SelectMany(n => n.Nodes).Single(n => n[list.dicTreeColName[DevList.TREECOLIDX.TREECOLIDX_DEVNUM]].ToString() == DevId.ToString());
+                    Assert.Equal("New Version is available", node[list.dicTreeColName[DevList.TREECOLIDX.TREECOLIDX_CSTATE]].ToString());
+                }
             }
         }
     }

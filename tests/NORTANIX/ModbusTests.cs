@@ -466,6 +466,17 @@ namespace Tests.NORTANIX
             DataTable dt = IOMgr.GetInstance().GetShowTable(si.CurCfg.CfgModel);
             Assert.Equal(new[] { ObjMgr.GetInstance().GetIdByName("t_room") + " AI1 1.5" },
                 dt.Rows.Cast<DataRow>().Select(r => r["ObjectIdentifier"] + " " + r["IoTypeIdentifier"] + " " + r["Offset1"]));
+
+            // a TALNOTIX20 port takes a collect type as its signal: "Dry contact" on DI1 makes a binary input
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.TALNOTIX20;
+            io = Docked(new LocalIO(null));
+            port = (ComboBoxEdit)Field(io, "comboBoxEditIOPort");
+            port.SelectedIndex = port.Properties.Items.IndexOf("DI1");
+            Set(io, "textEditIOObj", "door");
+            Call(io, "simpleButtonIOAction_Click");
+            Assert.Single(errors);
+            Assert.Equal(ObjHelper.OBJECT_TYPE.OBJECT_BINARY_INPUT, ObjHelper.GetObjType(ObjMgr.GetInstance().GetIdByName("door")));
+            Assert.Contains("DI1 " + LanguageHelper.Globalization("Dry contact"), IOMgr.GetInstance().GetShowTable(si.CurCfg.CfgModel).Rows.Cast<DataRow>().Select(r => r["IoTypeIdentifier"] + " " + r["IoCollectType"]));
         }
 
         [Fact]

@@ -26,8 +26,8 @@ namespace Tests.NORTANIX
         public UpdateServerFixture()
         {
             Www = Path.Combine(Root, "www");
-            Put("app/TALNOTIX17/7.19.bin", 10);
-            Put("app/TALNOTIX17/7.20.bin", 50000);
+            Put("app/TALNOTIX17/gw_img_fw_17.19.bin", 10);
+            Put("app/TALNOTIX17/gw_img_fw_17.20.bin", 50000);
             Put("app/HM-0704/iom0704_v2.4.bin", 10);
             Put("lua/PUBLIC.lua", 300);
             foreach (string pack in new[] { "html", "DDC_VM", "MOD1" })
@@ -99,11 +99,11 @@ namespace Tests.NORTANIX
                 Assert.Equal(new object[] { "TALNOTIX17", "HM-0704" }, combo.Properties.Items.Cast<object>().ToArray());
                 combo.SelectedIndex = 0;
                 var list = Field<DevExpress.XtraEditors.CheckedListBoxControl>(f, "checkedListBoxControl");
-                Assert.Equal(new object[] { "7.20", "7.19" }, list.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Select(i => i.Value).ToArray());
+                Assert.Equal(new object[] { "gw_img_fw_17.20", "gw_img_fw_17.19" }, list.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Select(i => i.Value).ToArray());
                 list.Items[0].CheckState = CheckState.Checked;
                 typeof(AsyncVer).GetMethod("Download", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(fx.Www, "app", "TALNOTIX17", "7.20.bin")), File.ReadAllBytes(Path.Combine(dl, "TALNOTIX17", "7.20.bin")));
-                Assert.False(File.Exists(Path.Combine(dl, "TALNOTIX17", "7.19.bin")));
+                Assert.Equal(File.ReadAllBytes(Path.Combine(fx.Www, "app", "TALNOTIX17", "gw_img_fw_17.20.bin")), File.ReadAllBytes(Path.Combine(dl, "TALNOTIX17", "gw_img_fw_17.20.bin")));
+                Assert.False(File.Exists(Path.Combine(dl, "TALNOTIX17", "gw_img_fw_17.19.bin")));
             }
         }
 
@@ -133,7 +133,7 @@ namespace Tests.NORTANIX
             Assert.True(DevList.FlushDDCUpgradeInfo());
             Assert.Equal(File.ReadAllBytes(Path.Combine(fx.Www, "lua", "PUBLIC.lua")), File.ReadAllBytes(lua));
             var vers = (Dictionary<ObjHelper.HLDTYPE, ArrayList>)typeof(DevList).GetField("dicVerList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-            Assert.Equal(new object[] { "7.20", "7.19" }, vers[ObjHelper.HLDTYPE.TALNOTIX17].ToArray());
+            Assert.Equal(new object[] { "gw_img_fw_17.20", "gw_img_fw_17.19" }, vers[ObjHelper.HLDTYPE.TALNOTIX17].ToArray());
         }
 
         [Fact]

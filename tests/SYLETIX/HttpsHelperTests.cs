@@ -51,8 +51,8 @@ namespace Tests.SYLETIX
         [Fact]
         public void VersionListsDownloadAndLogUpload_FromTheServerOfTheSetting()
         {
-            Put("app/TALNOTIX17/7.19.bin", 10);
-            byte[] fw = Put("app/TALNOTIX17/7.20.bin", 100000);
+            Put("app/TALNOTIX17/gw_img_fw_17.19.bin", 10);
+            byte[] fw = Put("app/TALNOTIX17/gw_img_fw_17.20.bin", 100000);
             Put("app/TALNOTIX17/notes.txt", 3);
             Put("app/HM-0704/iom0704_v2.4.bin", 10);
             Put("app/LORA16S/lora16s_v1.2.bin", 10);
@@ -62,13 +62,13 @@ namespace Tests.SYLETIX
             Assert.True(h.NetworkState(5));
             Dictionary<ObjHelper.HLDTYPE, System.Collections.ArrayList> ddc = h.GetDDCVerList(root);
             Assert.Equal(new[] { ObjHelper.HLDTYPE.TALNOTIX17 }, ddc.Keys.ToArray());
-            Assert.Equal(new object[] { "7.20", "7.19" }, ddc[ObjHelper.HLDTYPE.TALNOTIX17].ToArray());
+            Assert.Equal(new object[] { "gw_img_fw_17.20", "gw_img_fw_17.19" }, ddc[ObjHelper.HLDTYPE.TALNOTIX17].ToArray());
             Assert.Equal(new object[] { "iom0704_v2.4" }, h.GetIOMVerList(root)[ObjHelper.HMTYPE.HMT_IOM0704].ToArray());
             Assert.Equal(new object[] { "lora16s_v1.2" }, h.GetDEVVerList(root)[ObjHelper.PDTYPE.PDT_LORA16S].ToArray());
 
-            string remote = h.GetDDCRemoteDirPath(ObjHelper.HLDTYPE.TALNOTIX17) + "/7.20.bin";
+            string remote = h.GetDDCRemoteDirPath(ObjHelper.HLDTYPE.TALNOTIX17) + "/gw_img_fw_17.20.bin";
             Assert.Equal(fw.Length, h.GetFileSize(remote));
-            string local = Path.Combine(root, "dl", "TALNOTIX17", "7.20.bin");
+            string local = Path.Combine(root, "dl", "TALNOTIX17", "gw_img_fw_17.20.bin");
             List<ulong> progress = new List<ulong>();
             h.GetAsync(remote, local, p => progress.Add(p));
             Assert.Equal(fw, File.ReadAllBytes(local));
@@ -83,7 +83,7 @@ namespace Tests.SYLETIX
         [Fact]
         public void NoServer_RefusedCredentialOrNoSetting_AnswerOffline()
         {
-            Put("app/TALNOTIX17/7.20.bin", 10);
+            Put("app/TALNOTIX17/gw_img_fw_17.20.bin", 10);
             HttpsHelper h = HttpsHelper.GetInstance();
 
             HttpsHelper.SetServer("http://upd:wrong@127.0.0.1:" + port + "/");
@@ -100,8 +100,8 @@ namespace Tests.SYLETIX
             Assert.Empty(h.GetIOMVerList(root));
             Exception ex = Assert.Throws<Exception>(() => h.GetFileList(HttpsHelper.hxAppUrl + "/TALNOTIX17", "bin"));
             Assert.Equal(LanguageHelper.Globalization("Please check your internet connection!"), ex.Message);
-            string local = Path.Combine(root, "7.20.bin");
-            Assert.ThrowsAny<Exception>(() => h.GetAsync(HttpsHelper.hxAppUrl + "/TALNOTIX17/7.20.bin", local));
+            string local = Path.Combine(root, "gw_img_fw_17.20.bin");
+            Assert.ThrowsAny<Exception>(() => h.GetAsync(HttpsHelper.hxAppUrl + "/TALNOTIX17/gw_img_fw_17.20.bin", local));
             Assert.False(File.Exists(local));
         }
     }

@@ -49,9 +49,9 @@ namespace Tests.SYLETIX
             foreach (var t in new[] { ObjHelper.HLDTYPE.TALNOTIX17, ObjHelper.HLDTYPE.HNEZ1, ObjHelper.HLDTYPE.EC })
                 Assert.Equal(t, ObjHelper.str2hld(ObjHelper.hld2Str(t, false)));
             Assert.Equal(ObjHelper.HLDTYPE.UNKNOWN, ObjHelper.str2hld("no model"));
-            Assert.Equal(ObjHelper.HLDTYPE.TALNOTIX17, ObjHelper.sver2hld("TALNOTIX17 7.20"));
-            Assert.Equal(ObjHelper.HLDTYPE.UNKNOWN, ObjHelper.sver2hld("7.19"));
-            Assert.Equal(7.2, ObjHelper.sver2ver("TALNOTIX17 7.20"));
+            Assert.Equal(ObjHelper.HLDTYPE.TALNOTIX17, ObjHelper.sver2hld("17.20"));
+            Assert.Equal(ObjHelper.HLDTYPE.UNKNOWN, ObjHelper.sver2hld("TALNOTIX17"));
+            Assert.Equal(17.2, ObjHelper.sver2ver("17.20"));
             Assert.Equal(3.12, ObjHelper.sver2ver("3.12.0"));
             Assert.Equal(0, ObjHelper.sver2ver(""));
         }

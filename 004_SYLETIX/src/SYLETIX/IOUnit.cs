@@ -96,6 +96,8 @@ namespace SYLETIX
             PORT_SIGNAL_AO_CUR4 = 7,
             PORT_SIGNAL_BO_DRY = 8,
             PORT_SIGNAL_DATA = 9,
+            // 本地IO端口(TALNOTIX20起的型号, 端口类型低于PORT_TYPE_UI)的信号: PORT_SIGNAL_LOCAL + 采集类型
+            PORT_SIGNAL_LOCAL = 0x100,
             PORT_SIGNAL_INVALID = 0xFFFF,
         }
 
@@ -244,6 +246,8 @@ namespace SYLETIX
         #region 信号类型
         public static string IOSignal2Str(IOSIGNAL signal)
         {
+            if (IsLocalSignal(signal))
+                return ClType2Str((IOCOLLECTYPE)(signal - IOSIGNAL.PORT_SIGNAL_LOCAL));
             if (signal >= IOSIGNAL.PORT_SIGNAL_AI_VOLT10 && signal <= IOSIGNAL.PORT_SIGNAL_BO_DRY)
                 return ClType2Str((IOCOLLECTYPE)((int)signal + ICT_BASE));
             return "";
@@ -271,6 +275,11 @@ namespace SYLETIX
             return new IOSIGNAL[0];
         }
 
+        private static bool IsLocalSignal(IOSIGNAL signal)
+        {
+            return signal >= IOSIGNAL.PORT_SIGNAL_LOCAL && signal <= IOSIGNAL.PORT_SIGNAL_LOCAL + (int)IOCOLLECTYPE.OUT_NET_MS;
+        }
+
         private static IOSIGNAL Str2IOSignal(string str)
         {
             IOCOLLECTYPE? t = Str2ClType(str);
@@ -287,6 +296,11 @@ namespace SYLETIX
         {
             if (string.IsNullOrEmpty(str))
                 return IOSIGNAL.PORT_SIGNAL_NONE;
+            if (port < IOPORTTYPE.PORT_TYPE_UI)
+            {
+                IOCOLLECTYPE? t = Str2ClType(str);
+                return t.HasValue && t.Value < IOCOLLECTYPE.ICT_AI_VOLT10 ? IOSIGNAL.PORT_SIGNAL_LOCAL + (int)t.Value : IOSIGNAL.PORT_SIGNAL_INVALID;
+            }
             if (PortSignals(port).Length == 0)
                 return IOSIGNAL.PORT_SIGNAL_DATA;
             IOSIGNAL sig = Str2IOSignal(str);
@@ -317,6 +331,8 @@ namespace SYLETIX
         /// </summary>
         public static ObjHelper.OBJECT_TYPE IOSignal2Type(IOSIGNAL signal)
         {
+            if (IsLocalSignal(signal))
+                return ClType2Type((IOCOLLECTYPE)(signal - IOSIGNAL.PORT_SIGNAL_LOCAL));
             switch (signal)
             {
                 case IOSIGNAL.PORT_SIGNAL_AI_VOLT10:

@@ -551,10 +551,16 @@ namespace SYLETIX
             }
             return ips;
         }
-        /// <summary>从"地址 (网卡)"形式的连接名取出地址</summary>
+        /// <summary>The address of the link of that name (the name GetIPAddr shows in brackets, which
+        /// ParamSet stores as LocalLink); empty when the link has none.</summary>
         public static string GetLocalIPAddr(string link)
         {
-            return (link ?? "").Split(new char[] { '(', ')' })[0].Trim();
+            foreach (string ip in GetIPAddr())
+            {
+                string[] parts = ip.Split(new char[] { '(', ')' });
+                if (parts.Length > 1 && parts[1].Trim() == link) return parts[0].Trim();
+            }
+            return "";
         }
         public static List<string> GetNICName()
         {

@@ -23,7 +23,7 @@ namespace SYLETIX
 
             OBJECT_ANALOG_VALUE = 2,
             ANALOG_VALUE = OBJECT_ANALOG_VALUE, AV = OBJECT_ANALOG_VALUE, OBJECT_AV = OBJECT_ANALOG_VALUE,
-            OBJ_ANALOG_VALUE = OBJECT_ANALOG_VALUE, OBJ_TYPE_ANALOG_VALUE = OBJECT_ANALOG_VALUE, OBJ_AV = OBJECT_ANALOG_VALUE,
+            OBJ_ANALOG_VALUE = OBJECT_ANALOG_VALUE, OBJ_TYPE_ANALOG_VALUE = OBJECT_ANALOG_VALUE,
             OT_ANALOG_VALUE = OBJECT_ANALOG_VALUE, OT_AV = OBJECT_ANALOG_VALUE, K_OT_AV = OBJECT_ANALOG_VALUE,
             TYPE_AV = OBJECT_ANALOG_VALUE, AnalogValue = OBJECT_ANALOG_VALUE,
 
@@ -104,6 +104,8 @@ namespace SYLETIX
             OBJ_TYPE_SYN_DIGITAL_OUTPUT_ENHANCED = 139,
             OBJ_AA = 140,
             OBJ_C = 141,
+            // proprietary like AA and C (the trend chart refuses all three); not the analog value
+            OBJ_AV = 142,
 
             // no type / any type: GetIdByName, GetObjList and Str2ObjType treat it as such
             OT_UNKNOWN = 1023,

@@ -360,27 +360,21 @@ namespace SYLETIX
         }
 
         /// <summary>
-        /// A controller's software version text is "model version", e.g. "TALNOTIX17 7.20" or
-        /// "17 7.20" (a suffix in parentheses is cut off by the callers). The model part is read
-        /// by str2hld; text without a model part gives UNKNOWN.
+        /// A controller's software version text is a dotted number whose leading part is the
+        /// model number, e.g. "17.20" for a TALNOTIX17 (a suffix in parentheses is cut off by the
+        /// callers); firmware images are named "&lt;10-character prefix&gt;&lt;version&gt;.bin", e.g.
+        /// "gw_img_fw_17.20.bin". Text without a leading number gives UNKNOWN.
         /// </summary>
         public static HLDTYPE sver2hld(string sver)
         {
-            if (string.IsNullOrEmpty(sver)) return HLDTYPE.UNKNOWN;
-            string[] parts = sver.Trim().Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
-            if (parts.Length == 0) return HLDTYPE.UNKNOWN;
-            if (parts.Length == 1)
-            {
-                double d;
-                // a bare version number carries no model
-                if (parts[0].IndexOf('.') >= 0 && double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out d)) return HLDTYPE.UNKNOWN;
-            }
-            return str2hld(parts[0]);
+            int n;
+            if (string.IsNullOrEmpty(sver) || !int.TryParse(sver.Trim().Split('.')[0], out n) || n < 0 || n >= 0xFF) return HLDTYPE.UNKNOWN;
+            return (HLDTYPE)n;
         }
 
         /// <summary>
-        /// Version number of a software version text ("TALNOTIX17 7.20" gives 7.2, "7.19" gives
-        /// 7.19, "3.12.0" gives 3.12). 0 when there is none.
+        /// Version number of a software version text ("17.20" gives 17.2, "7.19" gives 7.19,
+        /// "3.12.0" gives 3.12). 0 when there is none.
         /// </summary>
         public static double sver2ver(string sver)
         {
