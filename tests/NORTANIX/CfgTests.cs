@@ -49,7 +49,7 @@ namespace Tests.NORTANIX
 
         private static T F<T>(object o, string name)
         {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            return (T)Dialogs.Field(o, name);
         }
 
         private static void Click(object o, string handler, object args = null)
