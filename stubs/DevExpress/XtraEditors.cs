@@ -441,7 +441,7 @@ namespace DevExpress.XtraEditors
                 RaisePopup();
             };
             cb.DropDownClosed += (s, e) => RaiseClosed(PopupCloseMode.Normal);
-            cb.SelectionChangeCommitted += (s, e) => { if (cb.SelectedIndex >= 0 && cb.SelectedIndex < Properties.Items.Count) ValueFromUser(ItemValue(Properties.Items[cb.SelectedIndex])); };
+            cb.SelectedIndexChanged += (s, e) => { if (!Syncing && cb.SelectedIndex >= 0 && cb.SelectedIndex < Properties.Items.Count) ValueFromUser(ItemValue(Properties.Items[cb.SelectedIndex])); };
             cb.TextChanged += (s, e) => { if (!Syncing && Properties.TextEditStyle == TextEditStyles.Standard && cb.SelectedIndex < 0) ValueFromUser(cb.Text); };
             cb.KeyPress += (s, e) => { if (Properties.TextEditStyle != TextEditStyles.Standard || Properties.ReadOnly) e.Handled = true; };
             cb.KeyDown += (s, e) => { if (Properties.ReadOnly && (e.KeyCode == Keys.Up || e.KeyCode == Keys.Down || e.KeyCode == Keys.Delete)) e.Handled = true; };

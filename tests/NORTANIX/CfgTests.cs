@@ -353,6 +353,9 @@ namespace Tests.NORTANIX
             Assert.Equal("ahu", F<TextEdit>(again, "textEditCfgName").Text);
             Assert.Equal("192.168.5.20", F<TextEdit>(again, "textEditIPAddr").Text);
             Assert.Equal(4321, (int)F<SpinEdit>(again, "spinEditDevNum").Value);
+            // the model first offered is kept and shown again
+            Assert.Equal(ObjHelper.HLDTYPE.HD1407, si.CurCfg.CfgModel);
+            Assert.Equal(NewConfig.STR_DEVICE_HD1407, F<ComboBoxEdit>(again, "comboBoxEditDevVer").Text);
         }
 
         [Fact]

@@ -151,8 +151,12 @@ namespace SYLETIX
             TALNOTIX_TYPE_HLT = 24,
             TALNOTIX_TYPE_FXM = 25,
             TALNOTIX20 = 26,
-            TALNOTIX601 = 27,
-            TALNOTIX602 = 28,
+            // NewConfig's HD1407 and HD0904: LocalIO's port table rows 1 and 2 after TALNOTIX20
+            // hold their I/O (8UI-2VO-2AO-6DI-3DO, 6UI-2VO-3DI-2DO); named first so hld2Str gives these
+            HD1407 = 27,
+            TALNOTIX601 = HD1407,
+            HD0904 = 28,
+            TALNOTIX602 = HD0904,
             TALNOTIX603 = 29,
             HDT_CTS = 30,
             HDT_MINI_CTS = 31,
