@@ -31,10 +31,11 @@ namespace DevExpress.XtraEditors
         private SplitCollapsePanel collapsePanel;
         private SplitPanelVisibility panelVisibility;
         private int position = -1;
+        private bool applying;
         public SplitContainerControl()
         {
             Orientation = Orientation.Vertical;
-            SplitterMoved += (s, e) => { if (Width > 0) position = SplitterDistance; };
+            SplitterMoved += (s, e) => { if (Width > 0 && !applying) position = SplitterDistance; };
             Panel1 = new SplitGroupPanel { Dock = DockStyle.Fill };
             Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
             base.Panel1.Controls.Add(Panel1);
@@ -85,7 +86,7 @@ namespace DevExpress.XtraEditors
             int extent = Orientation == Orientation.Vertical ? Width : Height;
             if (extent <= 0) return;
             int d = Math.Max(Panel1MinSize, Math.Min(position, extent - Panel2MinSize - SplitterWidth));
-            try { if (d > 0 && SplitterDistance != d) SplitterDistance = d; } catch (ArgumentException) { } catch (InvalidOperationException) { }
+            try { applying = true; if (d > 0 && SplitterDistance != d) SplitterDistance = d; } catch (ArgumentException) { } catch (InvalidOperationException) { } finally { applying = false; }
         }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (FixedPanel != SplitFixedPanel.Panel2 && position >= 0 && SplitterDistance != position) ApplyPosition(); }
         public new void BeginInit() { }
