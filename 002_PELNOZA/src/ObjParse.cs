@@ -1629,9 +1629,9 @@ namespace PELNOZA
             foreach (string item in lstObjs)
             {
                 // Only the text before the first '/' is used as the object name. Names not found
-                // as programs come back as UInt32.MaxValue and are skipped.
+                // come back as UInt32.MaxValue and are skipped.
                 string objName = item.Trim().Split('/')[0];
-                UInt32 objid = ObjMgr.GetInstance().GetIdByName(objName, ObjHelper.OBJECT_TYPE.OBJECT_PROGRAM, false);
+                UInt32 objid = ObjMgr.GetInstance().GetIdByName(objName, ObjHelper.OBJECT_TYPE.OT_UNKNOWN, false);
                 if (objid == UInt32.MaxValue)
                     continue;
                 // Fixed property and array-index ids are written for every reference.

@@ -209,7 +209,7 @@ namespace NORTANIX
                 // Reference items are "name/..." strings, and the name is the part before the
                 // first '/'.
                 string[] str = comboBoxEditRefer.Properties.Items[0].ToString().Split('/');
-                uint referid = ObjMgr.GetInstance().GetIdByName(str[0], ObjHelper.OBJECT_TYPE.OBJECT_BINARY_OUTPUT, false);
+                uint referid = ObjMgr.GetInstance().GetIdByName(str[0], ObjHelper.OBJECT_TYPE.OT_UNKNOWN, false);
                 // The first reference stands for the whole list, because DragEnter only admits
                 // objects of the same type family. Analog input, output and value give 1 and any
                 // other type gives 0. This flag goes to both JSON converters.
@@ -700,7 +700,7 @@ namespace NORTANIX
                 (DevExpress.XtraTreeList.Nodes.TreeListNode)e.Data.GetData(typeof(DevExpress.XtraTreeList.Nodes.TreeListNode));
             // The id comes from the dragged nav link's Tag; otherwise it is looked up from the
             // tree node's name.
-            uint id = (navLink == null) ? ObjMgr.GetInstance().GetIdByName((node[ObjHelper.Localize("名称")]).ToString(), ObjHelper.OBJECT_TYPE.OBJECT_BINARY_OUTPUT, false) :
+            uint id = (navLink == null) ? ObjMgr.GetInstance().GetIdByName((node[ObjHelper.Localize("名称")]).ToString(), ObjHelper.OBJECT_TYPE.OT_UNKNOWN, false) :
                 Convert.ToUInt32(((DevExpress.XtraNavBar.NavElement)navLink.Item).Tag.ToString());
             string name = ObjMgr.GetInstance().GetNameById(id, true);
 
@@ -716,7 +716,7 @@ namespace NORTANIX
             if (comboBoxEditRefer.Properties.Items.Count > 0)
             {
                 string[] str = comboBoxEditRefer.Properties.Items[0].ToString().Split('/');
-                uint referId = ObjMgr.GetInstance().GetIdByName(str[0], ObjHelper.OBJECT_TYPE.OBJECT_BINARY_OUTPUT, false);
+                uint referId = ObjMgr.GetInstance().GetIdByName(str[0], ObjHelper.OBJECT_TYPE.OT_UNKNOWN, false);
                 if (!ObjHelper.sameObjType(ObjHelper.GetObjType(referId), objtype))
                 {
                     LogHelper.Error(typeof(SchEdit),"Reference list cannot contain objects of different types!","");

@@ -492,8 +492,8 @@ namespace ALSADEX
                     // History name: DbName + "-" + stamp + suffix. The db-suffix copy is used when
                     // the db file exists, otherwise the DDC file. Overwrite is on, so a save with
                     // the same stamp replaces the earlier copy.
-                    string dbInHisDir = hisCfgPath + @"\" + mCfgInfo.DbName + "-" + LibHelper.TimeDateHour() + SysInfo.GetInstance().GetDBSuffix();
-                    string cfgInHisDir = hisCfgPath + @"\" + mCfgInfo.DbName + "-" + LibHelper.TimeDateHour() + SysInfo.GetInstance().GetDDCSuffix();
+                    string dbInHisDir = hisCfgPath + @"\" + mCfgInfo.DbName + "-" + LibHelper.TimeDateHour() + SysInfo.GetInstance().GetDBSuffix(true);
+                    string cfgInHisDir = hisCfgPath + @"\" + mCfgInfo.DbName + "-" + LibHelper.TimeDateHour() + SysInfo.GetInstance().GetDDCSuffix(true);
                     string hisFile = (File.Exists(mCfgInfo.FullPath)) ? dbInHisDir : cfgInHisDir;
                     if (!Directory.Exists(hisCfgPath))
                     {
@@ -997,8 +997,8 @@ namespace ALSADEX
             // This strips the ".V" revision tag added by GetHistoryList, leaving the history file
             // stem, e.g. "AHU-<stamp>.V0007" becomes "AHU-<stamp>".
             string strCfg = cfgName.Split(separator, StringSplitOptions.RemoveEmptyEntries)[0];
-            string cfgDBFile = GetHisCfgPath() + @"\" + strCfg + SysInfo.GetInstance().GetDBSuffix();
-            string cfgDDCFile = GetHisCfgPath() + @"\" + strCfg + SysInfo.GetInstance().GetDDCSuffix();
+            string cfgDBFile = GetHisCfgPath() + @"\" + strCfg + SysInfo.GetInstance().GetDBSuffix(true);
+            string cfgDDCFile = GetHisCfgPath() + @"\" + strCfg + SysInfo.GetInstance().GetDDCSuffix(true);
             string cfgFile = (File.Exists(cfgDBFile)) ? cfgDBFile : cfgDDCFile;
             // The new config name is cut at the first "_bak" (localized) or "-20", so "AHU-20…"
             // becomes "AHU". A name that itself contains "-20" is cut there too. AddConfig then
@@ -1200,7 +1200,7 @@ namespace ALSADEX
                 // appends.
                 if (fileInfo.Name.IndexOf(cfgName) == 0 && name.Length == cfgName.Length + 10)
                 {
-                    if (SysInfo.GetInstance().GetDBSuffix() == fileInfo.Extension)
+                    if (SysInfo.GetInstance().GetDBSuffix(true) == fileInfo.Extension)
                     {
                         // The SQLite connection string points at the history file only for this
                         // read and is cleared afterwards.

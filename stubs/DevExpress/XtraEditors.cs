@@ -410,7 +410,8 @@ namespace DevExpress.XtraEditors
             if (dropDown == null)
             {
                 dropDown = new ToolStripDropDown { Padding = Padding.Empty, AutoClose = true };
-                dropDown.Closed += (s, e) => { OnPopupClosed(); RaiseClosed(PopupCloseMode.Normal); };
+                // A pick in the drop-down sets EditValue as user input, so the shown text is brought up to date here.
+                dropDown.Closed += (s, e) => { RefreshInner(); OnPopupClosed(); RaiseClosed(PopupCloseMode.Normal); };
             }
             dropDown.Items.Clear();
             var size = Properties.PopupFormSize;

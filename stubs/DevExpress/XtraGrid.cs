@@ -38,7 +38,19 @@ namespace DevExpress.XtraGrid
     {
         private object dataSource;
         private BaseView mainView;
-        internal readonly DataGridView Grid = new DataGridView();
+        internal readonly DataGridView Grid = new CheckGrid();
+
+        // Mono's check box cell toggles even when ShowingEditor cancels the edit: a cancelled edit
+        // leaves the cell alone, as the handler may have toggled the value and rebuilt the grid.
+        private class CheckGrid : DataGridView
+        {
+            protected override void OnCellContentClick(DataGridViewCellEventArgs e)
+            {
+                if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn
+                    && !IsCurrentCellInEditMode && !BeginEdit(false)) return;
+                base.OnCellContentClick(e);
+            }
+        }
 
         public GridControl()
         {
@@ -91,6 +103,8 @@ namespace DevExpress.XtraGrid
 
     public class GridSplitContainer : XtraEditors.SplitContainerControl
     {
+        // The split view (Panel2) stays hidden until asked for, so the grid fills the container.
+        public GridSplitContainer() { PanelVisibility = XtraEditors.SplitPanelVisibility.Panel1; }
         public GridControl Grid { get; set; }
     }
 }
@@ -429,6 +443,8 @@ namespace DevExpress.XtraGrid.Views.Base
         private void BuildGridColumns()
         {
             if (dgv == null) return;
+            // Leaving the current cell first: Mono fails when a check box cell is left after its column is gone.
+            dgv.CurrentCell = null;
             dgv.Columns.Clear();
             foreach (var col in Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex))
             {
@@ -681,8 +697,18 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         protected override void OnAttached(DataGridView grid)
         {
-            grid.CellMouseClick += (s, e) => OnCellMouse(e, 1);
-            grid.CellMouseDoubleClick += (s, e) => OnCellMouse(e, 2);
+            grid.CellMouseClick += (s, e) => { if (e.ColumnIndex >= 0) OnCellMouse(e, 1); };
+            grid.CellMouseDoubleClick += (s, e) => { if (e.ColumnIndex >= 0) OnCellMouse(e, 2); };
+            // Mono raises no cell events for the row indicator, only the control's mouse events.
+            grid.MouseClick += (s, e) => OnIndicatorMouse(e);
+            grid.MouseDoubleClick += (s, e) => OnIndicatorMouse(e);
+        }
+
+        private void OnIndicatorMouse(MouseEventArgs me)
+        {
+            var t = Dgv.HitTest(me.X, me.Y);
+            if (t.Type != DataGridViewHitTestType.RowHeader || t.RowIndex < 0) return;
+            RowClick?.Invoke(this, new RowClickEventArgs(me, new GridHitInfo { RowHandle = t.RowIndex, HitTest = GridHitTest.RowIndicator }));
         }
 
         private void OnCellMouse(DataGridViewCellMouseEventArgs e, int clicks)

@@ -709,6 +709,8 @@ namespace DevExpress.XtraTreeList
         protected override void OnDragOver(DragEventArgs e)
         {
             base.OnDragOver(e);
+            // Nodes dragged inside this tree are the control's own drag: it accepts them as a move.
+            if (OptionsDragAndDrop.DragNodesMode != DragNodesMode.None && (e.Data.GetData(typeof(TreeListNode)) as TreeListNode)?.TreeList == this) e.Effect = DragDropEffects.Move;
             if (CalcNodeDragImageIndex != null)
             {
                 var pt = PointToClient(new Point(e.X, e.Y));

@@ -174,6 +174,7 @@ namespace Tests.ALSADEX
             Assert.Equal("room 9", si.CurCfg.CfgLoc);
             Assert.Equal(id, ObjMgr.GetInstance().GetIdByName("av_rt"));
             Assert.Equal("d1", si.CurCfg.GetOrgDataSet().Tables["ProjectMsg"].Rows[0]["DDCDBDownloadPwd"].ToString());
+            Assert.Single(si.GetHistoryCfgList("RT", "ahu"));
         }
 
         [Fact]

@@ -243,6 +243,8 @@ namespace Tests.NORTANIX
                 LookUpEdit ip = F<LookUpEdit>(ps, "lookUpEditIPAddr");
                 // One of this machine's addresses the list offers; nothing is sent to it.
                 string addr = LibHelper.GetIPAddr().First(a => LibHelper.IsIP(a.Split('(')[0].Trim()));
+                // The loopback link is offered too, so the link can point at this machine.
+                Assert.Contains(LibHelper.GetIPAddr(), a => a.StartsWith("127.0.0.1 ("));
                 ip.EditValue = addr;
                 F<TextEdit>(ps, "textEditPortNum").Text = "47991";
                 ws.Errors.Clear();
@@ -446,6 +448,7 @@ namespace Tests.NORTANIX
             Assert.Contains("08:00:00 1", week[0]);
             List<List<string>> exceptions = ObjParse.expJson2Lst(ObjMgr.GetInstance().GetObjValue(id, "ExceptionSchedule").ToString());
             Assert.Equal("2024/12/25", exceptions.Single()[0]);
+            Assert.Equal(ObjMgr.GetInstance().GetIdByName("pump").ToString(), ObjParse.refJson2Lst(ObjMgr.GetInstance().GetObjValue(id, "ListOfObjectPropertyReferences").ToString(), false).Single());
         }
 
         [Fact]

@@ -411,16 +411,20 @@ namespace SYLETIX
                 }
                 string dir = Path.GetDirectoryName(Path.GetFullPath(dstFile));
                 Directory.CreateDirectory(dir);
-                if (File.Exists(dstFile)) File.Delete(dstFile);
+                // The packed file is written beside the zip first and only then replaces dstFile, so
+                // a write cut short (e.g. at process exit) leaves the old file whole.
                 if (isEncrypt)
-                    CryptHelper.Encrypt(tmpZip, dstFile, mCryptPwd);
+                    CryptHelper.Encrypt(tmpZip, tmpZip + ".out", mCryptPwd);
                 else
-                    File.Copy(tmpZip, dstFile);
+                    File.Copy(tmpZip, tmpZip + ".out");
+                if (File.Exists(dstFile)) File.Delete(dstFile);
+                File.Move(tmpZip + ".out", dstFile);
                 return true;
             }
             finally
             {
                 if (File.Exists(tmpZip)) File.Delete(tmpZip);
+                if (File.Exists(tmpZip + ".out")) File.Delete(tmpZip + ".out");
             }
         }
 
@@ -542,7 +546,8 @@ namespace SYLETIX
             List<string> ips = new List<string>();
             foreach (NetworkInterface ni in NetworkInterface.GetAllNetworkInterfaces())
             {
-                if (ni.OperationalStatus != OperationalStatus.Up) continue;
+                // Mono reports the loopback link as Unknown, not Up; it is kept so 127.0.0.1 can be chosen.
+                if (ni.OperationalStatus != OperationalStatus.Up && ni.NetworkInterfaceType != NetworkInterfaceType.Loopback) continue;
                 foreach (UnicastIPAddressInformation ua in ni.GetIPProperties().UnicastAddresses)
                 {
                     if (ua.Address.AddressFamily == AddressFamily.InterNetwork || ua.Address.AddressFamily == AddressFamily.InterNetworkV6)
