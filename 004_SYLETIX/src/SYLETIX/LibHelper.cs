@@ -397,6 +397,7 @@ namespace SYLETIX
         {
             Directory.CreateDirectory(tmpPath);
             string tmpZip = Path.Combine(tmpPath, Guid.NewGuid().ToString("N") + ".zip");
+            string tmpOut = tmpZip + ".out";
             try
             {
                 using (Ionic.Zip.ZipFile zip = new Ionic.Zip.ZipFile(Encoding.UTF8))
@@ -411,20 +412,19 @@ namespace SYLETIX
                 }
                 string dir = Path.GetDirectoryName(Path.GetFullPath(dstFile));
                 Directory.CreateDirectory(dir);
-                // The packed file is written beside the zip first and only then replaces dstFile, so
+                // The packed file is made whole beside the zip and only then replaces dstFile, so
                 // a write cut short (e.g. at process exit) leaves the old file whole.
+                string packed = isEncrypt ? tmpOut : tmpZip;
                 if (isEncrypt)
-                    CryptHelper.Encrypt(tmpZip, tmpZip + ".out", mCryptPwd);
-                else
-                    File.Copy(tmpZip, tmpZip + ".out");
+                    CryptHelper.Encrypt(tmpZip, tmpOut, mCryptPwd);
                 if (File.Exists(dstFile)) File.Delete(dstFile);
-                File.Move(tmpZip + ".out", dstFile);
+                File.Move(packed, dstFile);
                 return true;
             }
             finally
             {
                 if (File.Exists(tmpZip)) File.Delete(tmpZip);
-                if (File.Exists(tmpZip + ".out")) File.Delete(tmpZip + ".out");
+                if (File.Exists(tmpOut)) File.Delete(tmpOut);
             }
         }
 
