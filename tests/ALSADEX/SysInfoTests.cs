@@ -260,6 +260,29 @@ namespace Tests.ALSADEX
         }
 
         [Fact]
+        public void Excel_import_updates_an_existing_object_and_adds_a_new_one()
+        {
+            NewProject("XlsUpd", ws.NewDir(), null, "u1");
+            si.SetCurCfg("XlsUpd", "u1");
+            uint kept = AddAV("av_kept"), added = AddAV("av_added");
+            ObjMgr.GetInstance().SetObjValue(kept, "Description", "from file");
+            si.Save();
+            string file = Path.Combine(ws.NewDir(), "objs-EDE.xls");
+            si.GenExcelFile(file);
+            // The file now holds av_kept with another description and av_added as a new object.
+            ObjMgr.GetInstance().SetObjValue(kept, "Description", "edited");
+            ObjMgr.GetInstance().Remove(ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE, added);
+
+            using (var errors = new Tests.NORTANIX.ErrorLog())
+            {
+                si.ImportExcelFile(file);
+                Assert.Empty(errors);
+            }
+            Assert.Equal("from file", ObjMgr.GetInstance().GetObjValue(kept, "Description"));
+            Assert.Equal(added, ObjMgr.GetInstance().GetIdByName("av_added"));
+        }
+
+        [Fact]
         public void SwitchPort_moves_a_modbus_device_to_another_port()
         {
             NewProject("Ports", ws.NewDir(), null, "p1");

@@ -5,7 +5,8 @@ namespace SYLETIX
         /// <summary>
         /// BACnet object types (ASHRAE 135 numbers, the upper 10 bits of an object id). The
         /// callers spell one type several ways; every spelling is an alias of the same number.
-        /// OT_UNKNOWN (1023, the largest 10-bit type) is "no type / any type" for every caller.
+        /// OT_UNKNOWN is "no type / any type" for every caller; it is the pulse converter's number
+        /// (24), which the callers use for it (a name lookup of type 24 searches every type).
         /// </summary>
         public enum OBJECT_TYPE
         {
@@ -108,12 +109,14 @@ namespace SYLETIX
             OBJ_AV = 142,
 
             // no type / any type: GetIdByName, GetObjList and Str2ObjType treat it as such
-            OT_UNKNOWN = 1023,
+            OT_UNKNOWN = OBJECT_PULSE_CONVERTER,
             OBJECT_UNKNOWN = OT_UNKNOWN, OBJECT_INVALID = OT_UNKNOWN, K_OT_INVALID = OT_UNKNOWN, OBJECT_NULL = OT_UNKNOWN,
             OBJECT_NONE = OT_UNKNOWN, UNDEF = OT_UNKNOWN, ALL = OT_UNKNOWN, OT_ALL = OT_UNKNOWN, OBJECT_LS_ALL = OT_UNKNOWN,
-            OT_MAX = OT_UNKNOWN, OBJECT_MAX = OT_UNKNOWN, MAX_TYPE_NUM = OT_UNKNOWN, MAX_NUM = OT_UNKNOWN,
+            OT_MAX = OT_UNKNOWN, OBJECT_MAX = OT_UNKNOWN, MAX_TYPE_NUM = OT_UNKNOWN,
             // name lookups for a bind target that may be of any type
             OT_MBSLAVE = OT_UNKNOWN, OT_VIRTUAL_DEVICE = OT_UNKNOWN,
+            // ObjMgr keeps one list per type below this (the proprietary types included)
+            MAX_NUM = 1023,
         }
 
         /// <summary>

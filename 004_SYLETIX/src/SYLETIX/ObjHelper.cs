@@ -188,7 +188,7 @@ namespace SYLETIX
                     return p.Key;
             }
             int n;
-            if (str.StartsWith("Proprietary ") && int.TryParse(str.Substring(12), out n) && n >= 0 && n < (int)OBJECT_TYPE.OT_UNKNOWN)
+            if (str.StartsWith("Proprietary ") && int.TryParse(str.Substring(12), out n) && n >= 0 && n < (int)OBJECT_TYPE.MAX_NUM)
                 return (OBJECT_TYPE)n;
             return OBJECT_TYPE.OT_UNKNOWN;
         }
