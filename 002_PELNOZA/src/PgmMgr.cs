@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -357,6 +359,7 @@ namespace PELNOZA
             pgm.pgm_ver++;
             pgm.time_stamp = LibHelper.Timestamp().ToString();
             BacSerMgr.GetInstance().Database_Revision_Inc();
+            Cct2Bin(pid);
         }
 
         /// <summary>
@@ -422,6 +425,42 @@ namespace PELNOZA
             if (pgm == null) return;
             Load_pgm(pid);
             pgm.cct_bin = Json2Cct.GetInstance().GetBin().ToArray();
+        }
+
+        /// <summary>
+        /// Compiles program pid out of process with the HDT component's BRANEVIA.exe
+        /// (CctBinPath\cct2bin): its canvases go one per section to temp\<id>_cct.txt beside
+        /// enum_list.txt and the dataset.hdb the callers wrote, and the .bin BRANEVIA writes there
+        /// becomes the program's cct_bin. Its .err files go to the log. Without the temp folder
+        /// nothing is compiled.
+        /// </summary>
+        private void Cct2Bin(uint pid)
+        {
+            PGMUnit pgm = FindPgm(pid);
+            string dir = CctBinPath + "\\cct2bin\\temp\\";
+            string name = dir + pid + "_cct";
+            if (pgm == null || !Directory.Exists(dir)) return;
+            // A section is the canvas id, its name, the program name and the JSON on one line
+            // ("null" for an unsaved canvas, which an empty line would merge into the next section).
+            Func<string, string> line = j => string.IsNullOrEmpty(j) ? "null" : j.Replace("\r", "").Replace("\n", "");
+            string txt = "0\n" + pgm.pgm_name + "\n" + pgm.pgm_name + "\n" + line(pgm.main_json);
+            foreach (FUNUnit f in lstFun.Where(f => f.pgm_id == pid))
+                txt += "\n\n\n" + f.fun_id + "\n" + f.fun_name + "\n" + pgm.pgm_name + "\n" + line(f.fun_json);
+            File.WriteAllText(dir + "enum_list.txt", CCTUnitMgr.GetInstance().GetUnints());
+            File.WriteAllText(name + ".txt", txt);
+            string[] errs = { name + ".err", name + "_build.err", dir + "_build.err" };
+            foreach (string f in errs.Concat(new[] { name + ".bin" })) File.Delete(f);
+            Process p = new Process();
+            // A full path: under Mono the runtime looks for BRANEVIA's libraries beside the path as given.
+            p.StartInfo.FileName = Path.GetFullPath(CctBinPath + "\\cct2bin\\BRANEVIA.exe");
+            p.StartInfo.Arguments = "\"" + name + ".txt\"";
+            p.StartInfo.UseShellExecute = false;
+            p.StartInfo.CreateNoWindow = true;
+            p.Start();
+            p.WaitForExit();
+            pgm.cct_bin = File.Exists(name + ".bin") ? File.ReadAllBytes(name + ".bin") : null;
+            foreach (string f in errs)
+                if (File.Exists(f)) LogHelper.Error(typeof(PgmMgr), File.ReadAllText(f), pgm.pgm_name);
         }
         #endregion
 
@@ -491,6 +530,7 @@ namespace PELNOZA
             if (dict.ContainsKey("functionName")) f.fun_name = dict["functionName"];
             if (dict.ContainsKey("canvasStyle")) f.canvasStyle = dict["canvasStyle"];
             BacSerMgr.GetInstance().Database_Revision_Inc();
+            Cct2Bin(pid);
         }
 
         /// <summary>

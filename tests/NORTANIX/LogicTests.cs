@@ -341,6 +341,34 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void An_updated_program_holds_the_code_BRANEVIA_compiled()
+        {
+            // HDT component MOD_T22 (as LogicGP sets it for the configuration's version): BRANEVIA.exe
+            // with its libraries in cct2bin, and cct2bin\temp.
+            string cct = Path.Combine(SysInfo.GetInstance().GetHdtPath(), "MOD_T22", "cct2bin");
+            Directory.CreateDirectory(Path.Combine(cct, "temp"));
+            foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => f.EndsWith(".dll") || f.EndsWith(".so") || f.EndsWith("BRANEVIA.exe")))
+                File.Copy(f, Path.Combine(cct, Path.GetFileName(f)));
+            string before = PgmMgr.GetInstance().CctBinPath;
+            PgmMgr.GetInstance().CctBinPath = SysInfo.GetInstance().GetHdtPath() + "\\MOD_T22";
+            try
+            {
+                uint pid = NewProgram("hdt_bin");
+                Post("program/update", new { programId = pid, mainJson = CctProgram.MainJson });
+                byte[] bin = PgmMgr.GetInstance().GetPgmDataTable().Rows.Cast<System.Data.DataRow>().Single(r => (uint)r["program_id"] == pid)["cct_bin"] as byte[];
+                Assert.NotNull(bin);
+                // The program as compiled in process, but for the time stamp at bytes 4..7.
+                PgmMgr.GetInstance().Load_pgm(pid);
+                Assert.Equal(Json2Cct.GetInstance().GetBin().Skip(8), bin.Skip(8));
+            }
+            finally
+            {
+                PgmMgr.GetInstance().CctBinPath = before;
+                Directory.Delete(Path.GetDirectoryName(cct), true);
+            }
+        }
+
+        [Fact]
         public void A_websocket_client_runs_an_offline_simulation()
         {
             uint pid = NewProgram("hdt_simu");
