@@ -343,16 +343,18 @@ namespace Tests.NORTANIX
         [Fact]
         public void An_updated_program_holds_the_code_BRANEVIA_compiled()
         {
-            // HDT component MOD_T22 (as LogicGP sets it for the configuration's version): BRANEVIA.exe
+            // HDT component MOD_T22, chosen as the block editor does: BRANEVIA.exe
             // with its libraries in cct2bin, and cct2bin\temp.
             string cct = Path.Combine(SysInfo.GetInstance().GetHdtPath(), "MOD_T22", "cct2bin");
             Directory.CreateDirectory(Path.Combine(cct, "temp"));
             foreach (string f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory).Where(f => f.EndsWith(".dll") || f.EndsWith(".so") || f.EndsWith("BRANEVIA.exe")))
                 File.Copy(f, Path.Combine(cct, Path.GetFileName(f)));
-            string before = PgmMgr.GetInstance().CctBinPath;
-            PgmMgr.GetInstance().CctBinPath = SysInfo.GetInstance().GetHdtPath() + "\\MOD_T22";
+            string before = PgmMgr.GetInstance().CctBinPath, version = SysInfo.GetInstance().CurCfg.HdtComponentVersion, cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = SysInfo.GetInstance().GetCurDirectory();     // as Program.Main sets it
             try
             {
+                Assert.Contains("MOD_T22", Get("function/HDTVersionList").Values<string>());
+                Post("function/updateHDTVersion", new { version = "MOD_T22" });
                 uint pid = NewProgram("hdt_bin");
                 Post("program/update", new { programId = pid, mainJson = CctProgram.MainJson });
                 byte[] bin = PgmMgr.GetInstance().GetPgmDataTable().Rows.Cast<System.Data.DataRow>().Single(r => (uint)r["program_id"] == pid)["cct_bin"] as byte[];
@@ -364,6 +366,8 @@ namespace Tests.NORTANIX
             finally
             {
                 PgmMgr.GetInstance().CctBinPath = before;
+                SysInfo.GetInstance().CurCfg.HdtComponentVersion = version;
+                Environment.CurrentDirectory = cwd;
                 Directory.Delete(Path.GetDirectoryName(cct), true);
             }
         }

@@ -462,6 +462,7 @@ namespace SYLETIX
         #region 文件与目录
         public static List<string> GetFoldersByPrefix(string path, string prefix, SearchOption option = SearchOption.TopDirectoryOnly)
         {
+            path = Path.GetFullPath(path);  // Mono maps a backslash path only once it is absolute
             if (!Directory.Exists(path)) return new List<string>();
             return Directory.GetDirectories(path, prefix + "*", option).Select(d => Path.GetFileName(d)).OrderBy(d => d).ToList();
         }
