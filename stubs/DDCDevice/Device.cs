@@ -1,6 +1,7 @@
-// Stands in for the DDC controller and its simulator DDCVM.exe: a BACnet/IP device on a loopback UDP port, its objects loaded from the configuration database (ddc.db).
+// Stands in for the DDC controller and its simulator DDCVM.exe: a BACnet/IP device on a loopback UDP port, its objects loaded from the configuration database (ddc.db), its block programs run by the tool's own engine (PELNOZA's Json2Cct).
 using CALTATIA;
 using Newtonsoft.Json.Linq;
+using PELNOZA;
 using SYLETIX;
 using System;
 using System.Collections.Generic;
@@ -10,6 +11,7 @@ using System.IO.BACnet;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 
@@ -19,6 +21,9 @@ namespace DDCDevice
     /// Answers Who-Is, ReadProperty(Multiple), WriteProperty with the priority array, AtomicRead/
     /// WriteFile on files of its folder, SubscribeCOV with notifications, TimeSynchronization, the
     /// controller's proprietary properties and the terminal tunnel (property 4216, see BacdllUtil).
+    /// Each block program (table Programs) is a PROGRAM object whose property 4225 runs it: START
+    /// every cycle, PAUSE not, KEEP one step. Property 164 of a block object is the value of its
+    /// ports, inputs at [0..], outputs at [2100+n]; writing 164 or 85 there sets the port.
     /// </summary>
     public class Device
     {
@@ -39,6 +44,8 @@ namespace DDCDevice
             public BacnetValue[] Pri;           // the priority array of a commandable object
             public string File;                 // the file of a file object
         }
+
+        class Pgm { public Json2Cct Engine; public List<FuncUnit> Funcs; public Obj Obj; public uint Cycle; public DateTime Next; }
 
         class Sub { public IPEndPoint Ep; public uint Pid; public BacnetObjectId Obj; public bool Confirmed; public DateTime End; public string Last; }
 
@@ -65,6 +72,9 @@ namespace DDCDevice
         readonly UdpClient udp;
         readonly SortedDictionary<uint, Obj> objs = new SortedDictionary<uint, Obj>();
         readonly List<Sub> subs = new List<Sub>();
+        readonly List<Pgm> pgms = new List<Pgm>();
+        readonly bool debug;                        // started for debugging: the programs wait for 4225
+        bool stopped;
         readonly StringBuilder term = new StringBuilder();
         bool termOpen, logcat;
         uint received, sent;                        // packets, for the status block (4213)
@@ -78,11 +88,12 @@ namespace DDCDevice
         public int Port { get { return ((IPEndPoint)udp.Client.LocalEndPoint).Port; } }
 
         /// <summary>Device devId on 127.0.0.1:port (0 picks a free port), files in folder, objects from the database config there.</summary>
-        public Device(uint devId, int port, string folder, string config)
+        public Device(uint devId, int port, string folder, string config, bool debug = false)
         {
             this.devId = devId;
             this.folder = folder;
             this.config = config;
+            this.debug = debug;
             udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, port));
             Load();
         }
@@ -91,9 +102,10 @@ namespace DDCDevice
         {
             thread = new Thread(Run) { IsBackground = true, Name = "DDCDevice" };
             thread.Start();
+            new Thread(Cycle) { IsBackground = true, Name = "DDCDevice programs" }.Start();
         }
 
-        public void Stop() { udp.Close(); }
+        public void Stop() { stopped = true; udp.Close(); }
 
         static uint Key(BacnetObjectId id) { return ((uint)id.type << 22) | id.instance; }
 
@@ -140,6 +152,7 @@ namespace DDCDevice
             lock (sync)
             {
                 objs.Clear();
+                pgms.Clear();
                 pwdDown = pwdUp = "";
                 restart = DateTime.Now;
                 Obj dev = Add(BacnetObjectTypes.OBJECT_DEVICE, devId, "DDC" + devId);
@@ -159,7 +172,7 @@ namespace DDCDevice
                 dev.P[4200] = V(UINT, 0u);                              // the configuration's random id
                 dev.P[4217] = V(UINT, 0u);                              // database type
                 dev.P[4225] = V(ENUM, 0u);                              // debug setup
-                dev.P[4226] = V(STR, "v1.0.0");                         // library version
+                dev.P[4226] = V(STR, "");                               // HDT library version
                 foreach (uint p in new uint[] { 4208, 4209, 4210, 4214, 4220, 4221, 4222, 4224 }) dev.P[p] = V(OCTETS, new byte[0]);
                 for (uint i = 0; i < files.Length; i++) Add(BacnetObjectTypes.OBJECT_FILE, i, files[i]).File = files[i];
 
@@ -189,6 +202,8 @@ namespace DDCDevice
                     if (t.TableName == "LoraMasterMsg")
                         foreach (DataRow row in t.Rows) pdevs.AddRange(new byte[] { 1, 0, 1, 0x12, 0 });
                     if (t.TableName == "BACServerMsg" && t.Rows.Count > 0) SetColumns(dev, t.Rows[t.Rows.Count - 1]);
+                    if (t.TableName == "DeviceMsg" && t.Rows.Count > 0 && t.Columns.Contains("HdtComponentVersion"))
+                        dev.P[4226] = V(STR, t.Rows[t.Rows.Count - 1]["HdtComponentVersion"].ToString());
                     if (t.TableName == "DeviceMsg" && t.Rows.Count > 0 && t.Columns.Contains("Version"))      // the model leads the version: "17.20"
                         dev.P[12] = V(STR, (int)ObjHelper.str2hld(t.Rows[t.Rows.Count - 1]["Version"].ToString()) + ".20(stand-in)");
                     if (t.TableName == "ProjectMsg" && t.Rows.Count > 0 && t.Columns.Contains("LogInedex"))
@@ -210,11 +225,72 @@ namespace DDCDevice
                             o.P[P_RELINQUISH_DEFAULT] = o.P[P_PRESENT_VALUE] = V(PvTag(o.Id.type), Coerce(row["RelinquishDefault"], PvTag(o.Id.type)));
                     }
                 }
+                if (ds.Tables.Contains("Programs"))
+                    foreach (DataRow row in ds.Tables["Programs"].Rows) AddProgram(row, ds.Tables["Functions"]);
                 ioms[1] = (byte)((ioms.Count - 2) / 7);
                 pdevs[1] = (byte)((pdevs.Count - 2) / 5);
                 dev.P[4208] = V(OCTETS, ioms.ToArray());
                 dev.P[4222] = V(OCTETS, pdevs.ToArray());
             }
+        }
+
+        static readonly FieldInfo funcs = typeof(Json2Cct).GetField("lstFuncs", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        /// <summary>
+        /// A block program as PgmMgr.Load_pgm loads it, in an engine of its own (the tool's is a
+        /// singleton): the main canvas, its functions, then GetBin, which gives the ports their start values.
+        /// </summary>
+        void AddProgram(DataRow row, DataTable functions)
+        {
+            uint pid = Convert.ToUInt32(row["program_id"]), objid = Convert.ToUInt32(row["object_id"]);
+            string name = row["program_name"].ToString();
+            Pgm p = new Pgm { Engine = (Json2Cct)Activator.CreateInstance(typeof(Json2Cct), true) };
+            p.Engine.SetJson(0, name, Canvas(row, "main_json"), name, pid);
+            if (functions != null)
+                foreach (DataRow f in functions.Rows)
+                    if (f["program_id"].ToString() == pid.ToString())
+                        p.Engine.SetJson(Convert.ToUInt32(f["function_id"]), f["function_name"].ToString(), Canvas(f, "function_json"), name, pid);
+            p.Engine.GetBin();
+            p.Funcs = (List<FuncUnit>)funcs.GetValue(p.Engine);
+            uint cycle;
+            p.Cycle = uint.TryParse(row["program_cycle"].ToString(), out cycle) && cycle > 0 ? cycle : 1000;
+            BacnetObjectId id = new BacnetObjectId((BacnetObjectTypes)(objid >> 22), objid & 0x3FFFFF);
+            if (!objs.TryGetValue(Key(id), out p.Obj)) p.Obj = Add(id.type, id.instance, name);
+            p.Obj.P[4225] = V(ENUM, debug ? 0u : 1u);
+            pgms.Add(p);
+        }
+
+        static string Canvas(DataRow row, string column)
+        {
+            string json = row[column].ToString();
+            return row["compress"].ToString() == "1" ? LibHelper.StringDecompress(json) : json;
+        }
+
+        /// <summary>Runs each program set to START once a cycle.</summary>
+        void Cycle()
+        {
+            while (!stopped)
+            {
+                lock (sync)
+                    foreach (Pgm p in pgms.Where(p => Convert.ToUInt32(p.Obj.P[4225][0].Value) == 1 && p.Next <= DateTime.Now))
+                    {
+                        p.Next = DateTime.Now.AddMilliseconds(p.Cycle);
+                        p.Engine.RunSimu(0);
+                    }
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>The port of a block object at a property 164 index: inputs from 0, outputs from 2100.</summary>
+        PortUnit BlockPort(BacnetObjectId id, uint index)
+        {
+            foreach (RectUnit rect in pgms.SelectMany(p => p.Funcs).SelectMany(f => f.rects))
+                if ((rect.rectid & 0xFFCFFFFF) == (Key(id) & 0xFFCFFFFF))
+                {
+                    PortUnit port = index < 2100 ? rect.FindInPortByIndex((int)index) : rect.FindOutPortByIndex((int)index - 2100);
+                    if (port != null && port.prevalue != null) return port;
+                }
+            return null;
         }
 
         void SetColumns(Obj o, DataRow row)
@@ -319,6 +395,13 @@ namespace DDCDevice
             err = new BacnetError();
             Obj o;
             if (id.type == BacnetObjectTypes.OBJECT_DEVICE && id.instance == 0x3FFFFF) id.instance = devId;
+            PortUnit port = prop == 164 ? BlockPort(id, index) : null;
+            if (port != null)
+            {
+                OutValue pv = port.prevalue;
+                values = pv.DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_FLOAT ? V(REAL, (float)pv.dFloat) : V(ENUM, pv.DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_BOOL ? (pv.bBool ? 1u : 0u) : pv.iEnum);
+                return true;
+            }
             if (!objs.TryGetValue(Key(id), out o)) { err = Err(1, BacnetErrorCodes.ERROR_CODE_UNKNOWN_OBJECT); return false; }
             List<BacnetValue> array = null;
             if (prop == P_OBJECT_LIST && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) array = objs.Values.Select(x => new BacnetValue(OID, x.Id)).ToList();
@@ -426,8 +509,17 @@ namespace DDCDevice
             r.Close(3);
             uint priority = r.IsCtx(4) ? r.CtxUInt(4) : 16;
             Obj o;
-            if (!objs.TryGetValue(Key(id), out o)) { err = Err(1, BacnetErrorCodes.ERROR_CODE_UNKNOWN_OBJECT); return false; }
             BacnetValue v = values.Count > 0 ? values[0] : new BacnetValue(NUL, null);
+            PortUnit port = (prop == 164 || prop == P_PRESENT_VALUE) && index != BacCodec.ALL ? BlockPort(id, index) : null;
+            if (port != null && v.Tag != NUL)
+            {
+                double d = Convert.ToDouble(v.Value);
+                if (port.prevalue.DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_FLOAT) port.prevalue.dFloat = d;
+                else if (port.prevalue.DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_BOOL) port.prevalue.bBool = d > 0;
+                else port.prevalue.iEnum = (uint)d;
+                return true;
+            }
+            if (!objs.TryGetValue(Key(id), out o)) { err = Err(1, BacnetErrorCodes.ERROR_CODE_UNKNOWN_OBJECT); return false; }
             if (prop == P_TERMINAL && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) return Terminal(v.Value as byte[], index, out err);
             Log("WriteProperty " + id + " " + prop + (index != BacCodec.ALL ? "[" + index + "]" : "") + " = " + v + " @" + priority);
             if (prop == P_PRESENT_VALUE && o.P.ContainsKey(P_PRESENT_VALUE))
@@ -464,6 +556,8 @@ namespace DDCDevice
             { err = Err(2, BacnetErrorCodes.ERROR_CODE_WRITE_ACCESS_DENIED); return false; }
             if (!o.P.ContainsKey(prop) && prop < 4200) { err = Err(2, BacnetErrorCodes.ERROR_CODE_UNKNOWN_PROPERTY); return false; }
             o.P[prop] = values;
+            if (prop == 4225 && Convert.ToUInt32(v.Value) == 3)        // KEEP: one step
+                foreach (Pgm p in pgms.Where(p => p.Obj == o)) p.Engine.RunSimu(0);
             return true;
         }
 

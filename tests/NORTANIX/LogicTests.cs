@@ -362,6 +362,41 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void The_simulator_runs_the_program_and_takes_a_control_write()
+        {
+            uint pid = NewProgram("hdt_vm");
+            Post("program/update", new { programId = pid, mainJson = CctProgram.SubtractDivideJson });
+            string vm = SysInfo.GetInstance().GetHdtPath() + "\\DDC_VM";
+            Directory.CreateDirectory(vm);
+            Environment.SetEnvironmentVariable("BACNET_SIMU_IP_PORT", LibHelper.FindAvailableUDPPort().ToString());
+            Environment.SetEnvironmentVariable("DDCVM_EXE", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DDCDevice.exe"));
+            try
+            {
+                using (Client c = new Client(fx.WsPort))
+                {
+                    var ids = new { pgmId = pid, functionId = 0 };
+                    c.Send("/ddc/fangzhen", ids);
+                    // Started for debugging, the simulator waits with the start values; KEEP makes one step.
+                    c.Next("/ddc/fangzhen", m => (string)m["payload"]["d1.o"] == "0");
+                    c.Send("/ddc/fangzhen/step", new { pgmId = pid, functionId = 0, step = "2" });
+                    JObject step = c.Next("/ddc/fangzhen", m => (string)m["payload"]["d1.o"] == "6.5");
+                    Assert.Equal("26", (string)step["payload"]["s1.o"]);
+                    // The control write sets the first constant; START runs the program every cycle.
+                    c.Send("/ddc/fangzhen/control", new { portId = "c1.o", portValue = "30.5" });
+                    c.Send("/ddc/fangzhen/step", new { pgmId = pid, functionId = 0, step = "1" });
+                    c.Next("/ddc/fangzhen", m => (string)m["payload"]["d1.o"] == "8.5");
+                    c.Send("/ddc/fangzhen/end", ids);
+                    Assert.True(WaitFor(() => BacdllUtil.bacwi("", 0, 199, 199, false) == ""));
+                }
+            }
+            finally
+            {
+                SimuMgr.GetInstance().StopSimu();
+                Directory.Delete(vm, true);
+            }
+        }
+
+        [Fact]
         public void A_debug_session_reads_the_program_from_the_device()
         {
             uint pid = NewProgram("hdt_debug");
@@ -369,11 +404,15 @@ namespace Tests.NORTANIX
             using (DeviceFixture dev = new DeviceFixture())
             using (Client c = new Client(fx.WsPort))
             {
+                // The controller holds the configuration, as after a download, and runs its programs.
+                SysInfo.GetInstance().Save();
+                File.Copy(SysInfo.GetInstance().CurCfg.FullPath, Path.Combine(dev.Folder, "ddc.db"), true);
+                DevMgr.GetInstance().SetDevReset(DeviceFixture.DevId);
                 BacSerMgr.GetInstance().DevNum = (int)DeviceFixture.DevId;
-                SysInfo.GetInstance().CurCfg.HdtComponentVersion = DevMgr.GetInstance().GetHdtLibVersion(DeviceFixture.DevId);
                 c.Send("/ddc/tiaoshi", new { pgmId = pid, functionId = 0 });
-                JObject got = c.Next("/ddc/tiaoshi");
-                Assert.True(((JObject)got["payload"]).ContainsKey("r2.o"));
+                c.Next("/ddc/tiaoshi", m => (string)m["payload"]["r2.o"] == "11");
+                c.Send("/ddc/tiaoshi/control", new { portId = "r1.a", portValue = "10" });
+                c.Next("/ddc/tiaoshi", m => (string)m["payload"]["r2.o"] == "27");
                 c.Send("/ddc/tiaoshi/end", new { pgmId = pid, functionId = 0 });
             }
         }
