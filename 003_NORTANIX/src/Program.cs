@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using ALSADEX;
+using SYLETIX;
 
 namespace NORTANIX
 {
@@ -15,6 +16,9 @@ namespace NORTANIX
         static void Main()
         {
             Environment.CurrentDirectory = Path.GetDirectoryName(Application.ExecutablePath);
+            // log4net from the program's config (NORTANIX.exe.config): errors go to the log file
+            // the error messages ask the user for.
+            LogHelper.LogInit();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             // The workspace (folders, settings, project list) is set up before the main window
@@ -22,6 +26,9 @@ namespace NORTANIX
             SysInfo.GetInstance().AssemblyVersion = GetAssemblyVersion();
             SysInfo.GetInstance().GenSysInfo();
             Application.Run(new FormMain());
+            // The layout saved at closing and the settings are packed into config.dcf here, on
+            // every exit, rather than left to SysInfo's finalizer, whose order at shutdown is not fixed.
+            SysInfo.GetInstance().PackConfig();
         }
 
         /// <summary>

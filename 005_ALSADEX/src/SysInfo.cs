@@ -1700,7 +1700,7 @@ namespace ALSADEX
             }
         }
         //压缩上次config文件到Config路径
-        private void PackConfig()
+        public void PackConfig()
         {
             LibHelper.PackPath2File(GetCurSIPath(), GetCfgPath(), GetTmpPath(), true);
         }

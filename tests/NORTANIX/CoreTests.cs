@@ -108,6 +108,53 @@ namespace Tests.NORTANIX
             Assert.Empty(errors);
         }
 
+        /// <summary>
+        /// Runs the program's own Main; once its main window is shown (after the splash), does the
+        /// job on it and closes it, the prompts answered Yes, as File > Exit does.
+        /// </summary>
+        private static void RunMain(Action<FormMain> job)
+        {
+            string cwd = Environment.CurrentDirectory;
+            List<FormMain> before = Application.OpenForms.OfType<FormMain>().ToList();
+            Timer t = new Timer { Interval = 100 };
+            t.Tick += (s, e) =>
+            {
+                FormMain fm = Application.OpenForms.OfType<FormMain>().FirstOrDefault(f => f.Visible && !before.Contains(f));
+                if (fm == null) return;
+                t.Stop();
+                using (new Dialogs())
+                {
+                    job(fm);
+                    fm.Close();
+                }
+            };
+            t.Start();
+            try { typeof(FormMain).Assembly.EntryPoint.Invoke(null, null); }
+            finally { t.Dispose(); Environment.CurrentDirectory = cwd; }
+        }
+
+        [Fact]
+        public void J3_the_start_logs_errors_to_the_file_beside_the_program()
+        {
+            string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NORTANIX.log");
+            File.Delete(log);
+            string notCfg = Path.Combine(ws.NewDir(), "notes.db");
+            File.WriteAllText(notCfg, "not a configuration");
+            RunMain(fm => Call(fm, "files_Open", (object)new[] { notCfg }));
+            using (StreamReader r = new StreamReader(new FileStream(log, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                Assert.Contains("ERROR NORTANIX.FormMain", r.ReadToEnd());
+        }
+
+        [Fact]
+        public void J3_every_exit_packs_the_last_layout_into_config_dcf()
+        {
+            File.Delete(si.GetCurSIPath());
+            RunMain(fm => Field<DockPanel>(fm, "dockPanelProInfo").Close());
+            string dir = ws.NewDir();
+            LibHelper.UnpackFile2Path(dir, si.GetCurSIPath(), si.GetTmpPath());
+            Assert.Contains("Text=\"Project Information\" Dock=\"Fill\" Visibility=\"Hidden\"", File.ReadAllText(Path.Combine(dir, "layout.xml")));
+        }
+
         [Fact]
         public void J4_NewProject_creates_a_project_with_its_passwords_and_edits_it()
         {
