@@ -1367,6 +1367,7 @@ namespace PELNOZA
                         {
                             readCmd.RFunc,
                             map.RegAddr,
+                            (int)map.DataType,
                             map.ObjectIdentifier,
                             map.Priority,
                             map.FuncDesc//加入数据说明
@@ -1411,6 +1412,7 @@ namespace PELNOZA
                     {
                         map.WFunc,
                         map.RegAddr,
+                        (int)map.DataType,
                         map.ObjectIdentifier,
                         null,
                         map.FuncDesc//加入数据说明

@@ -190,7 +190,8 @@ namespace NORTANIX
             this.comboBoxEditABType.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(((DevExpress.XtraEditors.Controls.ButtonPredefines)(resources.GetObject("comboBoxEditABType.Properties.Buttons"))))});
             this.comboBoxEditABType.Properties.Items.AddRange(new object[] {
-            resources.GetString("comboBoxEditABType.Properties.Items")});
+            resources.GetString("comboBoxEditABType.Properties.Items"),
+            resources.GetString("comboBoxEditABType.Properties.Items1")});
             this.comboBoxEditABType.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             // 
             // labelControlABType

@@ -352,10 +352,10 @@ namespace NORTANIX
                 return;
             }
 
-            // Modbus slave editing needs at least one TCP server port whose driver is Modbus MS or
-            // Modbus TCP MS. Otherwise an error is logged and no panel opens.
+            // Modbus slave editing needs at least one Modbus master port, RS485 or network.
+            // Otherwise an error is logged and no panel opens.
             List<string> pl = PELNOZA.PortMgr.GetInstance().GetPortNameByType(
-                ObjHelper.DRIVER_TYPE.DRIVER_MODBUS_MS, Port.PortType.PT_NET);
+                ObjHelper.DRIVER_TYPE.DRIVER_MODBUS_MS, Port.PortType.PT_RS485);
             pl.AddRange(PELNOZA.PortMgr.GetInstance().GetPortNameByType(
                 ObjHelper.DRIVER_TYPE.DRIVER_MODBUSTCP_MS, Port.PortType.PT_NET));
             if (pl.Count <= 0)

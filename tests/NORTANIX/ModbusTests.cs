@@ -159,9 +159,10 @@ namespace Tests.NORTANIX
         {
             Dialogs answer = new Dialogs();
             AddrBind ab = Docked(new AddrBind());
-            ((ComboBoxEdit)Field(ab, "comboBoxEditABType")).SelectedIndex = 0;     // BACnet/IP
-            foreach (var a in new[] { new[] { "11", "127.0.0.11" }, new[] { "12", "127.0.0.12" } })
+            // without AB Reset the type is BACnet/IP; the third device is MS/TP
+            foreach (var a in new[] { new[] { "11", "127.0.0.11" }, new[] { "12", "127.0.0.12" }, new[] { "13", "127.0.0.13" } })
             {
+                if (a[0] == "13") ((ComboBoxEdit)Field(ab, "comboBoxEditABType")).SelectedIndex = 1;
                 Set(ab, "textEditABDevid", a[0]);
                 Set(ab, "textEditABAddr", a[1]);
                 Set(ab, "textEditABPort", "47808");
@@ -202,7 +203,7 @@ namespace Tests.NORTANIX
             Assert.Single(errors);
 
             Reload();
-            Assert.Equal("0,12,127.0.0.12,47809", Rows(BacAddrMgr.GetInstance().GetShowTable()));
+            Assert.Equal("0,12,127.0.0.12,47809;1,13,127.0.0.13,47808", Rows(BacAddrMgr.GetInstance().GetShowTable()));
             Assert.Equal("127.0.0.21,255.255.0.0,47808", Rows(BDTMgr.GetInstance().GetShowTable()));
         }
 
@@ -258,7 +259,59 @@ namespace Tests.NORTANIX
             Reload();
             uint ao1 = ObjMgr.GetInstance().GetIdByName("mb_ao1", ObjHelper.OBJECT_TYPE.OBJECT_NULL, false), ao2 = ObjMgr.GetInstance().GetIdByName("mb_ao2", ObjHelper.OBJECT_TYPE.OBJECT_NULL, false);
             dev = MSlaveMgr.GetInstance().GetDevByPortAndSAddr("", 1, 7);
-            Assert.Equal(string.Format("3,100,{0},8,,;3,101,{1},16,,;6,100,{0},,,", ao1, ao2), Rows(MSlaveMgr.GetInstance().GetRWShowTable(dev, false)));
+            Assert.Equal(string.Format("3,100,1,{0},8,;3,101,1,{1},16,;6,100,1,{0},,", ao1, ao2), Rows(MSlaveMgr.GetInstance().GetRWShowTable(dev, false)));
+        }
+
+        [Fact]
+        public void MBAsso_maps_coils_to_a_binary_object_on_a_controller()
+        {
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.HD1407;
+            MasterPort();
+            MSDevice dev = new MSDevice { Port = 1, SlaveAddr = 8, IP = "", ObjectIdentifier = DBNull.Value };
+            MSlaveMgr.GetInstance().AddDevice(dev, null);
+            MSlaveMgr.GetInstance().AddReadCmd(dev, 1, 0, 8, (uint)ObjHelper.RWTYPE.RW_RW);
+
+            // 1-Read Coils at 0 to a new BO (mask 0x0000), with its write companion 05
+            Dialogs answer = new Dialogs();
+            MBAsso mba = Docked(new MBAsso(dev, null));
+            Set(mba, "textEditObjAsso", "mb_bo");
+            Call(mba, "simpleButtonAdd_Click");
+            answer.Dispose();
+            Assert.Empty(errors);
+            uint bo = ObjMgr.GetInstance().GetIdByName("mb_bo", ObjHelper.OBJECT_TYPE.OBJECT_NULL, false);
+            Assert.Equal(string.Format("1,0,1,{0},16,;5,0,1,{0},,", bo), Rows(MSlaveMgr.GetInstance().GetRWShowTable(dev, false)));
+        }
+
+        [Fact]
+        public void Edit_Modbus_opens_for_a_Modbus_master_port_only()
+        {
+            // a local slave on network port 502 alone is no Modbus master
+            DataSet ports = new DataSet();
+            DataTable t = ports.Tables.Add("ModbusSlaveMsg");
+            foreach (string c in new[] { "DriverId", "SlaveId", "ModbusType", "PortName" }) t.Columns.Add(c, typeof(int));
+            t.Rows.Add((int)ObjHelper.DRIVER_TYPE.DRIVER_MBSL, 1, (int)Port.PortType.PT_TCP, 502);
+            PortMgr.GetInstance().DataLoad(ports, si.CurCfg.CfgModel);
+            FormMain fm = new FormMain();
+            try
+            {
+                fm.Show();
+                Application.DoEvents();
+                MethodInfo item = typeof(FormMain).GetMethod("barButtonItemEditModbus_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                MethodInfo panel = typeof(FormMain).GetMethod("getUserControl", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Type), typeof(string) }, null);
+                item.Invoke(fm, new object[] { null, null });
+                Assert.Equal(new[] { LanguageHelper.Globalization("Please select the port associated with the Modbus device first") }, errors);
+                Assert.Null(panel.Invoke(fm, new object[] { typeof(ModbusEdit), LanguageHelper.Globalization("Modbus Slave Device Edit") }));
+
+                MasterPort();       // an RS485 master on Port1
+                item.Invoke(fm, new object[] { null, null });
+                Assert.Single(errors);
+                Assert.NotNull(panel.Invoke(fm, new object[] { typeof(ModbusEdit), LanguageHelper.Globalization("Modbus Slave Device Edit") }));
+            }
+            finally
+            {
+                using (new Dialogs()) fm.Close();
+                fm.Dispose();
+            }
         }
 
         [Fact]
@@ -268,13 +321,13 @@ namespace Tests.NORTANIX
             MasterPort();
             Dialogs answer = new Dialogs();
             ModbusEdit me = Docked(new ModbusEdit(null));
-            Call(me, "simpleButtonMBReset_Click");
+            // added as the form opens, without Reset
             Set(me, "textEditMBAddr", "5");
             Call(me, "simpleButtonMBAction_Click");
             Call(me, "simpleButtonMBSave_Click");
             Assert.Empty(errors.Concat(answer.Texts));
             MSDevice dev = MSlaveMgr.GetInstance().GetDevByPortAndSAddr("", 1, 5);
-            Assert.NotNull(dev);
+            Assert.Equal(MSDevice.MSDFloatConvet.MSDFC_NONE, dev.FloatConvet);
 
             DevModel1 dm = Docked(new DevModel1(dev));
             ((ComboBoxEdit)Field(dm, "comboBoxEditRFunc")).SelectedIndex = 2;     // 3-Read Holding Registers

@@ -206,7 +206,7 @@ namespace SYLETIX
         /// <summary>置位的位是否连续</summary>
         public static bool BitMaskContinue(uint mask)
         {
-            if (mask == 0) return false;
+            if (mask == 0) return true;
             while ((mask & 1) == 0) mask >>= 1;
             return (mask & (mask + 1)) == 0;
         }
