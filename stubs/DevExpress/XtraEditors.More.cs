@@ -35,7 +35,7 @@ namespace DevExpress.XtraEditors
         public SplitContainerControl()
         {
             Orientation = Orientation.Vertical;
-            SplitterMoved += (s, e) => { if (Width > 0 && !applying) position = SplitterDistance; };
+            SplitterMoved += (s, e) => { if (Width > 0 && !applying) position = SplitterPosition; };
             Panel1 = new SplitGroupPanel { Dock = DockStyle.Fill };
             Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
             base.Panel1.Controls.Add(Panel1);
@@ -44,7 +44,9 @@ namespace DevExpress.XtraEditors
         public new SplitGroupPanel Panel1 { get; private set; }
         public new SplitGroupPanel Panel2 { get; private set; }
         public bool Horizontal { get => horizontal; set { horizontal = value; Orientation = value ? Orientation.Vertical : Orientation.Horizontal; ApplyPosition(); } }
-        public int SplitterPosition { get => SplitterDistance; set { position = value; ApplyPosition(); } }
+        // The size of the fixed panel: the second panel's when FixedPanel is Panel2, else the first's.
+        public int SplitterPosition { get => FixedPanel == SplitFixedPanel.Panel2 ? Extent - SplitterDistance - SplitterWidth : SplitterDistance; set { position = value; ApplyPosition(); } }
+        private int Extent => Orientation == Orientation.Vertical ? Width : Height;
         public Rectangle SplitterBounds => SplitterRectangle;
         public SplitCollapsePanel CollapsePanel { get => collapsePanel; set { collapsePanel = value; ApplyCollapse(); } }
         public new SplitFixedPanel FixedPanel
@@ -83,12 +85,13 @@ namespace DevExpress.XtraEditors
         private void ApplyPosition()
         {
             if (position < 0) return;
-            int extent = Orientation == Orientation.Vertical ? Width : Height;
+            int extent = Extent;
             if (extent <= 0) return;
-            int d = Math.Max(Panel1MinSize, Math.Min(position, extent - Panel2MinSize - SplitterWidth));
+            int p = FixedPanel == SplitFixedPanel.Panel2 ? extent - SplitterWidth - position : position;
+            int d = Math.Max(Panel1MinSize, Math.Min(p, extent - Panel2MinSize - SplitterWidth));
             try { applying = true; if (d > 0 && SplitterDistance != d) SplitterDistance = d; } catch (ArgumentException) { } catch (InvalidOperationException) { } finally { applying = false; }
         }
-        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (FixedPanel != SplitFixedPanel.Panel2 && position >= 0 && SplitterDistance != position) ApplyPosition(); }
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (position >= 0 && SplitterPosition != position) ApplyPosition(); }
         public new void BeginInit() { }
         public new void EndInit() { ApplyPosition(); ApplyCollapse(); }
         public void SetPanelCollapsed(bool value) => Collapsed = value;

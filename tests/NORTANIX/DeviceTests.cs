@@ -303,6 +303,23 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void ObjCurveShowsItsObjectDropBoxInItsParameterPanel()
+        {
+            using (Form host = new Form())
+            {
+                ObjCurve curve = new ObjCurve();
+                host.ClientSize = curve.Size;
+                curve.Dock = DockStyle.Fill;
+                host.Controls.Add(curve);
+                host.Show();
+                Application.DoEvents();
+                Control box = (Control)Dialogs.Field(curve, "comboBoxEditObjList");
+                SplitGroupPanel panel = ((SplitContainerControl)Dialogs.Field(curve, "splitContainerControl")).Panel2;
+                Assert.True(panel.ClientRectangle.Contains(panel.RectangleToClient(box.RectangleToScreen(box.ClientRectangle))), panel.Size.ToString());
+            }
+        }
+
+        [Fact]
         public void DevInfoShowsTheControllersStatus()
         {
             using (DevInfo info = new DevInfo(ControllerFixture.DevId))
