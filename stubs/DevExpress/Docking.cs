@@ -83,8 +83,11 @@ namespace DevExpress.XtraBars.Docking
         {
             if (e.CloseReason == CloseReason.UserClosing && FloatPanel != null && !FloatPanel.IsDisposed)
             {
+                // The title bar's X goes on with this window after Close, so the panel (which its
+                // ClosedPanel handlers may dispose, window and all) is closed once that is done.
                 e.Cancel = true;
-                FloatPanel.Close();
+                DockPanel panel = FloatPanel;
+                BeginInvoke((Action)(() => { if (!panel.IsDisposed) panel.Close(); }));
             }
             base.OnFormClosing(e);
         }

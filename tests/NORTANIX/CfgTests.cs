@@ -268,6 +268,23 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void J3_the_title_bar_X_of_a_floating_panel_closes_it_as_its_own_x_does()
+        {
+            WithMain((fm, boxes) =>
+            {
+                Item(fm, "barButtonItemCurve_ItemClick");
+                DockPanel panel = ((ControlContainer)Tool<ObjCurve>(fm, "Object change trend (Debug)").Parent).Panel;
+                FloatForm window = panel.FloatForm;
+                // Mono's title bar X closes the window, then goes on drawing it.
+                window.Close();
+                Assert.NotEqual(IntPtr.Zero, window.Handle);
+                Application.DoEvents();
+                Assert.True(panel.IsDisposed);
+                Assert.Empty(boxes);
+            });
+        }
+
+        [Fact]
         public void J24_the_main_window_switches_language_and_encoding_resorts_and_clears_objects()
         {
             NewCfg("resort");
