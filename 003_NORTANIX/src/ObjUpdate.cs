@@ -126,7 +126,7 @@ namespace NORTANIX
         private void CreateTile(TreeListNode node, string strIUri)
         {
             if (node == null) return;
-            string id = node.GetDisplayText(XtraTreeListCol.XtraTreeListCol_id).Trim();
+            string id = XtraTreeListCol.Cell(node, XtraTreeListCol.XtraTreeListCol_id).Trim();
             // Documents are owned by components, so disposing this panel disposes them and runs
             // doc_Disposed.
             Document document = new Document(components);
@@ -258,7 +258,7 @@ namespace NORTANIX
             }
             else
             {
-                string objtype = node.GetDisplayText(XtraTreeListCol.XtraTreeListCol_type).Trim(); //点的类型
+                string objtype = XtraTreeListCol.Cell(node, XtraTreeListCol.XtraTreeListCol_type).Trim(); //点的类型
                 
                 // AI, AO and DI objects are refused with a prompt.
                 if (ObjHelper.GetObjType(Convert.ToUInt32(objtype)) == ObjHelper.OBJECT_TYPE.AI_TYPE 
@@ -270,7 +270,7 @@ namespace NORTANIX
                 }
 
                 string key = GetNodeKey(node);
-                string id = node.GetDisplayText(XtraTreeListCol.XtraTreeListCol_show).Trim();
+                string id = XtraTreeListCol.Cell(node, XtraTreeListCol.XtraTreeListCol_show).Trim();
                 if (!dicObjs.ContainsKey(key))
                 {
                     dicObjs.Add(key, id); //返回则为美化过后的id，而非自定义实时刷新值
@@ -300,7 +300,7 @@ namespace NORTANIX
             // "id:type:DevId". A null node and any other parent give "", so all such parents share
             // that key.
             if (node == null) return "";
-            string id = node.GetDisplayText(XtraTreeListCol.XtraTreeListCol_id).Trim();
+            string id = XtraTreeListCol.Cell(node, XtraTreeListCol.XtraTreeListCol_id).Trim();
             if (node.HasChildren)
             {
                 PELNOZA.DevInfo di = node.Tag as PELNOZA.DevInfo;
@@ -311,8 +311,8 @@ namespace NORTANIX
             }
             else
             {
-                string devid = node.GetDisplayText(XtraTreeListCol.XtraTreeListCol_type).Trim();
-                string objid = node.GetDisplayText(XtraTreeListCol.XtraTreeListCol_DevId).Trim();
+                string devid = XtraTreeListCol.Cell(node, XtraTreeListCol.XtraTreeListCol_type).Trim();
+                string objid = XtraTreeListCol.Cell(node, XtraTreeListCol.XtraTreeListCol_DevId).Trim();
                 return id + ":" + devid + ":" + objid;
             }
         }

@@ -1,3 +1,6 @@
+using DevExpress.XtraTreeList.Nodes;
+using SYLETIX;
+
 namespace NORTANIX
 {
     /// <summary>
@@ -13,5 +16,18 @@ namespace NORTANIX
         public const int XtraTreeListCol_type = 4;
         /// <summary>对象ID(TREECOLIDX_USERID)</summary>
         public const int XtraTreeListCol_DevId = 5;
+
+        /// <summary>
+        /// 列 col 的文字, 无论节点来自哪棵对象树: ObjShow 的设备对象取其单元格; 组态的对象列表
+        /// ("Object List 2", 列 类型/名称/数量) 的对象是当前组态设备的对象, 以类型列("AV1")显示
+        /// </summary>
+        public static string Cell(TreeListNode node, int col)
+        {
+            string type = ObjHelper.Localize("类型");
+            if (node.TreeList.Columns.ColumnByFieldName(type) == null) return node.GetDisplayText(col);
+            if (col == XtraTreeListCol_show) return node.GetDisplayText(type);
+            if (col == XtraTreeListCol_id) return PELNOZA.BacSerMgr.GetInstance().DevNum.ToString();
+            return PELNOZA.ObjMgr.GetInstance().GetIdByName(node.GetDisplayText(ObjHelper.Localize("名称"))).ToString();
+        }
     }
 }

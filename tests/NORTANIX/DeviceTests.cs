@@ -127,7 +127,7 @@ namespace Tests.NORTANIX
 
 
         /// <summary>Pumps the UI thread until cond holds or ms have passed.</summary>
-        static bool Until(Func<bool> cond, int ms = 5000)
+        internal static bool Until(Func<bool> cond, int ms = 5000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
             while (!cond() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
@@ -446,6 +446,25 @@ namespace Tests.NORTANIX
                 Dialogs.Call(sync, "simpleButtonUpload_Click");
                 Assert.Equal("Data synchronization completed\nAV: Success 1, Failed 0\nBV: Success 0, Failed 0\nMSV: Success 0, Failed 0", string.Join("|", dlg.Texts));
                 Assert.Equal("30", global::PELNOZA.ObjMgr.GetInstance().GetObjValue(t1, "RelinquishDefault").ToString());
+            }
+        }
+
+        [Fact]
+        public void ObjUpdateMakesATileOfAnObjectDraggedFromTheConfigurationsObjectList()
+        {
+            File.Copy(si.GetCurCfgFullPath(), Path.Combine(folder, "ddc.db"), true);
+            DevMgr.GetInstance().SetDevReset(DevId, (int)ObjHelper.RESET_TYPE.COLDBOOT);
+            // "Object List 2" as FormMain.UpdateObjList fills it
+            TreeList objList = new TreeList();
+            objList.DataSource = si.GetObjList(objList.KeyFieldName, objList.ParentFieldName);
+            TreeListNode node = objList.Nodes.SelectMany(n => n.Nodes).Single(n => n[ObjHelper.Localize("名称")].ToString() == "T1");
+            using (Dialogs dlg = new Dialogs())
+            using (ObjUpdate upd = new ObjUpdate())
+            {
+                Dialogs.Call(upd, "ObjUpdate_DragDrop", new DragEventArgs(new DataObject(node), 0, 0, 0, DragDropEffects.Move, DragDropEffects.Move));
+                ObjTile tile = (ObjTile)((DevExpress.XtraBars.Docking2010.Views.Widget.WidgetView)Dialogs.Field(upd, "widgetViewTiles")).Documents[0].Control;
+                Assert.True(DeviceTests.Until(() => tile.labelControlValue.Text.StartsWith("12.5")), tile.labelControlValue.Text);
+                Assert.Empty(dlg.Texts);
             }
         }
 
