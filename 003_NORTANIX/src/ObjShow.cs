@@ -430,9 +430,8 @@ namespace NORTANIX
                             objtname += "(" + objtdesc + ")";
 
                         // The dictionary holds the caption exactly as written into the group row,
-                        // because isBoxCanCheck finds groups by comparing display text. Add throws
-                        // on a second table of the same type, which aborts the whole refresh
-                        // through the catch below.
+                        // because isBoxCanCheck finds groups by comparing display text. Groups of
+                        // linked devices have no object type and are left out.
                         dicObjTypeName.Add(ObjHelper.Str2ObjType(table.TableName), objtname);
                     }
 

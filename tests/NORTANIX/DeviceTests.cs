@@ -54,6 +54,12 @@ namespace Tests.NORTANIX
             mods.Rows.Add(2, "3", (int)global::PELNOZA.DevTypeMgr.PRIOM_TYPE.PITYPE_0704, 1);
             ds.Tables.Add("LoraMasterMsg").Columns.Add("PortName");
             ds.Tables["LoraMasterMsg"].Rows.Add(3);
+            // two local Modbus slaves, on ports 1 and 2, serving AV1 and AV2
+            DataTable sl = ds.Tables.Add("ModbusSlaveMsg"), info = ds.Tables.Add("ModbusSlaveInfo");
+            foreach (string c in new[] { "PortName", "SlaveId", "ModbusType" }) sl.Columns.Add(c);
+            foreach (string c in new[] { "PortName", "ObjectIdentifier" }) info.Columns.Add(c);
+            sl.Rows.Add(1, 1, 0); sl.Rows.Add(2, 1, 0);
+            info.Rows.Add(1, Tests.CALTATIA.DeviceFixture.AV1); info.Rows.Add(2, ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_ANALOG_VALUE, 2));
             SQLiteHelper.ConnectionString = db;
             SQLiteHelper.UpdateDataSet2DB(ds);
             SQLiteHelper.ConnectionString = null;
@@ -104,6 +110,21 @@ namespace Tests.NORTANIX
                 TreeList tree = (TreeList)Dialogs.Field(show, "treeListObjs");
                 List<string> names = tree.Nodes.SelectMany(n => n.Nodes).Select(n => n.GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_OBJNAME)).ToList();
                 Assert.Subset(new HashSet<string>(names), new HashSet<string> { "AV1", "AV2", "BI1", "MV1" });
+            }
+        }
+
+        [Fact]
+        public void ObjShowsDeviceViewGroupsTheObjectsByLinkedDevice()
+        {
+            using (DevExpress.XtraBars.Docking.DockPanel panel = new DevExpress.XtraBars.Docking.DockPanel())
+            {
+                ObjShow show = new ObjShow(null, ControllerFixture.DevId, true);
+                panel.Controls.Add(show);
+                show.RefreshAll(true);
+                Dialogs.Call(show, "simpleButtonTD_Click");
+                TreeList tree = (TreeList)Dialogs.Field(show, "treeListObjs");
+                List<string> groups = tree.Nodes.Select(n => n.GetDisplayText(0)).ToList();
+                Assert.Equal(2, groups.Count(g => g.Contains("Modbus")));
             }
         }
 

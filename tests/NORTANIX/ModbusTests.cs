@@ -472,7 +472,7 @@ namespace Tests.NORTANIX
             using (FileStream fs = File.OpenRead(xls))
             {
                 NPOI.SS.UserModel.IRow row = new NPOI.HSSF.UserModel.HSSFWorkbook(fs).GetSheetAt(0).GetRow(1);
-                Assert.Equal("3 12 mls_av 10", string.Join(" ", row.Cells.Where((c, i) => i != 3).Select(c => c.ToString())));
+                Assert.Equal("3 12 mls_av int16 10", string.Join(" ", row.Cells.Select(c => c.ToString())));
             }
             string[] lines = File.ReadAllLines(csv);
             Assert.Equal(2, lines.Length);

@@ -92,7 +92,6 @@ namespace SYLETIX
 
             // proprietary types (128 and up)
             OBJ_RESERVE11 = 128,
-            OBJECT_NON_PICS = 129,
             LargeAnalogOutput = 130,
             MBR = 131,
             MBV = 132,
@@ -113,6 +112,8 @@ namespace SYLETIX
             OBJECT_UNKNOWN = OT_UNKNOWN, OBJECT_INVALID = OT_UNKNOWN, K_OT_INVALID = OT_UNKNOWN, OBJECT_NULL = OT_UNKNOWN,
             OBJECT_NONE = OT_UNKNOWN, UNDEF = OT_UNKNOWN, ALL = OT_UNKNOWN, OT_ALL = OT_UNKNOWN, OBJECT_LS_ALL = OT_UNKNOWN,
             OT_MAX = OT_UNKNOWN, OBJECT_MAX = OT_UNKNOWN, MAX_TYPE_NUM = OT_UNKNOWN,
+            // ObjShow's test of Str2ObjType for a group that is no object type (a linked device)
+            OBJECT_NON_PICS = OT_UNKNOWN,
             // name lookups for a bind target that may be of any type
             OT_MBSLAVE = OT_UNKNOWN, OT_VIRTUAL_DEVICE = OT_UNKNOWN,
             // ObjMgr keeps one list per type below this (the proprietary types included)
@@ -425,17 +426,20 @@ namespace SYLETIX
             AIO_011 = 4,
         }
 
-        /// <summary>Data types of a Modbus local-slave register.</summary>
+        /// <summary>
+        /// Data types of a Modbus local-slave register, as MLSAsso stores them: its data-type
+        /// combo's index plus one (1 is also MLSlaveMgr's default).
+        /// </summary>
         public enum MDObjDataType
         {
-            MDB_UINT16 = 0,
-            MDB_INT16 = 1,
-            MDB_UINT32 = 2,
-            MDB_INT32 = 3,
-            MDB_FLOAT = 4,
+            MDB_UINT16 = 1,
+            MDB_INT16 = 2,
+            MDB_UINT32 = 3,
+            MDB_INT32 = 4,
             MDB_UINT64 = 5,
             MDB_INT64 = 6,
-            MDB_DOUBLE = 7,
+            MDB_FLOAT = 7,
+            MDB_DOUBLE = 8,
         }
 
         /// <summary>
