@@ -307,7 +307,7 @@ namespace NORTANIX
                 {
                     if (devfVer <= 8.0)
                     {
-                        // For example, priority "D" and tag "Net" send "logcat -m d -s Net\r\n".
+                        // For example, priority "Debug" and tag "Net" send "logcat -m debug -s Net\r\n".
                         BacdllUtil.bactelnetwrite("logcat -m " + priority + cmd + "\r\n", true);
                     }
                     else

@@ -268,6 +268,37 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void J24_ParamSet_stores_the_MSTP_baud_rate_picked()
+        {
+            string[] vars = { "BACNET_DATALINK", "BACNET_IFACE", "BACNET_MSTP_BAUD", "BACNET_MSTP_MAC", "BACNET_MAX_MASTER", "BACNET_APDU_TIMEOUT" };
+            string[] env = vars.Select(Environment.GetEnvironmentVariable).ToArray();
+            string link = si.LocalLink;
+            int baud = si.BacBaud, tmOut = si.APDUTmOut;
+            try
+            {
+                ParamSet ps = new ParamSet();
+                ps.Show();
+                F<CheckEdit>(ps, "checkEditType").Checked = true;
+                F<ComboBoxEdit>(ps, "comboBoxEditPortName").Text = "COM1";
+                ComboBoxEdit rate = F<ComboBoxEdit>(ps, "comboBoxEditBaudrate");
+                rate.SelectedIndex = 6;
+                Click(ps, "simpleButtonOK_Click");
+                Assert.Equal(DialogResult.OK, ps.DialogResult);
+                Assert.Equal(rate.Text, si.BacBaud.ToString());
+                Assert.Equal(rate.Text, Environment.GetEnvironmentVariable("BACNET_MSTP_BAUD"));
+                ps.Close();
+            }
+            finally
+            {
+                for (int i = 0; i < vars.Length; i++) Environment.SetEnvironmentVariable(vars[i], env[i]);
+                si.LocalLink = link;
+                si.BacBaud = baud;
+                si.APDUTmOut = tmOut;
+                global::CALTATIA.BacdllUtil.bacflush(true);
+            }
+        }
+
+        [Fact]
         public void J3_the_title_bar_X_of_a_floating_panel_closes_it_as_its_own_x_does()
         {
             WithMain((fm, boxes) =>

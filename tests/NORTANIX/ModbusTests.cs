@@ -598,6 +598,23 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void BacInst_adds_an_analog_instance_by_hand_on_HD1407()
+        {
+            // HD1407 hides the COV increment field, which the add still checks
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.HD1407;
+            BacInst bi = Docked(new BacInst(null, ""));
+            ((ComboBoxEdit)Field(bi, "comboBoxEditDevName")).Text = "vav2";
+            ((ComboBoxEdit)Field(bi, "comboBoxEditObjType")).SelectedIndex = 2;       // AV
+            Set(bi, "textEditAObjName", "vav2_sp");
+            Set(bi, "textEditAReDft", "21");
+            ((ComboBoxEdit)Field(bi, "comboBoxEditBNObjType")).Text = "AV";
+            Set(bi, "textEditBNObjIdx", "3");
+            Call(bi, "simpleButtonAction_Click");
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "vav2_sp AV3" }, BacInstMgr.GetInstance().GetDevByName("vav2", (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_NONE).Value.Select(m => m.ObjectName + " " + ObjHelper.ObjId2Str(m.OptId)));
+        }
+
+        [Fact]
         public void The_editors_open_on_a_new_configuration()
         {
             Docked(new ModbusEdit(null));
