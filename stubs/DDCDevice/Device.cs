@@ -162,6 +162,8 @@ namespace DDCDevice
                 dev.P[44] = V(STR, "1.0");                              // firmware revision
                 dev.P[12] = V(STR, "V9.0.0(stand-in)");                 // application software version
                 dev.P[62] = V(UINT, (uint)MAX_APDU);
+                dev.P[11] = V(UINT, 3000u);                             // APDU timeout (ms)
+                dev.P[73] = V(UINT, 3u);                                // APDU retries
                 dev.P[107] = V(ENUM, 3u);                               // no segmentation
                 dev.P[112] = V(ENUM, 0u);                               // operational
                 dev.P[155] = V(UINT, 1u);                               // database revision
