@@ -31,10 +31,11 @@ namespace DDCDevice
             UINT = BacnetApplicationTags.BACNET_APPLICATION_TAG_UNSIGNED_INT, REAL = BacnetApplicationTags.BACNET_APPLICATION_TAG_REAL,
             OCTETS = BacnetApplicationTags.BACNET_APPLICATION_TAG_OCTET_STRING, STR = BacnetApplicationTags.BACNET_APPLICATION_TAG_CHARACTER_STRING,
             ENUM = BacnetApplicationTags.BACNET_APPLICATION_TAG_ENUMERATED, OID = BacnetApplicationTags.BACNET_APPLICATION_TAG_OBJECT_ID,
-            BITS = BacnetApplicationTags.BACNET_APPLICATION_TAG_BIT_STRING;
+            BITS = BacnetApplicationTags.BACNET_APPLICATION_TAG_BIT_STRING, DATE = BacnetApplicationTags.BACNET_APPLICATION_TAG_DATE,
+            TIME = BacnetApplicationTags.BACNET_APPLICATION_TAG_TIME, RAW = BacnetApplicationTags.BACNET_APPLICATION_TAG_CONSTRUCTED;
         const uint P_DESCRIPTION = 28, P_FILE_SIZE = 42, P_OBJECT_ID = 75, P_OBJECT_LIST = 76, P_OBJECT_NAME = 77, P_OBJECT_TYPE = 79,
             P_OUT_OF_SERVICE = 81, P_PRESENT_VALUE = 85, P_PRIORITY_ARRAY = 87, P_PROGRAM_CHANGE = 90, P_PROGRAM_STATE = 92,
-            P_RELINQUISH_DEFAULT = 104, P_STATUS_FLAGS = 111, P_LOCAL_DATE = 56, P_LOCAL_TIME = 57, P_RESET = 4206, P_TERMINAL = 4216;
+            P_RELINQUISH_DEFAULT = 104, P_STATUS_FLAGS = 111, P_SCHEDULE_DEFAULT = 174, P_LOCAL_DATE = 56, P_LOCAL_TIME = 57, P_RESET = 4206, P_TERMINAL = 4216;
         const int MAX_APDU = 1476;
 
         class Obj
@@ -43,6 +44,7 @@ namespace DDCDevice
             public Dictionary<uint, List<BacnetValue>> P = new Dictionary<uint, List<BacnetValue>>();
             public BacnetValue[] Pri;           // the priority array of a commandable object
             public string File;                 // the file of a file object
+            public List<BacdllUtil.BACnetTimeValue>[] Week;     // the days of a schedule, Monday first
         }
 
         class Pgm { public Json2Cct Engine; public List<FuncUnit> Funcs; public Obj Obj; public uint Cycle; public DateTime Next; }
@@ -60,7 +62,13 @@ namespace DDCDevice
             { "ObjectName", Col(P_OBJECT_NAME, STR) }, { "Description", Col(P_DESCRIPTION, STR) }, { "OutOfService", Col(P_OUT_OF_SERVICE, BOOL) },
             { "ActiveText", Col(4, STR) }, { "InactiveText", Col(46, STR) }, { "DeviceType", Col(31, STR) }, { "Units", Col(117, ENUM) },
             { "MinPresValue", Col(69, REAL) }, { "MaxPresValue", Col(65, REAL) }, { "Resolution", Col(106, REAL) }, { "COVIncrement", Col(22, REAL) },
-            { "UpdateInterval", Col(118, UINT) }, { "Polarity", Col(84, ENUM) }, { "Location", Col(58, STR) }, { "DatabaseRevision", Col(155, UINT) } };
+            { "UpdateInterval", Col(118, UINT) }, { "Polarity", Col(84, ENUM) }, { "Location", Col(58, STR) }, { "DatabaseRevision", Col(155, UINT) },
+            { "PriorityForWriting", Col(88, UINT) }, { "TrendlogEnable", Col(133, BOOL) }, { "StopWhenFull", Col(144, BOOL) }, { "AlignInterval", Col(193, BOOL) },
+            { "BufferSize", Col(126, UINT) }, { "LogInterval", Col(134, UINT) }, { "IntervalOffset", Col(195, UINT) } };
+        // program state after each program request: ready, load, run, halt, restart, unload -> running/halted/idle
+        static readonly uint[] pgmState = { 2, 2, 2, 4, 2, 0 };
+        // a date and time left unspecified (all fields 255), as a controller holds an unset start or stop time
+        static readonly byte[] anyDateTime = { 0xA4, 255, 255, 255, 255, 0xB4, 255, 255, 255, 255 };
         // the controller's files, by file object instance
         static readonly string[] files = { "ddc.db", "runlog", "rcdlog", "ddclog", "PUBLIC.lua", "DEBUG.lua" };
 
@@ -130,6 +138,16 @@ namespace DDCDevice
                 o.P[P_RELINQUISH_DEFAULT] = o.P[P_PRESENT_VALUE];
             }
             if (type == BacnetObjectTypes.OBJECT_PROGRAM) { o.P[P_PROGRAM_STATE] = V(ENUM, 2u); o.P[P_PROGRAM_CHANGE] = V(ENUM, 0u); o.P[4225] = V(ENUM, 0u); }
+            if (type == BacnetObjectTypes.OBJECT_PROGRAM)       // location, reason for halt (normal), description of halt
+            { o.P[155] = V(STR, ""); o.P[100] = V(ENUM, 0u); o.P[101] = V(STR, ""); }
+            if (type == BacnetObjectTypes.OBJECT_TRENDLOG)
+            {
+                foreach (uint p in new uint[] { 133, 144, 193, 205 }) o.P[p] = V(BOOL, false);     // enable, stop when full, align intervals, trigger
+                foreach (uint p in new uint[] { 126, 134, 141, 145, 195 }) o.P[p] = V(UINT, 0u);   // buffer size, log interval, record count, total record count, interval offset
+                o.P[197] = V(ENUM, 0u);                                                            // logging type: polled
+                o.P[142] = o.P[143] = V(RAW, anyDateTime);                                         // start and stop time
+                o.P[132] = V(RAW, Ref(uint.MaxValue));                                             // the logged object: none
+            }
             objs[Key(o.Id)] = o;
             return o;
         }
@@ -220,6 +238,7 @@ namespace DDCDevice
                         Obj o = Add(tables[t.TableName], inst, "");
                         if (o.Id.type == BacnetObjectTypes.OBJECT_FILE) o.File = files.Length > inst ? files[inst] : null;
                         SetColumns(o, row);
+                        SetTypeProps(o, row);
                         if (o.Id.type == BacnetObjectTypes.OBJECT_FILE) o.File = o.File ?? o.P[P_OBJECT_NAME][0].Value.ToString();
                         if (o.Pri != null && t.Columns.Contains("RelinquishDefault") && row["RelinquishDefault"] != DBNull.Value)
                             o.P[P_RELINQUISH_DEFAULT] = o.P[P_PRESENT_VALUE] = V(PvTag(o.Id.type), Coerce(row["RelinquishDefault"], PvTag(o.Id.type)));
@@ -298,6 +317,128 @@ namespace DDCDevice
             foreach (KeyValuePair<string, KeyValuePair<uint, BacnetApplicationTags>> c in columns)
                 if (row.Table.Columns.Contains(c.Key) && row[c.Key] != DBNull.Value && row[c.Key].ToString() != "")
                     o.P[c.Value.Key] = V(c.Value.Value, Coerce(row[c.Key], c.Value.Value));
+        }
+
+        /// <summary>
+        /// The properties of a schedule, trend log or program that its row holds in the forms the
+        /// tool writes (SchEdit's JSON, ObjEdit's texts). A schedule's values are real for analog
+        /// objects referenced, enumerated for binary ones, else unsigned.
+        /// </summary>
+        void SetTypeProps(Obj o, DataRow row)
+        {
+            Func<string, string> col = c => row.Table.Columns.Contains(c) ? row[c].ToString().Trim() : "";
+            DateTime t;
+            if (o.Id.type == BacnetObjectTypes.OBJECT_TRENDLOG)
+            {
+                if (DateTime.TryParse(col("StartTime"), out t)) o.P[142] = new List<BacnetValue> { new BacnetValue(DATE, t), new BacnetValue(TIME, t) };
+                if (DateTime.TryParse(col("StopTime"), out t)) o.P[143] = new List<BacnetValue> { new BacnetValue(DATE, t), new BacnetValue(TIME, t) };
+                uint logged;
+                if (uint.TryParse(col("LogObjectIdentifier"), out logged)) o.P[132] = V(RAW, Ref(logged));
+            }
+            if (o.Id.type == BacnetObjectTypes.OBJECT_PROGRAM && col("ProgramChange") != "")
+            {
+                uint req = (uint)ObjHelper.Str2PGMChge(col("ProgramChange"));
+                o.P[P_PROGRAM_CHANGE] = V(ENUM, req);
+                if (req < pgmState.Length) o.P[P_PROGRAM_STATE] = V(ENUM, pgmState[req]);
+            }
+            if (o.Id.type != BacnetObjectTypes.OBJECT_SCHEDULE) return;
+            if (!o.P.ContainsKey(88)) o.P[88] = V(UINT, 16u);
+            JArray refs = col("ListOfObjectPropertyReferences") == "" ? null : JObject.Parse(col("ListOfObjectPropertyReferences"))["list_reference"] as JArray;
+            o.P[54] = (refs ?? new JArray()).Select(r => new BacnetValue(RAW, Ref((uint)r["objid"]))).ToList();
+            ObjHelper.OBJECT_TYPE first = refs != null && refs.Count > 0 ? ObjHelper.GetObjType((uint)refs[0]["objid"]) : ObjHelper.OBJECT_TYPE.OBJECT_ANALOG_VALUE;
+            BacnetApplicationTags whole = first >= ObjHelper.OBJECT_TYPE.OBJECT_BINARY_INPUT && first <= ObjHelper.OBJECT_TYPE.OBJECT_BINARY_VALUE ? ENUM : UINT,
+                dft = first <= ObjHelper.OBJECT_TYPE.OBJECT_ANALOG_VALUE ? REAL : whole;
+            o.P[P_SCHEDULE_DEFAULT] = V(dft, Coerce(col("DefaultValue") == "" ? "0" : col("DefaultValue"), dft));
+            JObject period = col("EffectivePeriod") == "" ? null : JObject.Parse(col("EffectivePeriod"));
+            o.P[32] = period == null ? V(RAW, new byte[] { 0xA4, 255, 255, 255, 255, 0xA4, 255, 255, 255, 255 })
+                : new List<BacnetValue> { new BacnetValue(DATE, Date(period["Startdate"])), new BacnetValue(DATE, Date(period["Enddate"])) };
+            JArray week = col("WeeklySchedule") == "" ? null : JObject.Parse(col("WeeklySchedule"))["Weekly_schedule"] as JArray;
+            o.Week = Enumerable.Range(0, 7).Select(d => week != null && week.Count > d ? TimeValues(week[d]["ArrayTimeValue"], whole) : new List<BacdllUtil.BACnetTimeValue>()).ToArray();
+            o.P[123] = o.Week.Select(d => { List<byte> b = new List<byte>(); TimeValues(b, 0, d); return new BacnetValue(RAW, b.ToArray()); }).ToList();
+            JArray events = col("ExceptionSchedule") == "" ? null : JObject.Parse(col("ExceptionSchedule"))["BACEx_T"] as JArray;
+            o.P[38] = new List<BacnetValue>();
+            foreach (JToken ev in (events ?? new JArray()).Where(e => (int)e["Choice"] == 0))     // a calendar entry (not a calendar's reference)
+            {
+                JToken entry = ev["CalendarEntry"];
+                List<byte> b = new List<byte>();
+                BacCodec.Open(b, 0);
+                if ((int)entry["Choice"] == 0)
+                {
+                    BacCodec.App(b, new BacnetValue(DATE, Date(entry["Date"])));
+                    b[b.Count - 5] = 0x0C;          // context tag 0
+                }
+                else if ((int)entry["Choice"] == 1)
+                {
+                    BacCodec.Open(b, 1);
+                    BacCodec.App(b, new BacnetValue(DATE, Date(entry["Date_range"]["Startdate"])));
+                    BacCodec.App(b, new BacnetValue(DATE, Date(entry["Date_range"]["Enddate"])));
+                    BacCodec.Close(b, 1);
+                }
+                else
+                {
+                    BacCodec.Tag(b, 2, true, 3);
+                    b.AddRange(new[] { "Month", "Weekof_where", "Week" }.Select(f => (byte)(int)entry["WeekNday"][f]));
+                }
+                BacCodec.Close(b, 0);
+                TimeValues(b, 2, TimeValues(ev["Timevalue"], whole));
+                BacCodec.CtxUInt(b, 3, (uint)ev["EventPriority"]);
+                o.P[38].Add(new BacnetValue(RAW, b.ToArray()));
+            }
+        }
+
+        /// <summary>A date of SchEdit's JSON, whose year may count from 1900.</summary>
+        static DateTime Date(JToken d)
+        {
+            int year = (int)d["Year"];
+            return new DateTime(year < 1900 ? year + 1900 : year, (int)d["Month"], (int)d["Day"]);
+        }
+
+        /// <summary>SchEdit's time values: choice 1 real, 0 a whole number, else null.</summary>
+        static List<BacdllUtil.BACnetTimeValue> TimeValues(JToken tvs, BacnetApplicationTags whole)
+        {
+            return (tvs ?? new JArray()).Select(tv => new BacdllUtil.BACnetTimeValue
+            {
+                time = DateTime.MinValue.AddHours((int)tv["Time"]["Hour"]).AddMinutes((int)tv["Time"]["Min"]).AddSeconds((int)tv["Time"]["Sec"]),
+                value = (int)tv["Value"]["Choice"] == 1 ? new BacnetValue(REAL, (float)tv["Value"]["Real"])
+                    : (int)tv["Value"]["Choice"] == 0 ? new BacnetValue(whole, Coerce((double)tv["Value"]["Int64"], whole)) : new BacnetValue(NUL, null)
+            }).OrderBy(tv => tv.time).ToList();
+        }
+
+        static void TimeValues(List<byte> b, byte tag, List<BacdllUtil.BACnetTimeValue> tvs)
+        {
+            BacCodec.Open(b, tag);
+            foreach (BacdllUtil.BACnetTimeValue tv in tvs)
+            {
+                BacCodec.App(b, new BacnetValue(TIME, tv.time));
+                BacCodec.App(b, tv.value);
+            }
+            BacCodec.Close(b, tag);
+        }
+
+        /// <summary>A BACnetDeviceObjectPropertyReference to the present value of objid, encoded.</summary>
+        static byte[] Ref(uint objid)
+        {
+            List<byte> b = new List<byte>();
+            BacCodec.CtxObjId(b, 0, new BacnetObjectId((BacnetObjectTypes)(objid >> 22), objid & 0x3FFFFF));
+            BacCodec.CtxUInt(b, 1, P_PRESENT_VALUE);
+            return b.ToArray();
+        }
+
+        /// <summary>A schedule's value now: today's last weekly entry that has begun (a null one gives the default), else the schedule default.</summary>
+        BacnetValue ScheduleValue(Obj o)
+        {
+            DateTime now = DateTime.Now + clock;
+            BacnetValue v = o.P[P_SCHEDULE_DEFAULT][0];
+            foreach (BacdllUtil.BACnetTimeValue tv in o.Week[((int)now.DayOfWeek + 6) % 7].Where(tv => tv.time.TimeOfDay <= now.TimeOfDay))
+                v = tv.value.Tag == NUL ? o.P[P_SCHEDULE_DEFAULT][0] : tv.value;
+            return v;
+        }
+
+        /// <summary>A value as BacCodec encodes it; a constructed one is held encoded.</summary>
+        static void Put(List<byte> b, BacnetValue v)
+        {
+            if (v.Tag == RAW) b.AddRange((byte[])v.Value);
+            else BacCodec.App(b, v);
         }
 
         static object Coerce(object v, BacnetApplicationTags tag)
@@ -416,6 +557,7 @@ namespace DDCDevice
                 values = V(UINT, File.Exists(Path.Combine(folder, o.File)) ? (uint)new FileInfo(Path.Combine(folder, o.File)).Length : 0u);
             else if (prop == P_LOCAL_DATE && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(BacnetApplicationTags.BACNET_APPLICATION_TAG_DATE, DateTime.Now + clock);
             else if (prop == P_LOCAL_TIME && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(BacnetApplicationTags.BACNET_APPLICATION_TAG_TIME, DateTime.Now + clock);
+            else if (prop == P_PRESENT_VALUE && o.Week != null) values = new List<BacnetValue> { ScheduleValue(o) };
             else if (prop == 203 && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(BacnetApplicationTags.BACNET_APPLICATION_TAG_TIMESTAMP, restart);
             else if (prop == 4213 && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(OCTETS, Status());
             else if (prop == P_TERMINAL && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE && (index == 1 || index == 2))
@@ -459,7 +601,7 @@ namespace DDCDevice
             BacCodec.CtxUInt(body, 1, prop);
             if (index != BacCodec.ALL) BacCodec.CtxUInt(body, 2, index);
             BacCodec.Open(body, 3);
-            foreach (BacnetValue v in values) BacCodec.App(body, v);
+            foreach (BacnetValue v in values) Put(body, v);
             BacCodec.Close(body, 3);
             return true;
         }
@@ -483,7 +625,7 @@ namespace DDCDevice
                     if (Read(id, prop, index, out values, out e))
                     {
                         BacCodec.Open(body, 4);
-                        foreach (BacnetValue v in values) BacCodec.App(body, v);
+                        foreach (BacnetValue v in values) Put(body, v);
                         BacCodec.Close(body, 4);
                     }
                     else
@@ -538,7 +680,8 @@ namespace DDCDevice
                 o.P[P_PRESENT_VALUE] = top.Tag != NUL ? new List<BacnetValue> { top } : o.P[P_RELINQUISH_DEFAULT];
                 return true;
             }
-            if (prop == P_RESET && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) { Load(); return true; }
+            // a reset, or the schedules' reset to their configured values (SetSchDft), restarts from the configuration
+            if ((prop == P_RESET || prop == P_SCHEDULE_DEFAULT) && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) { Load(); return true; }
             if (prop == 4211 || prop == 4212)                   // download/upload password check; an empty one is sent as ""
             {
                 string pwd = (prop == 4211 ? pwdDown : pwdUp) ?? "", given = Convert.ToString(v.Value);
@@ -548,9 +691,8 @@ namespace DDCDevice
             }
             if (prop == P_PROGRAM_CHANGE && o.Id.type == BacnetObjectTypes.OBJECT_PROGRAM)
             {
-                uint[] state = { 2, 2, 2, 4, 2, 0 };            // ready, load, run, halt, restart, unload -> running/halted/idle
                 uint req = Convert.ToUInt32(v.Value);
-                if (req < state.Length) o.P[P_PROGRAM_STATE] = V(ENUM, state[req]);
+                if (req < pgmState.Length) o.P[P_PROGRAM_STATE] = V(ENUM, pgmState[req]);
             }
             if (prop == P_OBJECT_ID || prop == P_OBJECT_TYPE || prop == P_OBJECT_LIST || prop == P_STATUS_FLAGS || prop == P_FILE_SIZE)
             { err = Err(2, BacnetErrorCodes.ERROR_CODE_WRITE_ACCESS_DENIED); return false; }

@@ -16,9 +16,10 @@ using Xunit;
 namespace Tests.NORTANIX
 {
     /// <summary>
-    /// The stand-in controller on a free loopback port, loaded from a ddc.db with AV1, AV2, BI1
-    /// and MV1 whose ProjectMsg holds the download/upload passwords "down1"/"up1", whose
-    /// DeviceMsg names the model, with an HM0704 I/O module at port 2 address 3 and a LoRa master.
+    /// The stand-in controller on a free loopback port, loaded from a ddc.db with AV1, AV2, BI1,
+    /// MV1, a schedule, a trend log and a program whose ProjectMsg holds the download/upload
+    /// passwords "down1"/"up1", whose DeviceMsg names the model, with an HM0704 I/O module at
+    /// port 2 address 3 and a LoRa master.
     /// </summary>
     public class ControllerFixture : IDisposable
     {
@@ -39,7 +40,7 @@ namespace Tests.NORTANIX
             DataSet ds = SQLiteHelper.GetAll2DataSet("");
             SQLiteHelper.ConnectionString = null;
             File.Delete(tpl);
-            foreach (DataTable t in ds.Tables.Cast<DataTable>().Where(t => t.TableName != "BACServerMsg").ToList()) ds.Tables.Remove(t);
+            foreach (DataTable t in ds.Tables.Cast<DataTable>().Where(t => !new[] { "BACServerMsg", "SCHEDULEMsg", "TRENDLOGMsg", "ProgramMsg" }.Contains(t.TableName)).ToList()) ds.Tables.Remove(t);
             DataTable srv = ds.Tables["BACServerMsg"];
             if (srv.Rows.Count == 0) srv.Rows.Add(srv.NewRow());
             srv.Rows[0]["ObjectName"] = "Plant";
@@ -54,6 +55,20 @@ namespace Tests.NORTANIX
             mods.Rows.Add(2, "3", (int)global::PELNOZA.DevTypeMgr.PRIOM_TYPE.PITYPE_0704, 1);
             ds.Tables.Add("LoraMasterMsg").Columns.Add("PortName");
             ds.Tables["LoraMasterMsg"].Rows.Add(3);
+            // a schedule and a trend log of AV1 and a program, as SchEdit and ObjEdit store them
+            Action<string, object[]> add = (table, cells) =>
+            {
+                DataRow r = ds.Tables[table].NewRow();
+                for (int i = 0; i < cells.Length; i += 2) r[(string)cells[i]] = cells[i + 1];
+                ds.Tables[table].Rows.Add(r);
+            };
+            add("SCHEDULEMsg", new object[] { "ObjectIdentifier", DeviceTests.SCH1, "ObjectName", "SCH1", "PriorityForWriting", 8, "DefaultValue", 18.5,
+                "EffectivePeriod", global::PELNOZA.ObjParse.epDate2Json(new DateTime(2024, 1, 1), new DateTime(2099, 12, 31)),
+                "WeeklySchedule", global::PELNOZA.ObjParse.wkLst2Json(Enumerable.Repeat(new List<string> { "08:00:00 21.5" }, 7).ToList(), 1),
+                "ListOfObjectPropertyReferences", "{\"list_reference\":[{\"objid\":" + DeviceTests.AV1 + ",\"propid\":85,\"proparrayid\":88}]}" });
+            add("TRENDLOGMsg", new object[] { "ObjectIdentifier", DeviceTests.TL1, "ObjectName", "TL1", "LogInterval", 60, "BufferSize", 500, "StartTime", "2025-01-01 00:00:00",
+                "StopTime", "2099-12-31 00:00:00", "TrendlogEnable", 1, "AlignInterval", 0, "StopWhenFull", 1, "LogObjectIdentifier", DeviceTests.AV1 });
+            add("ProgramMsg", new object[] { "ObjectIdentifier", DeviceTests.PGM1, "ObjectName", "PGM1", "Description", "pump logic", "ProgramChange", "3" });
             SQLiteHelper.ConnectionString = db;
             SQLiteHelper.UpdateDataSet2DB(ds);
             SQLiteHelper.ConnectionString = null;
@@ -74,8 +89,9 @@ namespace Tests.NORTANIX
     public class DeviceTests : IClassFixture<ControllerFixture>
     {
         readonly ControllerFixture fx;
-        static readonly uint AV1 = Tests.CALTATIA.DeviceFixture.AV1, AV2 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_ANALOG_VALUE, 2),
-            mv1Id = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_MULTI_STATE_VALUE, 1);
+        internal static readonly uint AV1 = Tests.CALTATIA.DeviceFixture.AV1, AV2 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_ANALOG_VALUE, 2),
+            mv1Id = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_MULTI_STATE_VALUE, 1), SCH1 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_SCHEDULE, 1),
+            TL1 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_TRENDLOG, 1), PGM1 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_PROGRAM, 1);
 
         public DeviceTests(ControllerFixture fx) { this.fx = fx; }
 
@@ -341,6 +357,52 @@ namespace Tests.NORTANIX
                 Assert.Equal(new[] { "LORA16S|1.0|Online|Run Normally" }, p.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
                 DataTable m = (DataTable)((TreeList)Dialogs.Field(iom, "treeListDevs")).DataSource;
                 Assert.Equal(new[] { "2|3|HM0704|1.0|Online|Run Normally" }, m.Rows.Cast<DataRow>().Select(r => string.Join("|", r.ItemArray)));
+            }
+        }
+
+        static string[] Texts(Control panel, params string[] fields) { return fields.Select(f => ((Control)Dialogs.Field(panel, f)).Text).ToArray(); }
+
+        [Fact]
+        public void ObjSCHShowsTheSchedulesValuesAndWritesItsPriority()
+        {
+            using (Dialogs dlg = new Dialogs())
+            using (ObjSCH sch = new ObjSCH(ControllerFixture.DevId, SCH1, SCH1))
+            {
+                Assert.Equal(new[] { "2024/01/01", "2099/12/31", "18.5", "False", "Priority 8", "AV1[AV1]Present Value" },
+                    Texts(sch, "dateEditStart", "dateEditEnd", "textEditDftValue", "comboBoxEditOutSer", "comboBoxEditPriority", "comboBoxEditRefer"));
+                Assert.Equal("08:00:00 21.5", ((DataTable)((DevExpress.XtraGrid.GridControl)Dialogs.Field(sch, "gridControlWeek")).DataSource).Rows[0][1]);
+                ((ComboBoxEdit)Dialogs.Field(sch, "comboBoxEditPriority")).SelectedIndex = 9;
+                Assert.Equal("10", DevMgr.GetInstance().GetSchProps(ControllerFixture.DevId, SCH1)[ObjHelper.prop2Str(BacEnum.BACNET_PROPERTY_ID.PROP_PRIORITY_FOR_WRITING)]);
+                Assert.Empty(dlg.Texts);
+            }
+        }
+
+        [Fact]
+        public void ObjTrendLogShowsTheLogsValuesAndSavesItsRecordCount()
+        {
+            using (Dialogs dlg = new Dialogs())
+            using (ObjTrendLog tl = new ObjTrendLog(ControllerFixture.DevId, TL1, TL1))
+            {
+                Assert.Equal(new[] { "TL1", "500", "60", "True", "True", "False", "False", "AV1[AV1]" }, Texts(tl, "textEditName", "textEditBufferSize", "textEditLogInterval",
+                    "comboBoxEditEnable", "comboBoxEditStopWhenFull", "comboBoxEditAlignIntervals", "comboBoxEditTrigger", "textEditLinkObject"));
+                ((TextEdit)Dialogs.Field(tl, "textEditRecordCount")).Text = "7";
+                Dialogs.Call(tl, "simpleButtonSave_Click");
+                Assert.Equal("7", DevMgr.GetInstance().GetTrendLogProps(ControllerFixture.DevId, TL1)[ObjHelper.prop2Str(BacEnum.BACNET_PROPERTY_ID.PROP_RECORD_COUNT)]);
+                Assert.Empty(dlg.Texts);
+            }
+        }
+
+        [Fact]
+        public void ObjPGMShowsTheProgramsValuesAndWritesARequest()
+        {
+            using (Dialogs dlg = new Dialogs())
+            using (ObjPGM pgm = new ObjPGM(null, ControllerFixture.DevId, PGM1, PGM1, 0, false))
+            {
+                Assert.Equal(new[] { "PGM1", "pump logic", "Halt", "False" }, Texts(pgm, "textEditName", "memoEditDesc", "comboBoxEditChange", "comboBoxEditOutSer"));
+                ((ComboBoxEdit)Dialogs.Field(pgm, "comboBoxEditChange")).SelectedIndex = 2;
+                Assert.Equal("2", DevMgr.GetInstance().GetPgmProps(ControllerFixture.DevId, PGM1)[ObjHelper.prop2Str(BacEnum.BACNET_PROPERTY_ID.PROP_PROGRAM_CHANGE)]);
+                Assert.Equal("Run", ((ComboBoxEdit)Dialogs.Field(pgm, "comboBoxEditChange")).Text);
+                Assert.Empty(dlg.Texts);
             }
         }
     }
