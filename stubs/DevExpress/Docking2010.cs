@@ -289,6 +289,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
     public class WidgetView : BaseView
     {
         private TableLayoutPanel table;
+        private Panel maxFrame;
         public WidgetView() { }
         public WidgetView(IContainer container) : base(container) { }
         public StackGroupCollection StackGroups { get; } = new StackGroupCollection();
@@ -336,27 +337,34 @@ namespace DevExpress.XtraBars.Docking2010.Views.Widget
                 var tile = new Panel { Width = Math.Max(100, group.Panel.ClientSize.Width - 25), Height = doc.Height, Tag = doc, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
                 var bar = new Label { Text = doc.Caption, Dock = DockStyle.Top, Height = 18 };
                 if (doc.Properties.ShowMaximizeButton == DefaultBoolean.True && doc.MaximizedControl != null)
-                    bar.DoubleClick += (s2, e2) => ToggleMaximize(doc, tile);
+                    bar.DoubleClick += (s2, e2) => ToggleMaximize(doc);
                 doc.Control.Dock = DockStyle.Fill;
                 tile.Controls.Add(doc.Control);
                 tile.Controls.Add(bar);
                 group.Panel.Controls.Add(tile);
             }
         }
-        private void ToggleMaximize(Document doc, Panel tile)
+        // A maximized document fills the view with its MaximizedControl under a caption bar; a double click on the bar restores it.
+        private void ToggleMaximize(Document doc)
         {
             if (doc.IsMaximized)
             {
-                tile.Controls.Remove(doc.MaximizedControl);
-                doc.Control.Visible = true;
+                maxFrame.Controls.Remove(doc.MaximizedControl);
+                maxFrame.Dispose();
+                table.Visible = true;
                 doc.Restore();
             }
             else
             {
+                var bar = new Label { Text = doc.Caption, Dock = DockStyle.Top, Height = 18 };
+                bar.DoubleClick += (s, e) => ToggleMaximize(doc);
+                maxFrame = new Panel { Dock = DockStyle.Fill, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
                 doc.MaximizedControl.Dock = DockStyle.Fill;
-                doc.Control.Visible = false;
-                tile.Controls.Add(doc.MaximizedControl);
-                doc.MaximizedControl.BringToFront();
+                maxFrame.Controls.Add(doc.MaximizedControl);
+                maxFrame.Controls.Add(bar);
+                table.Parent.Controls.Add(maxFrame);
+                maxFrame.BringToFront();
+                table.Visible = false;
                 doc.Maximize();
             }
         }

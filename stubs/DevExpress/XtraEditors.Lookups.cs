@@ -30,7 +30,7 @@ namespace DevExpress.XtraEditors.Repository
 
 namespace DevExpress.XtraEditors
 {
-    // The drop-down shows Properties.TreeList; a double-clicked node sets EditValue to its ValueMember cell (or its text).
+    // The drop-down shows Properties.TreeList; a clicked node sets EditValue to its ValueMember cell (or its text).
     public class TreeListLookUpEdit : LookUpEditBase
     {
         private bool hooked;
@@ -44,7 +44,11 @@ namespace DevExpress.XtraEditors
                 if (!hooked)
                 {
                     hooked = true;
-                    tree.DoubleClick += (s, e) => { if (PickNode()) ClosePopup(); };
+                    tree.MouseClick += (s, e) =>
+                    {
+                        var hit = tree.CalcHitInfo(e.Location).HitInfoType;
+                        if ((hit == XtraTreeList.HitInfoType.Cell || hit == XtraTreeList.HitInfoType.Row) && PickNode()) ClosePopup();
+                    };
                 }
                 return tree;
             }

@@ -24,10 +24,13 @@ namespace DevExpress.XtraEditors
     }
     public delegate void SplitGroupPanelCollapsedEventHandler(object sender, SplitGroupPanelCollapsedEventArgs e);
 
-    // Horizontal means the panels stand side by side; Collapsed hides CollapsePanel.
+    // Horizontal means the panels stand side by side; Collapsed hides CollapsePanel. A click on the splitter
+    // collapses CollapsePanel; while it is collapsed a bar stays in the splitter's place, and a click on it expands it.
     public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
         private bool collapsed, horizontal = true;
+        private readonly Control collapsedBar = new Control { Cursor = Cursors.Hand, BackColor = SystemColors.ControlDark };
+        private int downDistance = -1;
         private SplitCollapsePanel collapsePanel;
         private SplitPanelVisibility panelVisibility;
         private int position = -1;
@@ -40,6 +43,7 @@ namespace DevExpress.XtraEditors
             Panel2 = new SplitGroupPanel { Dock = DockStyle.Fill };
             base.Panel1.Controls.Add(Panel1);
             base.Panel2.Controls.Add(Panel2);
+            collapsedBar.Click += (s, e) => Collapsed = false;
         }
         public new SplitGroupPanel Panel1 { get; private set; }
         public new SplitGroupPanel Panel2 { get; private set; }
@@ -81,6 +85,17 @@ namespace DevExpress.XtraEditors
             if (c1 && c2) c2 = false;
             Panel1Collapsed = c1;
             Panel2Collapsed = c2;
+            bool bar = collapsed && collapsePanel != SplitCollapsePanel.None && panelVisibility == SplitPanelVisibility.Both;
+            collapsedBar.Parent = bar ? (c1 ? base.Panel2 : base.Panel1) : null;
+            collapsedBar.Size = new Size(SplitterWidth, SplitterWidth);
+            collapsedBar.Dock = horizontal ? (c1 ? DockStyle.Left : DockStyle.Right) : (c1 ? DockStyle.Top : DockStyle.Bottom);
+        }
+        protected override void OnMouseDown(MouseEventArgs e) { downDistance = SplitterRectangle.Contains(e.Location) ? SplitterDistance : -1; base.OnMouseDown(e); }
+        protected override void OnMouseUp(MouseEventArgs e)
+        {
+            base.OnMouseUp(e);
+            if (downDistance == SplitterDistance && collapsePanel != SplitCollapsePanel.None) Collapsed = true;
+            downDistance = -1;
         }
         private void ApplyPosition()
         {

@@ -271,10 +271,11 @@ namespace DevExpress.XtraEditors
         protected override Control CreateInner()
         {
             var tb = new TextBox { BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle };
-            tb.TextChanged += (s, e) => ValueFromUser(tb.Text);
+            tb.TextChanged += (s, e) => TextFromUser(tb.Text);
             tb.Validating += (s, e) => CheckMask();
             return tb;
         }
+        protected virtual void TextFromUser(string text) => ValueFromUser(text);
         public new RepositoryItemTextEdit Properties => (RepositoryItemTextEdit)base.Properties;
         protected TextBox TextBox => Inner as TextBox;
         public int SelectionStart { get => (Inner as TextBoxBase)?.SelectionStart ?? 0; set { if (Inner is TextBoxBase t) t.SelectionStart = value; } }
@@ -772,9 +773,12 @@ namespace DevExpress.XtraEditors
     }
 
     // The drop-down lists the data source's rows by their display member; a pick sets EditValue to the row's value member.
+    // Text typed or set is taken only when it is a row's display text; leaving the editor shows the value's text again.
     public class LookUpEdit : LookUpEditBase
     {
         private ListBox list;
+        public LookUpEdit() { Inner.Leave += (s, e) => RefreshInner(); }
+        protected override void TextFromUser(string text) { var v = Properties.GetKeyValueByDisplayText(text); if (v != null) ValueFromUser(v); }
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemLookUpEdit();
         public new RepositoryItemLookUpEdit Properties => (RepositoryItemLookUpEdit)base.Properties;
         protected override Control PopupControl
@@ -795,6 +799,6 @@ namespace DevExpress.XtraEditors
                 return list;
             }
         }
-        public override string Text { get => DisplayText; set { var v = Properties.GetKeyValueByDisplayText(value); EditValue = v ?? (object)value; } }
+        public override string Text { get => DisplayText; set { var v = Properties.GetKeyValueByDisplayText(value); if (v != null) EditValue = v; } }
     }
 }
