@@ -79,6 +79,13 @@ namespace DevExpress.XtraBars.Docking
     {
         public FloatForm() { FormBorderStyle = FormBorderStyle.SizableToolWindow; ShowInTaskbar = false; StartPosition = FormStartPosition.Manual; }
         public DockPanel FloatPanel { get; internal set; }
+        // Kept on the screen it is on: no larger than its working area and moved in from its edges.
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            Rectangle area = Screen.GetWorkingArea(new Rectangle(x, y, width, height));
+            width = Math.Min(width, area.Width); height = Math.Min(height, area.Height);
+            base.SetBoundsCore(Math.Max(area.X, Math.Min(x, area.Right - width)), Math.Max(area.Y, Math.Min(y, area.Bottom - height)), width, height, specified);
+        }
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing && FloatPanel != null && !FloatPanel.IsDisposed)
@@ -240,13 +247,15 @@ namespace DevExpress.XtraBars.Docking
                 if (floatForm == null)
                 {
                     floatForm = new FloatForm { FloatPanel = this, Text = Text };
+                    // FloatSize and FloatLocation are the window's, as the user sizes and moves it.
+                    floatForm.SizeChanged += (s, e) => floatSize = ((Form)s).Size;
+                    floatForm.LocationChanged += (s, e) => floatLocation = ((Form)s).Location;
                     Form owner = DockManager?.Form as Form ?? DockManager?.Form?.FindForm();
                     if (owner != null) floatForm.Owner = owner;
                 }
                 if (Parent != floatForm) { Parent?.Controls.Remove(this); floatForm.Controls.Add(this); }
                 base.Dock = DockStyle.Fill;
-                floatForm.Size = FloatSize;
-                floatForm.Location = floatLocation;
+                floatForm.Bounds = new Rectangle(floatLocation, floatSize);
                 base.Visible = true;
                 if (show && !floatForm.Visible) { try { floatForm.Show(); } catch (InvalidOperationException) { } }
                 if (!show && floatForm.Visible) floatForm.Hide();

@@ -649,7 +649,8 @@ namespace DevExpress.XtraEditors
             string f = Properties.DisplayFormat.FormatString;
             p.CustomFormat = string.IsNullOrEmpty(f) || f.Length == 1 ? "yyyy-MM-dd" : f;
             p.Enabled = !Properties.ReadOnly;
-            if (EditValue is DateTime d && d >= p.MinDate && d <= p.MaxDate && p.Value != d) p.Value = d;
+            DateTime d = DateTime;     // a date string the code gives is shown as the date it reads
+            if (d >= p.MinDate && d <= p.MaxDate && p.Value != d) p.Value = d;
         }
         public override string Text { get => DisplayText; set { if (DateTime.TryParse(value, out var d)) EditValue = d; else EditValue = null; } }
     }

@@ -17,10 +17,11 @@ namespace Tests.NORTANIX
 {
     /// <summary>
     /// What the user does with the DevExpress controls of the program's forms: a click on a split
-    /// container's splitter, text typed into a look-up, a click on a drop-down's row.
+    /// container's splitter, text typed into a look-up, a click on a drop-down's row; what the
+    /// stand-in controller's schedule panel and object list window show.
     /// </summary>
     [Collection("PELNOZA singletons")]
-    public class StandInTests : IClassFixture<Tests.ALSADEX.Workspace>
+    public class StandInTests : IClassFixture<Tests.ALSADEX.Workspace>, IClassFixture<ControllerFixture>
     {
         private readonly Tests.ALSADEX.Workspace ws;
         private static SysInfo si { get { return SysInfo.GetInstance(); } }
@@ -123,6 +124,34 @@ namespace Tests.NORTANIX
                 int y = Enumerable.Range(0, list.Height).First(i => Equals(list.CalcHitInfo(new Point(40, i)).Node?["DevName"], "pump[150]"));
                 ClickAt(list, 40, y);
                 Assert.Equal("pump[150]", lookup.Text);
+            }
+        }
+
+        [Fact]
+        public void J26_ObjSCH_shows_the_schedules_effective_period_in_its_date_edits()
+        {
+            using (new Dialogs())
+            using (ObjSCH sch = new ObjSCH(ControllerFixture.DevId, DeviceTests.SCH1, DeviceTests.SCH1))
+                Assert.Equal(new[] { new DateTime(2024, 1, 1), new DateTime(2099, 12, 31) },
+                    new[] { "dateEditStart", "dateEditEnd" }.Select(f => ((Control)Dialogs.Field(sch, f)).Controls.OfType<DateTimePicker>().Single().Value.Date));
+        }
+
+        [Fact]
+        public void J26_the_object_list_window_stays_on_screen_and_keeps_the_users_height_when_a_property_panel_opens()
+        {
+            using (new Dialogs())
+            using (FormMain fm = new FormMain())
+            {
+                fm.Show();
+                Cursor.Position = new Point(1300, 100);     // the controller's row double-clicked near the screen's right edge
+                fm.RefeshObjects(ControllerFixture.DevId);
+                var f = Application.OpenForms.OfType<DevExpress.XtraBars.Docking.FloatForm>().Single();
+                f.Height = 600;                             // sized by the user
+                All(f).OfType<ObjShow>().Single().SetSplitControlCollapsed(false);
+                Rectangle r = f.Bounds;
+                f.FloatPanel.Close();
+                fm.Close();
+                Assert.True(Screen.GetWorkingArea(r).Contains(r) && r.Height == 600, r.ToString());
             }
         }
     }
