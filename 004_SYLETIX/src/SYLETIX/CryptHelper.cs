@@ -8,7 +8,6 @@ namespace SYLETIX
 {
     public class CryptHelper
     {
-        private static RandomNumberGenerator rand = new RNGCryptoServiceProvider();
         public enum CryptType
         {
             CT_MD5 = 0,
@@ -383,7 +382,9 @@ namespace SYLETIX
         private static byte[] GenerateRandomBytes(int count)
         {
             byte[] r = new byte[count];
-            rand.GetBytes(r);
+            // A generator per call: SysInfo's finalizer packs the workspace at exit, when Mono may
+            // already have finalized a shared one ("Couldn't access random source").
+            using (RandomNumberGenerator rand = new RNGCryptoServiceProvider()) rand.GetBytes(r);
             return r;
         }
 
