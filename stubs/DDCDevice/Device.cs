@@ -24,6 +24,7 @@ namespace DDCDevice
     /// Each block program (table Programs) is a PROGRAM object whose property 4225 runs it: START
     /// every cycle, PAUSE not, KEEP one step. Property 164 of a block object is the value of its
     /// ports, inputs at [0..], outputs at [2100+n]; writing 164 or 85 there sets the port.
+    /// Its Modbus master ports poll the read commands of their slaves; logcat's trace shows the frames.
     /// </summary>
     public class Device
     {
@@ -32,7 +33,8 @@ namespace DDCDevice
             OCTETS = BacnetApplicationTags.BACNET_APPLICATION_TAG_OCTET_STRING, STR = BacnetApplicationTags.BACNET_APPLICATION_TAG_CHARACTER_STRING,
             ENUM = BacnetApplicationTags.BACNET_APPLICATION_TAG_ENUMERATED, OID = BacnetApplicationTags.BACNET_APPLICATION_TAG_OBJECT_ID,
             BITS = BacnetApplicationTags.BACNET_APPLICATION_TAG_BIT_STRING, DATE = BacnetApplicationTags.BACNET_APPLICATION_TAG_DATE,
-            TIME = BacnetApplicationTags.BACNET_APPLICATION_TAG_TIME, RAW = BacnetApplicationTags.BACNET_APPLICATION_TAG_CONSTRUCTED;
+            TIME = BacnetApplicationTags.BACNET_APPLICATION_TAG_TIME, RAW = BacnetApplicationTags.BACNET_APPLICATION_TAG_CONSTRUCTED,
+            SINT = BacnetApplicationTags.BACNET_APPLICATION_TAG_SIGNED_INT;
         const uint P_DESCRIPTION = 28, P_FILE_SIZE = 42, P_OBJECT_ID = 75, P_OBJECT_LIST = 76, P_OBJECT_NAME = 77, P_OBJECT_TYPE = 79,
             P_OUT_OF_SERVICE = 81, P_PRESENT_VALUE = 85, P_PRIORITY_ARRAY = 87, P_PROGRAM_CHANGE = 90, P_PROGRAM_STATE = 92,
             P_RELINQUISH_DEFAULT = 104, P_STATUS_FLAGS = 111, P_SCHEDULE_DEFAULT = 174, P_LOCAL_DATE = 56, P_LOCAL_TIME = 57, P_RESET = 4206, P_TERMINAL = 4216;
@@ -45,9 +47,13 @@ namespace DDCDevice
             public BacnetValue[] Pri;           // the priority array of a commandable object
             public string File;                 // the file of a file object
             public List<BacdllUtil.BACnetTimeValue>[] Week;     // the days of a schedule, Monday first
+            public uint Controlled = uint.MaxValue;             // the object whose present value a loop controls
         }
 
         class Pgm { public Json2Cct Engine; public List<FuncUnit> Funcs; public Obj Obj; public uint Cycle; public DateTime Next; }
+
+        /// <summary>A Modbus master port: its read commands (slave address, function, start register, count), polled in turn.</summary>
+        class MbPort { public uint Num, Type, Gap, Timeout, Period; public List<byte[]> Cmds = new List<byte[]>(); public int Next; public DateTime Due; public ushort Tid; }
 
         class Sub { public IPEndPoint Ep; public uint Pid; public BacnetObjectId Obj; public bool Confirmed; public DateTime End; public string Last; }
 
@@ -64,7 +70,13 @@ namespace DDCDevice
             { "MinPresValue", Col(69, REAL) }, { "MaxPresValue", Col(65, REAL) }, { "Resolution", Col(106, REAL) }, { "COVIncrement", Col(22, REAL) },
             { "UpdateInterval", Col(118, UINT) }, { "Polarity", Col(84, ENUM) }, { "Location", Col(58, STR) }, { "DatabaseRevision", Col(155, UINT) },
             { "PriorityForWriting", Col(88, UINT) }, { "TrendlogEnable", Col(133, BOOL) }, { "StopWhenFull", Col(144, BOOL) }, { "AlignInterval", Col(193, BOOL) },
-            { "BufferSize", Col(126, UINT) }, { "LogInterval", Col(134, UINT) }, { "IntervalOffset", Col(195, UINT) } };
+            { "BufferSize", Col(126, UINT) }, { "LogInterval", Col(134, UINT) }, { "IntervalOffset", Col(195, UINT) },
+            { "MinimumOffTime", Col(66, UINT) }, { "MinimumOnTime", Col(67, UINT) }, { "Archive", Col(13, BOOL) }, { "UTCOffset", Col(119, SINT) },
+            { "DaylightSavingsStatus", Col(24, BOOL) }, { "APDUTimeout", Col(11, UINT) }, { "NumberOfAPDURetries", Col(73, UINT) },
+            { "OutputUnits", Col(82, ENUM) }, { "MaximumOutput", Col(61, REAL) }, { "MinimumOutput", Col(68, REAL) }, { "Bias", Col(14, REAL) },
+            { "Action", Col(2, ENUM) }, { "SetpointValue", Col(108, REAL) }, { "ProportionalConstant", Col(93, REAL) }, { "ProportionalConstantUnits", Col(94, ENUM) },
+            { "IntegralConstant", Col(49, REAL) }, { "IntegralConstantUnits", Col(50, ENUM) }, { "DerivativeConstant", Col(26, REAL) },
+            { "DerivativeConstantUnits", Col(27, ENUM) }, { "ControlledVariableUnits", Col(20, ENUM) } };
         // program state after each program request: ready, load, run, halt, restart, unload -> running/halted/idle
         static readonly uint[] pgmState = { 2, 2, 2, 4, 2, 0 };
         // a date and time left unspecified (all fields 255), as a controller holds an unset start or stop time
@@ -85,6 +97,8 @@ namespace DDCDevice
         bool stopped;
         readonly StringBuilder term = new StringBuilder();
         bool termOpen, logcat;
+        readonly List<string> tags = new List<string>();  // the tags logcat shows (its -s arguments), all when none
+        readonly List<MbPort> mbPorts = new List<MbPort>();
         uint received, sent;                        // packets, for the status block (4213)
         // hardware id of each I/O module type of ModbusSlaveDevList.DevType (DevTypeMgr.HW2DevType read backwards)
         static readonly Dictionary<uint, byte> iomHw = new Dictionary<uint, byte> { { 15, 2 }, { 13, 3 }, { 12, 4 }, { 17, 5 }, { 16, 6 }, { 18, 8 }, { 521, 9 }, { 522, 10 }, { 523, 11 } };
@@ -148,6 +162,20 @@ namespace DDCDevice
                 o.P[142] = o.P[143] = V(RAW, anyDateTime);                                         // start and stop time
                 o.P[132] = V(RAW, Ref(uint.MaxValue));                                             // the logged object: none
             }
+            if (type == BacnetObjectTypes.OBJECT_ANALOG_INPUT || type == BacnetObjectTypes.OBJECT_ANALOG_OUTPUT || type == BacnetObjectTypes.OBJECT_ACCUMULATOR)
+                o.P[31] = V(STR, "");                                                              // device type
+            if (type == BacnetObjectTypes.OBJECT_BINARY_INPUT || type == BacnetObjectTypes.OBJECT_BINARY_OUTPUT || type == BacnetObjectTypes.OBJECT_BINARY_VALUE)
+            {
+                o.P[31] = V(STR, "");                                                              // device type
+                o.P[84] = V(ENUM, 0u);                                                             // polarity: normal
+                o.P[66] = o.P[67] = V(UINT, 0u);                                                   // minimum off and on time
+                o.P[15] = o.P[33] = V(UINT, 0u);                                                   // changes of state and active seconds since the restart
+                o.P[16] = o.P[114] = o.P[115] = DateTimeV(restart);                                // the state taken then, the resets of both counts
+            }
+            if (type == BacnetObjectTypes.OBJECT_LOOP)                                             // manipulated, controlled and setpoint reference: none
+            { o.P[60] = o.P[19] = V(RAW, Ref(uint.MaxValue)); o.P[109] = V(RAW, SetpointRef(uint.MaxValue)); }
+            if (type == BacnetObjectTypes.OBJECT_FILE)                                             // file type, read only, archive, stream access
+            { o.P[43] = V(STR, ""); o.P[99] = o.P[13] = V(BOOL, false); o.P[41] = V(ENUM, 1u); }
             objs[Key(o.Id)] = o;
             return o;
         }
@@ -171,6 +199,7 @@ namespace DDCDevice
             {
                 objs.Clear();
                 pgms.Clear();
+                mbPorts.Clear();
                 pwdDown = pwdUp = "";
                 restart = DateTime.Now;
                 Obj dev = Add(BacnetObjectTypes.OBJECT_DEVICE, devId, "DDC" + devId);
@@ -244,14 +273,69 @@ namespace DDCDevice
                         if (o.Id.type == BacnetObjectTypes.OBJECT_FILE) o.File = o.File ?? o.P[P_OBJECT_NAME][0].Value.ToString();
                         if (o.Pri != null && t.Columns.Contains("RelinquishDefault") && row["RelinquishDefault"] != DBNull.Value)
                             o.P[P_RELINQUISH_DEFAULT] = o.P[P_PRESENT_VALUE] = V(PvTag(o.Id.type), Coerce(row["RelinquishDefault"], PvTag(o.Id.type)));
+                        // a multi-state value's states: the names of its StatesList rows by value
+                        List<BacnetValue> texts = t.Columns.Contains("StateId") && ds.Tables.Contains("StatesList") ? ds.Tables["StatesList"].Rows.Cast<DataRow>()
+                            .Where(r => r["StateId"].ToString() == row["StateId"].ToString()).OrderBy(r => Convert.ToUInt32(r["StateValue"]))
+                            .Select(r => new BacnetValue(STR, r["StateName"].ToString())).ToList() : new List<BacnetValue>();
+                        if (texts.Count > 0) { o.P[110] = texts; o.P[74] = V(UINT, (uint)texts.Count); }
                     }
                 }
+                if (ds.Tables.Contains("ModbusMasterMsg")) LoadModbus(ds);
                 if (ds.Tables.Contains("Programs"))
                     foreach (DataRow row in ds.Tables["Programs"].Rows) AddProgram(row, ds.Tables["Functions"]);
                 ioms[1] = (byte)((ioms.Count - 2) / 7);
                 pdevs[1] = (byte)((pdevs.Count - 2) / 5);
                 dev.P[4208] = V(OCTETS, ioms.ToArray());
                 dev.P[4222] = V(OCTETS, pdevs.ToArray());
+            }
+        }
+
+        /// <summary>
+        /// The Modbus master ports and the read commands of their enabled slaves, as MSlaveMgr loads
+        /// them: a custom slave (DevType 0) its ModbusReadList rows, another its model's ModbusDevCmd rows.
+        /// </summary>
+        void LoadModbus(DataSet ds)
+        {
+            DataTable slaves = ds.Tables["ModbusSlaveDevList"], reads = ds.Tables["ModbusReadList"], models = ds.Tables["ModbusDevCmd"];
+            foreach (DataRow row in ds.Tables["ModbusMasterMsg"].Rows)
+            {
+                Func<DataRow, string, uint, uint> num = (r, c, dft) => { uint v; return r.Table.Columns.Contains(c) && uint.TryParse(r[c].ToString(), out v) ? v : dft; };
+                MbPort port = new MbPort { Num = num(row, "PortName", 0), Type = num(row, "ModbusType", 0), Gap = num(row, "MinRtuTime", 100), Timeout = num(row, "PduTimeout", 1000), Period = num(row, "SamplePeriod", 0) };
+                foreach (DataRow dev in slaves == null ? new DataRow[0] : slaves.Select().Where(d => num(d, "Port", 0) == port.Num && num(d, "DeviceStatus", 1) != 0).ToArray())
+                    foreach (uint addr in ObjHelper.ParseAddr2Lst(dev["SlaveAddr"].ToString()))
+                    {
+                        uint type = num(dev, "DevType", 0);
+                        string ip = dev.Table.Columns.Contains("Ip") ? dev["Ip"].ToString().Trim() : "";
+                        IEnumerable<DataRow> cmds = type == 0 ? (reads == null ? new DataRow[0] : reads.Select().Where(c => num(c, "Port", port.Num) == port.Num && num(c, "SlaveAddr", 0) == addr
+                            && (c.Table.Columns.Contains("Ip") ? c["Ip"].ToString().Trim() : "") == ip)) : (models == null ? new DataRow[0] : models.Select().Where(c => num(c, "DeviceType", 0) == type));
+                        foreach (DataRow c in cmds)
+                        {
+                            uint reg = num(c, "RegAddr", 0), count = num(c, "RegCount", 1);
+                            port.Cmds.Add(new byte[] { (byte)addr, (byte)num(c, "Function", 3), (byte)(reg >> 8), (byte)reg, (byte)(count >> 8), (byte)count });
+                        }
+                    }
+                mbPorts.Add(port);
+            }
+        }
+
+        /// <summary>
+        /// Sends each master port's next read command when it is due, one at a time: as no slave
+        /// answers, the next after the answer timeout and the port's gap between frames, and after the
+        /// last the sample period. An RTU port sends it with its CRC, a TCP or UDP one behind an MBAP
+        /// header. A trace of the port and slave (logcat -s MMW&lt;port&gt;:&lt;address&gt;, or MM for both
+        /// directions) shows each frame sent.
+        /// </summary>
+        void Poll()
+        {
+            foreach (MbPort port in mbPorts.Where(p => p.Cmds.Count > 0 && p.Due <= DateTime.Now))
+            {
+                byte[] cmd = port.Cmds[port.Next];
+                byte[] frame = port.Type == 0 ? CrcHelper.AddCrc16Code(cmd) : new byte[] { (byte)(port.Tid >> 8), (byte)port.Tid++, 0, 0, 0, (byte)cmd.Length }.Concat(cmd).ToArray();
+                string tag = "MMW" + port.Num + ":" + cmd[0];
+                if (logcat && (tags.Contains(tag) || tags.Contains("MM" + port.Num + ":" + cmd[0])))
+                    term.Append(DateTime.Now.ToString("MM-dd HH:mm:ss.fff") + " T/" + tag + "(" + devId + "): [TX] " + BitConverter.ToString(frame).Replace("-", " ") + "\r\n");
+                port.Next = (port.Next + 1) % port.Cmds.Count;
+                port.Due = DateTime.Now.AddMilliseconds(port.Timeout + port.Gap + (port.Next == 0 ? port.Period : 0));
             }
         }
 
@@ -287,17 +371,20 @@ namespace DDCDevice
             return row["compress"].ToString() == "1" ? LibHelper.StringDecompress(json) : json;
         }
 
-        /// <summary>Runs each program set to START once a cycle.</summary>
+        /// <summary>Runs each program set to START once a cycle and polls the Modbus master ports.</summary>
         void Cycle()
         {
             while (!stopped)
             {
                 lock (sync)
+                {
                     foreach (Pgm p in pgms.Where(p => Convert.ToUInt32(p.Obj.P[4225][0].Value) == 1 && p.Next <= DateTime.Now))
                     {
                         p.Next = DateTime.Now.AddMilliseconds(p.Cycle);
                         p.Engine.RunSimu(0);
                     }
+                    Poll();
+                }
                 Thread.Sleep(20);
             }
         }
@@ -336,6 +423,26 @@ namespace DDCDevice
                 if (DateTime.TryParse(col("StopTime"), out t)) o.P[143] = new List<BacnetValue> { new BacnetValue(DATE, t), new BacnetValue(TIME, t) };
                 uint logged;
                 if (uint.TryParse(col("LogObjectIdentifier"), out logged)) o.P[132] = V(RAW, Ref(logged));
+            }
+            if (o.Id.type == BacnetObjectTypes.OBJECT_LOOP)
+            {
+                uint refid;
+                if (uint.TryParse(col("ManipulatedVariableRefId"), out refid)) o.P[60] = V(RAW, Ref(refid));
+                if (uint.TryParse(col("ControlledVariableRefId"), out refid)) o.P[19] = V(RAW, Ref(o.Controlled = refid));
+                if (uint.TryParse(col("SetpointReferenceId"), out refid)) o.P[109] = V(RAW, SetpointRef(refid));
+                uint us;                                        // the update interval is held in microseconds (ObjEdit), served in milliseconds
+                if (uint.TryParse(col("UpdateInterval"), out us)) o.P[118] = V(UINT, us / 1000);
+            }
+            if (o.Id.type == BacnetObjectTypes.OBJECT_FILE && col("FileType") != "")         // ObjEdit's file type: 0 read only, 1 read and write
+            {
+                o.P[99] = V(BOOL, col("FileType") == "0");
+                o.P[43] = V(STR, col("FileType") == "0" ? "Read Only" : "Read&Write");
+            }
+            if (o.Id.type == BacnetObjectTypes.OBJECT_ACCUMULATOR)                              // the scale, an integer
+            {
+                List<byte> b = new List<byte>();
+                BacCodec.CtxInt(b, 1, (int)Convert.ToDouble(col("Scale") == "" ? "0" : col("Scale")));
+                o.P[187] = V(RAW, b.ToArray());
             }
             if (o.Id.type == BacnetObjectTypes.OBJECT_PROGRAM && col("ProgramChange") != "")
             {
@@ -417,6 +524,25 @@ namespace DDCDevice
             BacCodec.Close(b, tag);
         }
 
+        /// <summary>A BACnetSetpointReference to the present value of objid, encoded.</summary>
+        static byte[] SetpointRef(uint objid)
+        {
+            List<byte> b = new List<byte>();
+            BacCodec.Open(b, 0);
+            b.AddRange(Ref(objid));
+            BacCodec.Close(b, 0);
+            return b.ToArray();
+        }
+
+        static List<BacnetValue> DateTimeV(DateTime t) { return new List<BacnetValue> { new BacnetValue(DATE, t), new BacnetValue(TIME, t) }; }
+
+        /// <summary>The seconds a binary object has been active since the last reset, now.</summary>
+        uint ActiveTime(Obj o)
+        {
+            bool active = Convert.ToUInt32(o.P[P_PRESENT_VALUE][0].Value) == 1;
+            return Convert.ToUInt32(o.P[33][0].Value) + (active ? (uint)(DateTime.Now - (DateTime)o.P[16][0].Value).TotalSeconds : 0);
+        }
+
         /// <summary>A BACnetDeviceObjectPropertyReference to the present value of objid, encoded.</summary>
         static byte[] Ref(uint objid)
         {
@@ -449,6 +575,7 @@ namespace DDCDevice
             {
                 case BOOL: return v is string ? ((string)v == "1" || ((string)v).ToLower() == "true") : Convert.ToBoolean(v);
                 case REAL: return Convert.ToSingle(v);
+                case SINT: return Convert.ToInt32(Convert.ToDouble(v));
                 case UINT: case ENUM: return Convert.ToUInt32(Convert.ToDouble(v));
                 case STR: return v.ToString();
             }
@@ -478,7 +605,7 @@ namespace DDCDevice
 
         void Log(string line)
         {
-            if (logcat) term.Append(DateTime.Now.ToString("MM-dd HH:mm:ss.fff") + " I/ddc(" + devId + "): " + line + "\r\n");
+            if (logcat && (tags.Count == 0 || tags.Contains("ddc"))) term.Append(DateTime.Now.ToString("MM-dd HH:mm:ss.fff") + " I/ddc(" + devId + "): " + line + "\r\n");
         }
 
         void Handle(byte[] d, IPEndPoint from)
@@ -557,6 +684,15 @@ namespace DDCDevice
             }
             else if (prop == P_FILE_SIZE && o.File != null)
                 values = V(UINT, File.Exists(Path.Combine(folder, o.File)) ? (uint)new FileInfo(Path.Combine(folder, o.File)).Length : 0u);
+            else if (prop == 71 && o.File != null)          // modification date
+                values = File.Exists(Path.Combine(folder, o.File)) ? DateTimeV(File.GetLastWriteTime(Path.Combine(folder, o.File))) : V(RAW, anyDateTime);
+            else if (prop == 33 && o.P.ContainsKey(33)) values = V(UINT, ActiveTime(o));
+            else if (prop == 21 && o.Id.type == BacnetObjectTypes.OBJECT_LOOP)       // controlled variable value
+            {
+                List<BacnetValue> pv;
+                BacnetError e;
+                values = V(REAL, objs.ContainsKey(o.Controlled) && Read(objs[o.Controlled].Id, P_PRESENT_VALUE, BacCodec.ALL, out pv, out e) ? Convert.ToSingle(pv[0].Value) : 0f);
+            }
             else if (prop == P_LOCAL_DATE && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(BacnetApplicationTags.BACNET_APPLICATION_TAG_DATE, DateTime.Now + clock);
             else if (prop == P_LOCAL_TIME && o.Id.type == BacnetObjectTypes.OBJECT_DEVICE) values = V(BacnetApplicationTags.BACNET_APPLICATION_TAG_TIME, DateTime.Now + clock);
             else if (prop == P_PRESENT_VALUE && o.Week != null) values = new List<BacnetValue> { ScheduleValue(o) };
@@ -673,13 +809,13 @@ namespace DDCDevice
                 if (o.Pri == null)
                 {
                     if (v.Tag == NUL) { err = Err(2, BacnetErrorCodes.ERROR_CODE_INVALID_DATA_TYPE); return false; }
-                    o.P[P_PRESENT_VALUE] = V(tag, Coerce(v.Value, tag));
+                    StateChange(o, V(tag, Coerce(v.Value, tag)));
                     return true;
                 }
                 if (priority < 1 || priority > 16) { err = Err(2, BacnetErrorCodes.ERROR_CODE_VALUE_OUT_OF_RANGE); return false; }
                 o.Pri[priority - 1] = v.Tag == NUL ? v : new BacnetValue(tag, Coerce(v.Value, tag));
                 BacnetValue top = o.Pri.FirstOrDefault(x => x.Tag != NUL);
-                o.P[P_PRESENT_VALUE] = top.Tag != NUL ? new List<BacnetValue> { top } : o.P[P_RELINQUISH_DEFAULT];
+                StateChange(o, top.Tag != NUL ? new List<BacnetValue> { top } : o.P[P_RELINQUISH_DEFAULT]);
                 return true;
             }
             // a reset, or the schedules' reset to their configured values (SetSchDft), restarts from the configuration
@@ -705,6 +841,18 @@ namespace DDCDevice
             return true;
         }
 
+        /// <summary>Sets the present value; a binary object counts a change of state and keeps the active time it ends.</summary>
+        void StateChange(Obj o, List<BacnetValue> pv)
+        {
+            if (o.P.ContainsKey(15) && Convert.ToUInt32(pv[0].Value) != Convert.ToUInt32(o.P[P_PRESENT_VALUE][0].Value))
+            {
+                o.P[33] = V(UINT, ActiveTime(o));
+                o.P[15] = V(UINT, Convert.ToUInt32(o.P[15][0].Value) + 1);
+                o.P[16] = DateTimeV(DateTime.Now);
+            }
+            o.P[P_PRESENT_VALUE] = pv;
+        }
+
         /// <summary>The terminal: 01 01 / 01 03 (with or without a password) opens it, 01 02 / 01 04 closes it; index 1 and 2 take a command line, 2 XORed with the device id's low byte.</summary>
         bool Terminal(byte[] data, uint index, out BacnetError err)
         {
@@ -720,7 +868,14 @@ namespace DDCDevice
             if (!termOpen || (index != 1 && index != 2)) return false;
             string cmd = Encoding.UTF8.GetString(index == 2 ? data.Select(x => (byte)(x ^ (devId & 0xFF))).ToArray() : data).Trim();
             if (cmd.StartsWith("logcat -c")) { logcat = false; term.Clear(); }
-            else if (cmd.StartsWith("logcat")) { logcat = true; term.Append("--------- beginning of main\r\n"); }
+            else if (cmd.StartsWith("logcat"))
+            {
+                logcat = true;
+                string[] args = cmd.Split(' ');
+                tags.Clear();
+                tags.AddRange(args.Where((a, i) => i > 0 && args[i - 1] == "-s"));
+                term.Append("--------- beginning of main\r\n");
+            }
             else if (cmd != "") term.Append("sh: " + cmd.Split(' ')[0] + ": not found\r\n");
             return true;
         }

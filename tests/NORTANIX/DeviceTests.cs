@@ -17,9 +17,10 @@ namespace Tests.NORTANIX
 {
     /// <summary>
     /// The stand-in controller on a free loopback port, loaded from a ddc.db with AV1, AV2, BI1,
-    /// MV1, a schedule, a trend log and a program whose ProjectMsg holds the download/upload
-    /// passwords "down1"/"up1", whose DeviceMsg names the model, with an HM0704 I/O module at
-    /// port 2 address 3 and a LoRa master.
+    /// MV1 (with states), BV1, ACC1, a loop, a schedule, a trend log and a program whose ProjectMsg
+    /// holds the download/upload passwords "down1"/"up1", whose DeviceMsg names the model, with an
+    /// HM0704 I/O module at port 2 address 3, a LoRa master and a Modbus master on port 2 that reads
+    /// 10 registers from 100 of slave 17.
     /// </summary>
     public class ControllerFixture : IDisposable
     {
@@ -40,11 +41,14 @@ namespace Tests.NORTANIX
             DataSet ds = SQLiteHelper.GetAll2DataSet("");
             SQLiteHelper.ConnectionString = null;
             File.Delete(tpl);
-            foreach (DataTable t in ds.Tables.Cast<DataTable>().Where(t => !new[] { "BACServerMsg", "SCHEDULEMsg", "TRENDLOGMsg", "ProgramMsg" }.Contains(t.TableName)).ToList()) ds.Tables.Remove(t);
+            foreach (DataTable t in ds.Tables.Cast<DataTable>().Where(t => !new[] { "BACServerMsg", "SCHEDULEMsg", "TRENDLOGMsg", "ProgramMsg",
+                "LoopMsg", "FileMsg", "BVMsg", "ACCMsg", "MVMsg", "StatesList", "ModbusMasterMsg", "ModbusReadList" }.Contains(t.TableName)).ToList()) ds.Tables.Remove(t);
             DataTable srv = ds.Tables["BACServerMsg"];
             if (srv.Rows.Count == 0) srv.Rows.Add(srv.NewRow());
             srv.Rows[0]["ObjectName"] = "Plant";
             srv.Rows[0]["DeviceId"] = DevId;
+            srv.Rows[0]["UTCOffset"] = -300;
+            srv.Rows[0]["DaylightSavingsStatus"] = 1;
             DataTable pro = ds.Tables.Add("ProjectMsg");
             foreach (string c in new[] { "ProjectName", "DDCDBDownloadPwd", "DDCDBUploadPwd" }) pro.Columns.Add(c);
             pro.Rows.Add("p1", "down1", "up1");
@@ -53,6 +57,7 @@ namespace Tests.NORTANIX
             DataTable mods = ds.Tables.Add("ModbusSlaveDevList");
             foreach (string c in new[] { "Port", "SlaveAddr", "DevType", "DeviceStatus" }) mods.Columns.Add(c);
             mods.Rows.Add(2, "3", (int)global::PELNOZA.DevTypeMgr.PRIOM_TYPE.PITYPE_0704, 1);
+            mods.Rows.Add(2, "17", 0, 1);
             ds.Tables.Add("LoraMasterMsg").Columns.Add("PortName");
             ds.Tables["LoraMasterMsg"].Rows.Add(3);
             // two local Modbus slaves, on ports 1 and 2, serving AV1 and AV2
@@ -75,6 +80,16 @@ namespace Tests.NORTANIX
             add("TRENDLOGMsg", new object[] { "ObjectIdentifier", DeviceTests.TL1, "ObjectName", "TL1", "LogInterval", 60, "BufferSize", 500, "StartTime", "2025-01-01 00:00:00",
                 "StopTime", "2099-12-31 00:00:00", "TrendlogEnable", 1, "AlignInterval", 0, "StopWhenFull", 1, "LogObjectIdentifier", DeviceTests.AV1 });
             add("ProgramMsg", new object[] { "ObjectIdentifier", DeviceTests.PGM1, "ObjectName", "PGM1", "Description", "pump logic", "ProgramChange", "3" });
+            add("ModbusMasterMsg", new object[] { "PortName", 2, "ModbusType", 0, "MinRtuTime", 100, "PduTimeout", 1000, "SamplePeriod", 1000 });
+            add("ModbusReadList", new object[] { "CommandIndex", 1, "Port", 2, "SlaveAddr", 17, "Function", 3, "RegAddr", 100, "RegCount", 10, "RWType", 1 });
+            // a loop (ObjEdit holds its update interval in microseconds), runlog read only and archived, MV1's states
+            add("LoopMsg", new object[] { "ObjectIdentifier", DeviceTests.LOOP1, "ObjectName", "LOOP1", "UpdateInterval", 5000000, "Action", "1", "SetpointValue", "21",
+                "ProportionalConstant", "16", "IntegralConstant", "720", "DerivativeConstant", "0", "ControlledVariableRefId", DeviceTests.AV1.ToString() });
+            add("FileMsg", new object[] { "ObjectIdentifier", ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_FILE, 1), "ObjectName", "runlog", "FileType", "0", "Archive", 1 });
+            add("MVMsg", new object[] { "ObjectIdentifier", DeviceTests.mv1Id, "ObjectName", "MV1", "RelinquishDefault", "2", "StateId", 1 });
+            foreach (string st in new[] { "low", "mid", "high" }) add("StatesList", new object[] { "StateId", 1, "StateValue", ds.Tables["StatesList"].Rows.Count + 1, "StateName", st });
+            add("BVMsg", new object[] { "ObjectIdentifier", DeviceTests.BV1, "ObjectName", "BV1", "ActiveText", "on", "InactiveText", "off", "RelinquishDefault", 0 });
+            add("ACCMsg", new object[] { "ObjectIdentifier", DeviceTests.ACC1, "ObjectName", "ACC1", "Scale", 10 });
             SQLiteHelper.ConnectionString = db;
             SQLiteHelper.UpdateDataSet2DB(ds);
             SQLiteHelper.ConnectionString = null;
@@ -97,7 +112,9 @@ namespace Tests.NORTANIX
         readonly ControllerFixture fx;
         internal static readonly uint AV1 = Tests.CALTATIA.DeviceFixture.AV1, AV2 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_ANALOG_VALUE, 2),
             mv1Id = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_MULTI_STATE_VALUE, 1), SCH1 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_SCHEDULE, 1),
-            TL1 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_TRENDLOG, 1), PGM1 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_PROGRAM, 1);
+            TL1 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_TRENDLOG, 1), PGM1 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_PROGRAM, 1),
+            LOOP1 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_LOOP, 1), BV1 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_BINARY_VALUE, 1),
+            ACC1 = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_ACCUMULATOR, 1);
 
         public DeviceTests(ControllerFixture fx) { this.fx = fx; }
 
@@ -424,6 +441,92 @@ namespace Tests.NORTANIX
                 Assert.Equal("2", DevMgr.GetInstance().GetPgmProps(ControllerFixture.DevId, PGM1)[ObjHelper.prop2Str(BacEnum.BACNET_PROPERTY_ID.PROP_PROGRAM_CHANGE)]);
                 Assert.Equal("Run", ((ComboBoxEdit)Dialogs.Field(pgm, "comboBoxEditChange")).Text);
                 Assert.Empty(dlg.Texts);
+            }
+        }
+
+        [Fact]
+        public void ObjFILEShowsTheFilesFlags()
+        {
+            using (ErrorLog errors = new ErrorLog())
+            using (ObjFILE file = new ObjFILE(ControllerFixture.DevId, ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_FILE, 1), ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_FILE, 1), "runlog"))
+            {
+                Assert.Empty(errors);
+                Assert.Equal(new[] { "True", "True", "Stream" }, Texts(file, "comboBoxEditReadOnly", "comboBoxEditArchive", "textEditAccess"));
+            }
+        }
+
+        [Fact]
+        public void ObjLOOPShowsTheLoopsValuesAndWritesItsAction()
+        {
+            using (Dialogs dlg = new Dialogs())
+            using (ObjLOOP loop = new ObjLOOP(ControllerFixture.DevId, LOOP1, LOOP1))
+            {
+                Assert.Equal(new[] { "Reverse", "5", "21", "16", "720", "0", "AV1[AV1]", "20.5" },
+                    Texts(loop, "comboBoxEditAction", "textEditUpInter", "textEditSetValue", "textEditP", "textEditI", "textEditD", "textEditIn", "textEditInValue"));
+                ((ComboBoxEdit)Dialogs.Field(loop, "comboBoxEditAction")).SelectedIndex = 0;
+                Assert.Equal("Direct", ((ComboBoxEdit)Dialogs.Field(loop, "comboBoxEditAction")).Text);
+                Assert.Empty(dlg.Texts);
+            }
+        }
+
+        [Fact]
+        public void ObjDevShowsTheUtcOffsetAndDaylightSaving()
+        {
+            using (ObjDev dev = new ObjDev(ControllerFixture.DevId, ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_DEVICE, ControllerFixture.DevId)))
+                Assert.Equal(new[] { "-300", "True" }, Texts(dev, "textEditUTC", "comboBoxEditDST"));
+        }
+
+        [Fact]
+        public void ObjBVCountsItsChangesOfState()
+        {
+            using (ObjBV bv = new ObjBV(ControllerFixture.DevId, BV1, BV1, ""))
+            {
+                Assert.Equal(new[] { "", "0", "0" }, Texts(bv, "textEditDevType", "textEditChgeCount", "textEditActiveMin"));
+                DevMgr.GetInstance().SetPresValue(ControllerFixture.DevId, BV1, 1, (BacEnum.BACNET_OBJECT_PRIORITY)9);
+                Dialogs.Call(bv, "simpleButtonReflash_Click");
+                DevMgr.GetInstance().SetPresValueNull(ControllerFixture.DevId, BV1, (BacEnum.BACNET_OBJECT_PRIORITY)9);
+                Assert.Equal("1", ((Control)Dialogs.Field(bv, "textEditChgeCount")).Text);
+            }
+        }
+
+        [Fact]
+        public void ObjMVShowsItsStates()
+        {
+            using (ObjMV mv = new ObjMV(ControllerFixture.DevId, mv1Id, mv1Id, ""))
+                Assert.Equal(new[] { "3", "low", "mid" }, Texts(mv, "textEditStateNum", "comboBoxEditStateText", "comboBoxEditPresValue"));
+        }
+
+        [Fact]
+        public void ObjACCShowsItsScale()
+        {
+            using (ObjACC acc = new ObjACC(ControllerFixture.DevId, ACC1, ACC1, ""))
+                Assert.Equal("10", ((Control)Dialogs.Field(acc, "textEditScale")).Text);
+        }
+
+        [Fact]
+        public void MBSDataStartShowsTheFramesTheControllerSendsTheSlave()
+        {
+            // the Modbus slave group of ObjShow's device view, as ObjUpdate makes its tile's maximised control
+            TreeList tree = new TreeList();
+            DataTable t = new DataTable();
+            t.Columns.Add(tree.KeyFieldName, typeof(int));
+            t.Columns.Add(tree.ParentFieldName, typeof(int));
+            foreach (string c in new[] { "idx", "name", "value", "dev" }) t.Columns.Add(c);
+            t.Rows.Add(1, DBNull.Value, global::PELNOZA.DevInfo.GenMBDevName("2:17", "m1"), "", "", ControllerFixture.DevId.ToString());
+            t.Rows.Add(2, 1, "AV1", "", "", ControllerFixture.DevId.ToString());
+            tree.DataSource = t;
+            tree.Nodes[0].Tag = new global::PELNOZA.DevInfo(tree.Nodes[0].GetDisplayText(0));
+            using (Form host = new Form())
+            {
+                MBSData mbs = new MBSData(tree.Nodes[0]);
+                host.Controls.Add(mbs);
+                IntPtr h = mbs.Handle;
+                mbs.TelnetOpen();
+                Dialogs.Call(mbs, "simpleButtonStart_Click");
+                MemoEdit memo = (MemoEdit)Dialogs.Field(mbs, "memoEditData");
+                bool seen = Until(() => memo.Text.Contains("[TX] 11 03 00 64 00 0A 86 82"));
+                mbs.TelnetClose();
+                Assert.True(seen, memo.Text);
             }
         }
     }

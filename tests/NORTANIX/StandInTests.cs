@@ -40,7 +40,7 @@ namespace Tests.NORTANIX
         private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
 
         [Fact]
-        public void J30_a_maximised_Modbus_tile_fills_the_view_and_a_click_on_its_splitter_expands_the_button_panel()
+        public void J30_a_maximised_Modbus_tile_fills_the_view_and_a_click_on_its_splitter_expands_the_button_panel_showing_its_buttons()
         {
             // the Modbus slave group of ObjShow's device view, as dragged onto Real Time
             TreeList tree = new TreeList();
@@ -68,6 +68,10 @@ namespace Tests.NORTANIX
                 Assert.False(start.Visible);
                 ClickAt(mbs, 1, 200);
                 Assert.True(start.Visible && mbs.Width > 700, mbs.Width.ToString());
+                // each button shows in the panel, on top at its middle
+                SplitGroupPanel panel = ((SplitContainerControl)Dialogs.Field(mbs, "splitContainerControl")).Panel1;
+                foreach (Control b in new[] { "Start", "Stop", "Add", "Del", "Clear" }.Select(n => (Control)Dialogs.Field(mbs, "simpleButton" + n)))
+                    Assert.True(panel.ClientRectangle.Contains(b.Bounds) && panel.GetChildAtPoint(new Point(b.Left + b.Width / 2, b.Top + b.Height / 2)) == b, b.Name + " " + b.Bounds);
             }
         }
 
