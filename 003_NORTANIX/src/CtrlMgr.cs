@@ -28,6 +28,9 @@ namespace NORTANIX
         /// </summary>
         public static void AppendText(MemoEdit memo, string text)
         {
+            // LogPrint's and MBSData's reading threads append here: the text goes in on the memo's
+            // own thread (Mono's X11 driver deadlocks when two threads work one control).
+            if (memo.InvokeRequired) { memo.BeginInvoke(new Action(() => AppendText(memo, text))); return; }
             memo.Text += text;
             memo.SelectionStart = memo.Text.Length;
             memo.ScrollToCaret();
