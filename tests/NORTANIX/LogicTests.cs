@@ -31,6 +31,7 @@ namespace Tests.NORTANIX
     {
         private readonly Thread thread;
         private Form owner;
+        private volatile bool stop;
 
         public UiThread()
         {
@@ -40,7 +41,9 @@ namespace Tests.NORTANIX
                 owner = new Form();
                 IntPtr h = owner.Handle;
                 ready.Set();
-                Application.Run();
+                // A loop that ends when told: a blocked Application.Run() that missed its quit kept
+                // reading the X events later tests' controls waited for.
+                while (!stop) { Application.DoEvents(); Thread.Sleep(5); }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
@@ -54,7 +57,7 @@ namespace Tests.NORTANIX
 
         public void Dispose()
         {
-            Run(() => Application.ExitThread());
+            stop = true;
             thread.Join(5000);
         }
     }
