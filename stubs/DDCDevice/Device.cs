@@ -419,8 +419,8 @@ namespace DDCDevice
             DateTime t;
             if (o.Id.type == BacnetObjectTypes.OBJECT_TRENDLOG)
             {
-                if (DateTime.TryParse(col("StartTime"), out t)) o.P[142] = new List<BacnetValue> { new BacnetValue(DATE, t), new BacnetValue(TIME, t) };
-                if (DateTime.TryParse(col("StopTime"), out t)) o.P[143] = new List<BacnetValue> { new BacnetValue(DATE, t), new BacnetValue(TIME, t) };
+                if (DateTime.TryParse(col("StartTime"), out t)) o.P[142] = DateTimeV(t);
+                if (DateTime.TryParse(col("StopTime"), out t)) o.P[143] = DateTimeV(t);
                 uint logged;
                 if (uint.TryParse(col("LogObjectIdentifier"), out logged)) o.P[132] = V(RAW, Ref(logged));
             }
