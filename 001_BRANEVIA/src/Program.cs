@@ -25,7 +25,7 @@ namespace BRANEVIA
             catch (Exception ex)
             {
                 // 单进程生成cct配置时只输出路径 获取带上目录的路径
-                string dir = (args != null && args.Length > 0) ? Path.GetDirectoryName(args[0]) + @"\" : "";
+                string dir = (args != null && args.Length > 0 && !string.IsNullOrEmpty(Path.GetDirectoryName(args[0]))) ? Path.GetDirectoryName(args[0]) + @"\" : "";
                 Console.Write(ex.ToString());
                 // The error file goes next to the input when a path is given, otherwise to the
                 // working directory.
@@ -38,7 +38,8 @@ namespace BRANEVIA
         {
             DataSet ds = null;
             // 单进程生成cct配置时只输出路径 获取带上目录的路径
-            string dir = Path.GetDirectoryName(sourceFile) + @"\";
+            string dir = Path.GetDirectoryName(sourceFile);
+            dir = string.IsNullOrEmpty(dir) ? "" : dir + @"\";
             string filename = Path.GetFileNameWithoutExtension(sourceFile);
             try
             {

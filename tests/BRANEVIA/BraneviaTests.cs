@@ -46,6 +46,17 @@ namespace Tests.BRANEVIA
         }
 
         [Fact]
+        public void J1_compiles_a_cct_text_named_without_its_folder()
+        {
+            File.WriteAllText(Path.Combine(dir, "enum_list.txt"), CctProgram.EnumList);
+            File.WriteAllText(Path.Combine(dir, "x_cct.txt"), "0\nmain\nmain\n" + CctProgram.MainJson.Replace("\r", "").Replace("\n", ""));
+            Environment.CurrentDirectory = dir;
+            RunMain("x_cct.txt");
+            Assert.False(File.Exists(Path.Combine(dir, "x_cct_build.err")));
+            Assert.True(File.ReadAllBytes(Path.Combine(dir, "x_cct.bin")).Length > 40);
+        }
+
+        [Fact]
         public void J2_writes_the_block_list()
         {
             Environment.CurrentDirectory = dir;
