@@ -294,7 +294,7 @@ namespace PELNOZA
 
         /// <summary>
         /// Finds the link by its old remote id, orgoptid, and overwrites it. sampMap is the link
-        /// that already uses the new local id, and it is left out of the duplicate checks.
+        /// that already uses the new local id. The changed link itself is left out of the duplicate checks.
         /// </summary>
         public void Mod(BNRWDataMap.RWOpt opt, uint optid, uint locid, uint priority, uint signalType, int tabid,
             double offset1, double offset2, double covinc, string desc, uint orgoptid)
@@ -313,6 +313,18 @@ namespace PELNOZA
             {
                 if (map.OptObjId == orgoptid)
                 {
+                    BNRWDataMap newMap = new BNRWDataMap();
+                    newMap.OptObjId = optid;
+                    newMap.LocObjId = locid;
+
+                    if (MapSameExist(map, newMap))
+                        throw new ApplicationException(string.Format(LanguageHelper.Globalization("target object{0} has been linked already, please check"),
+                        ObjHelper.ObjId2Str(optid)));
+                    if (MapSameLocalObj(map, newMap))
+                    {
+                        throw new ApplicationException(string.Format(LanguageHelper.Globalization("Local object has been linked already, please check")));
+                    }
+
                     map.opt = opt;
                     map.OptObjId = optid;
                     map.LocObjId = locid;
@@ -326,17 +338,9 @@ namespace PELNOZA
                     if (opt == BNRWDataMap.RWOpt.O_WRITE)
                         map.Priority = priority;
 
-                    // The link has already been changed and the revision raised before the checks
-                    // below, so a throw leaves the edited values in place.
+                    // The checks above run before the link is changed and the revision raised, so
+                    // a throw leaves the link as it was.
                     BacSerMgr.GetInstance().Database_Revision_Inc();
-
-                    if (sampMap != null && MapSameExist(sampMap,map))
-                        throw new ApplicationException(string.Format(LanguageHelper.Globalization("target object{0} has been linked already, please check"),
-                        ObjHelper.ObjId2Str(optid)));
-                    if (sampMap != null && MapSameLocalObj(sampMap,map ))
-                    {
-                        throw new ApplicationException(string.Format(LanguageHelper.Globalization("Local object has been linked already, please check")));
-                    }
 
                     // Only the first link with orgoptid is changed. If none matches, nothing
                     // changes and nothing is raised.

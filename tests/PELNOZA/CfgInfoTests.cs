@@ -105,6 +105,18 @@ namespace Tests.PELNOZA
             Assert.Equal("nine", om.GetObjValue(ObjHelper.GetObjId(av, 9), "Description"));
         }
 
+        [Fact]
+        public void A_bacnet_link_moved_onto_a_remote_object_already_linked_is_refused()
+        {
+            var av = ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE;
+            uint r1 = ObjHelper.GetObjId(av, 1), r2 = ObjHelper.GetObjId(av, 2);
+            BNDevice dev = new BNDevice();
+            dev.Add(BNRWDataMap.RWOpt.O_READ, r1, ObjHelper.GetObjId(av, 11), 0, 0, 0, 0, 0, 0, "");
+            dev.Add(BNRWDataMap.RWOpt.O_READ, r2, ObjHelper.GetObjId(av, 12), 0, 0, 0, 0, 0, 0, "");
+            Assert.Throws<ApplicationException>(() => dev.Mod(BNRWDataMap.RWOpt.O_READ, r2, ObjHelper.GetObjId(av, 13), 0, 0, 0, 0, 0, 0, "", r1));
+            Assert.Equal(new[] { r1, r2 }, dev.lstMaps.Select(m => m.OptObjId));
+        }
+
         [Theory]
         [InlineData("c1-EDE.csv")]
         [InlineData("c1-HF1.xls")]
