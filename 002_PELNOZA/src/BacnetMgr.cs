@@ -501,10 +501,10 @@ namespace PELNOZA
             uint netNumber = Convert.ToUInt32(dataRow["NetNumber"].ToString());
             uint deviceId = Convert.ToUInt32(dataRow["DeviceId"].ToString());
             // The placeholder name is built from the key. For example, driver 3, net 1, device 5
-            // gives "User-Define[I15]", and any other driver uses M. The net number and device id
-            // are joined with no separator, so net 1 device 15 and net 11 device 5 both give
-            // "[I115]".
-            string strName = ObjHelper.Localize("User-Define") + "[" + (driverId == 3 ? "I" : "M") + netNumber.ToString() + deviceId.ToString() + "]";
+            // gives "User-Define[I1-5]", and any other driver uses M. The net number and device id
+            // are joined with a hyphen, so net 1 device 15 gives "[I1-15]" and net 11 device 5
+            // gives "[I11-5]".
+            string strName = ObjHelper.Localize("User-Define") + "[" + (driverId == 3 ? "I" : "M") + netNumber.ToString() + "-" + deviceId.ToString() + "]";
             if (dataRow.Table.TableName == "BACnetDevList")//BACnetDevList
             {
                 string strDevName = dataRow.Table.Columns.Contains("DevName") ? dataRow["DevName"].ToString() : strName;
