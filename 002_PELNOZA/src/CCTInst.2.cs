@@ -41,7 +41,7 @@ namespace PELNOZA
                         // A bool becomes 1 or 0, a float is used as is, and any other type is read
                         // as its enum value.
                         dd = inports[i - 1].prevalue.DataType == (UInt32)CCTUnitMgr.DATA_TYPE.DT_BOOL ? (inports[i - 1].prevalue.bBool ? 1 : 0) : (inports[i - 1].prevalue.DataType == (UInt32)CCTUnitMgr.DATA_TYPE.DT_FLOAT ? inports[i - 1].prevalue.dFloat : inports[i - 1].prevalue.iEnum);
-                        new_expression = new_expression.Replace("$" + (i - 1).ToString(), dd.ToString());
+                        new_expression = new_expression.Replace("$" + (i - 1).ToString(), dd.ToString("0.####################################", System.Globalization.CultureInfo.InvariantCulture));
                     }
                 }
 
