@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
+using System.Globalization;
 using System.Runtime.InteropServices;
 
 namespace PELNOZA
@@ -1086,9 +1087,9 @@ namespace PELNOZA
                     // type uses its enum slot.
                     double value = ((inports[i - 1].prevalue.DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_BOOL)) ? (inports[i - 1].prevalue.bBool ? 1 : 0) :
                         ((inports[i - 1].prevalue.DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_FLOAT)) ? (inports[i - 1].prevalue.dFloat) : inports[i - 1].prevalue.iEnum;
-                    // The number is formatted with the current culture, and each placeholder is
+                    // The number is formatted with the invariant culture, and each placeholder is
                     // replaced everywhere it occurs in the formula.
-                    formula = formula.Replace("$" + (i - 1), value.ToString());
+                    formula = formula.Replace("$" + (i - 1), value.ToString(CultureInfo.InvariantCulture));
                 }
             }
             // Substitution is skipped when there are no inputs or outputs, but the formula is
@@ -1127,7 +1128,7 @@ namespace PELNOZA
                 {
                     double value = ((inports[i - 1].prevalue.DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_BOOL)) ? (inports[i - 1].prevalue.bBool ? 1 : 0) :
                         ((inports[i - 1].prevalue.DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_FLOAT)) ? (inports[i - 1].prevalue.dFloat) : inports[i - 1].prevalue.iEnum;
-                    formula = formula.Replace("$" + (i - 1), value.ToString());
+                    formula = formula.Replace("$" + (i - 1), value.ToString(CultureInfo.InvariantCulture));
                 }
             }
             double tmp = calc_express_real(Encoding.ASCII.GetBytes(formula + "\n"));
