@@ -761,8 +761,12 @@ namespace PELNOZA
             AddTypeStrMaps("g/cu meter", DATA_TYPE.DT_FLOAT);
             AddTypeStrMaps("A", DATA_TYPE.DT_FLOAT);
             AddTypeStrMaps("A m", DATA_TYPE.DT_FLOAT);
+            AddTypeStrMaps("% open", DATA_TYPE.DT_FLOAT);
             AddTypeStrMaps("% closed", DATA_TYPE.DT_FLOAT);
             AddTypeStrMaps("% Cmd", DATA_TYPE.DT_FLOAT);
+            AddTypeStrMaps("A/m", DATA_TYPE.DT_FLOAT);
+            AddTypeStrMaps("cm", DATA_TYPE.DT_FLOAT);
+            AddTypeStrMaps("kW", DATA_TYPE.DT_FLOAT);
             AddTypeStrMaps("m", DATA_TYPE.DT_FLOAT);
             AddTypeStrMaps("ms", DATA_TYPE.DT_FLOAT);
             AddTypeStrMaps("kJ/kg", DATA_TYPE.DT_FLOAT);
