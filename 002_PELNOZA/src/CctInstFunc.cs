@@ -140,7 +140,7 @@ namespace PELNOZA
             string strKey = Json2Cct.GetInstance().simuFuncId.ToString() + rect.rectid.ToString();
 
             //按照算法和输入输出参数顺序对应1
-            if (indexLastInput >= inports.Count && indexDevCnt >= outports.Count)
+            if (inports.Count >= indexLastInput && outports.Count >= indexDevCnt)
             {
                 // The common inputs follow the devCnt device pairs. For example, with devCnt 3 the
                 // input is port 6 and rotateTime is port 12.
