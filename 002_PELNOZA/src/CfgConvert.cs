@@ -272,8 +272,8 @@ namespace PELNOZA
             
             for (int i = 0; i < columnCnt; i++)
             {
-                CheckFormat(columnOffset1 < columns.Count && columns.Count - columnOffset1 >= ((columns[0] & (byte)0xF0) >> 4) + 1);
-                List<byte> column = columns.GetRange(columnOffset1, ((columns[0] & (byte)0xF0) >> 4) + 1);
+                CheckFormat(columnOffset1 < columns.Count && columns.Count - columnOffset1 >= ((columns[columnOffset1] & (byte)0xF0) >> 4) + 1);
+                List<byte> column = columns.GetRange(columnOffset1, ((columns[columnOffset1] & (byte)0xF0) >> 4) + 1);
                 byte type = (byte)(column[0] & 0x0F);
                 // The type nibble is saved first and then replaced with the reference type, so the
                 // generic decoder resolves the bytes as a pooled name.
@@ -679,7 +679,9 @@ namespace PELNOZA
             byte len = (byte)ValueLength.FIELD_1B;
             GetValueLength(value, ref len);
             buf.Add((byte)(len | (byte)ContentType.TYPE_INT8));
-            if (len == (byte)ValueLength.FIELD_1B)
+            if (len == (byte)ValueLength.FIELD_2B)
+                buf.AddRange(BitConverter.GetBytes((ushort)value));
+            else if (len == (byte)ValueLength.FIELD_1B)
                 buf.Add((byte)value);
             return buf;
         }
