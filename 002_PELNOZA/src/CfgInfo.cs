@@ -1614,7 +1614,7 @@ namespace PELNOZA
 
                 dpTmp.Add("ObjectIdentifier", ObjHelper.GetObjId(cat, num).ToString());
                 dpTmp.Add("ObjectName", rowTmp.GetCell(2).StringCellValue);
-                dpTmp.Add("Description", rowTmp.GetCell(5).StringCellValue);
+                if (rowTmp.GetCell(5) != null) dpTmp.Add("Description", rowTmp.GetCell(5).StringCellValue);
                 // DeviceType is always set to empty, so any existing device type is replaced on
                 // update.
                 dpTmp.Add("DeviceType", "");
