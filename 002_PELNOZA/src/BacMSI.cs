@@ -97,7 +97,7 @@ namespace PELNOZA
                 Priority = Convert.ToUInt32(value);
 
             if (name == "COVIncrement" && LibHelper.IsNumeric(value))
-                CovInc = Convert.ToDouble(value.Replace("，", "."));
+                CovInc = Convert.ToDouble(value.Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
 
             if (name == "FuncDescription")
                 FuncDesc = value.Trim();
@@ -109,19 +109,19 @@ namespace PELNOZA
                 ObjectDesc = value.Trim();
 
             if (name == "MaxPresValue" && LibHelper.IsNumeric(value))
-                MaxPresValue = Convert.ToDouble(value.Replace("，", "."));
+                MaxPresValue = Convert.ToDouble(value.Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
 
             if (name == "MinPresValue" && LibHelper.IsNumeric(value))
-                MinPresValue = Convert.ToDouble(value.Replace("，", "."));
+                MinPresValue = Convert.ToDouble(value.Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
 
             if (name == "Units" && LibHelper.IsUnsign(value))
                 Unit = Convert.ToUInt32(value);
 
             if (name == "Resolution" && LibHelper.IsNumeric(value))
-                Resolution = Convert.ToDouble(value.Replace("，", "."));
+                Resolution = Convert.ToDouble(value.Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
 
             if (name == "RelinquishDefault" && LibHelper.IsNumeric(value))
-                ReDft = Convert.ToDouble(value.Replace("，", "."));
+                ReDft = Convert.ToDouble(value.Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
 
             // Numeric text converts to true when nonzero, other text must be "True"/"False", and
             // any other text makes Convert.ToBoolean throw FormatException.

@@ -5,6 +5,7 @@ using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 
 namespace PELNOZA
@@ -102,11 +103,11 @@ namespace PELNOZA
             if (name == "ObjectName") ObjectName = value.Trim();
             if (name == "Description") ObjectDesc = value.Trim();
             // A comma is turned into a dot before parsing, so "1,5" is read as 1.5.
-            if (name == "MaxPresValue" && LibHelper.IsNumeric(value)) MaxPresValue = Convert.ToDouble(value.Replace(',', '.'));
-            if (name == "MinPresValue" && LibHelper.IsNumeric(value)) MinPresValue = Convert.ToDouble(value.Replace(',', '.'));
+            if (name == "MaxPresValue" && LibHelper.IsNumeric(value)) MaxPresValue = Convert.ToDouble(value.Replace(',', '.'), CultureInfo.InvariantCulture);
+            if (name == "MinPresValue" && LibHelper.IsNumeric(value)) MinPresValue = Convert.ToDouble(value.Replace(',', '.'), CultureInfo.InvariantCulture);
             if (name == "Units" && LibHelper.IsUnsign(value)) Unit = Convert.ToUInt32(value);
-            if (name == "Resolution" && LibHelper.IsNumeric(value)) Resolution = Convert.ToDouble(value.Replace(',', '.'));
-            if (name == "RelinquishDefault" && LibHelper.IsNumeric(value)) ReDft = Convert.ToDouble(value.Replace(',', '.'));
+            if (name == "Resolution" && LibHelper.IsNumeric(value)) Resolution = Convert.ToDouble(value.Replace(',', '.'), CultureInfo.InvariantCulture);
+            if (name == "RelinquishDefault" && LibHelper.IsNumeric(value)) ReDft = Convert.ToDouble(value.Replace(',', '.'), CultureInfo.InvariantCulture);
             // A numeric value is true when it is nonzero. Any other text must be "true" or
             // "false", or Convert.ToBoolean throws.
             if (name == "Polarity") Polarity = LibHelper.IsNumeric(value) ? Convert.ToBoolean(Convert.ToInt32(value)) : Convert.ToBoolean(value);
@@ -443,7 +444,16 @@ namespace PELNOZA
                     if (ms.CmdIdx != CmdIndex)
                         continue;
 
-                    if (!isMSValid(ms, lstMS, CmdIndex))
+                    DevMS chk = new DevMS();
+                    chk.SetValue("DevName", ms.Name);
+                    chk.SetValue("DeviceType", ms.Type.ToString());
+                    chk.SetValue("Function", ms.RFunc.ToString());
+                    chk.SetValue("RegAddr", ms.RegAddr.ToString());
+                    chk.SetValue("RegCount", ms.RegCount.ToString());
+                    foreach (KeyValuePair<string, string> prop in dicProps)
+                        chk.SetValue(prop.Key, prop.Value);
+
+                    if (!isMSValid(chk, lstMS, CmdIndex))
                         throw new ApplicationException(LanguageHelper.Globalization("Duplicate Register addresses exist, please check!"));
 
                     BacSerMgr.GetInstance().Database_Revision_Inc();
@@ -679,7 +689,7 @@ namespace PELNOZA
                 if (m.Type != ms.Type)
                     return false;
 
-                if (CmdIndex == ms.CmdIdx)
+                if (CmdIndex == m.CmdIdx)
                     continue;
 
                 if (m.RFunc != ms.RFunc)

@@ -117,6 +117,20 @@ namespace Tests.PELNOZA
             Assert.Equal(new[] { r1, r2 }, dev.lstMaps.Select(m => m.OptObjId));
         }
 
+        [Fact]
+        public void DevModelMgr_refuses_a_command_moved_onto_another_commands_registers()
+        {
+            NewCfg(dir, "c1", ObjHelper.HLDTYPE.HD2);
+            DevModelMgr dm = DevModelMgr.GetInstance();
+            uint first = CmdIdxMgr.GetInstance().GetNewCmdIdx();
+            dm.AddMS(new Dictionary<string, string> { { "DevName", "M1" }, { "DeviceType", "101" }, { "Function", "3" }, { "RegAddr", "0" }, { "RegCount", "4" }, { "CommandIndex", first.ToString() } });
+            uint second = CmdIdxMgr.GetInstance().GetNewCmdIdx();
+            dm.AddMS(new Dictionary<string, string> { { "DevName", "M1" }, { "DeviceType", "101" }, { "Function", "3" }, { "RegAddr", "10" }, { "RegCount", "4" }, { "CommandIndex", second.ToString() } });
+            dm.ModMS(new Dictionary<string, string> { { "DevName", "M1" }, { "DeviceType", "101" }, { "Function", "3" }, { "RegAddr", "11" }, { "RegCount", "4" } }, second);
+            Assert.Throws<ApplicationException>(() => dm.ModMS(new Dictionary<string, string> { { "DevName", "M1" }, { "DeviceType", "101" }, { "Function", "3" }, { "RegAddr", "2" }, { "RegCount", "4" } }, second));
+            Assert.Equal(new uint[] { 0, 11 }, dm.GetModelByType(101).Select(m => m.RegAddr));
+        }
+
         [Theory]
         [InlineData("c1-EDE.csv")]
         [InlineData("c1-HF1.xls")]
