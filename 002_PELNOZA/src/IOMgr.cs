@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 
 using SYLETIX;
 
@@ -109,13 +110,13 @@ namespace PELNOZA
                 else if (itr.Key == "Offset1")
                 {
                     // A comma decimal separator is turned into a point before conversion, so "1,5"
-                    // and "1.5" are both read as 1.5. This assumes the current culture reads a
-                    // point as the decimal mark.
-                    ioUnit.offset1 = Convert.ToDouble(itr.Value.Replace(',', '.'));
+                    // and "1.5" are both read as 1.5. The point is read as the decimal mark
+                    // regardless of the current culture.
+                    ioUnit.offset1 = Convert.ToDouble(itr.Value.Replace(',', '.'), CultureInfo.InvariantCulture);
                 }
                 else if (itr.Key == "Offset2")
                 {
-                    ioUnit.offset2 = Convert.ToDouble(itr.Value.Replace(',', '.'));
+                    ioUnit.offset2 = Convert.ToDouble(itr.Value.Replace(',', '.'), CultureInfo.InvariantCulture);
                 }
             }
 
@@ -190,11 +191,11 @@ namespace PELNOZA
                     ioUnit.TableId = Convert.ToInt32(itr.Value);
                 else if (itr.Key == "Offset1")
                 {
-                    ioUnit.offset1 = Convert.ToDouble(itr.Value.Replace(',','.'));
+                    ioUnit.offset1 = Convert.ToDouble(itr.Value.Replace(',','.'), CultureInfo.InvariantCulture);
                 }
                 else if (itr.Key == "Offset2")  //增加修正，2012-8-31
                 {
-                    ioUnit.offset2 = Convert.ToDouble(itr.Value.Replace(',', '.'));
+                    ioUnit.offset2 = Convert.ToDouble(itr.Value.Replace(',', '.'), CultureInfo.InvariantCulture);
                 }
 
             }
@@ -394,9 +395,9 @@ namespace PELNOZA
 
             // Tables without offset columns load with both offsets left at 0.
             if(dr.Table.Columns.Contains("Offset1")) 
-                ioUnit.offset1 = Convert.ToDouble(dr["Offset1"].ToString().Replace(',','.'));
+                ioUnit.offset1 = Convert.ToDouble(dr["Offset1"].ToString().Replace(',','.'), CultureInfo.InvariantCulture);
             if (dr.Table.Columns.Contains("Offset2"))
-                ioUnit.offset2 = Convert.ToDouble(dr["Offset2"].ToString().Replace(',','.'));
+                ioUnit.offset2 = Convert.ToDouble(dr["Offset2"].ToString().Replace(',','.'), CultureInfo.InvariantCulture);
 
             lstIOs.Add(ioUnit);
 

@@ -427,9 +427,9 @@ namespace PELNOZA
                 if (row.Table.Columns.Contains("TableId")) map.TabId = Convert.ToUInt32(row["TableId"].ToString());
                 map.offset1 = map.offset2 = 0;
                 // Commas are turned into dots so decimals written with a comma still parse;
-                // Convert still follows the current culture.
-                if (row.Table.Columns.Contains("Offset1")) map.offset1 = Convert.ToDouble(row["Offset1"].ToString().Replace(',', '.'));
-                if (row.Table.Columns.Contains("Offset2")) map.offset2 = Convert.ToDouble(row["Offset2"].ToString().Replace(',', '.'));
+                // the point is read as the decimal mark in any culture.
+                if (row.Table.Columns.Contains("Offset1")) map.offset1 = Convert.ToDouble(row["Offset1"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
+                if (row.Table.Columns.Contains("Offset2")) map.offset2 = Convert.ToDouble(row["Offset2"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                 ObjHelper.OBJECT_TYPE objType = ObjHelper.GetObjType(map.ObjectIdentifier);
                 // Binary objects and coil functions default to mask 0, meaning the whole coil or
                 // bit. Registers default to 0xFFFF, the full 16 bits. A BitMask column overrides
@@ -547,8 +547,8 @@ namespace PELNOZA
                 map.TabId = 0;
                 if (row.Table.Columns.Contains("TableId")) map.TabId = Convert.ToUInt32(row["TableId"].ToString());//加入TabId字段
                 map.offset1 = map.offset2 = 0;
-                if (row.Table.Columns.Contains("Offset1")) map.offset1 = Convert.ToDouble(row["Offset1"].ToString().Replace(',', '.'));//加入Offset1
-                if (row.Table.Columns.Contains("Offset2")) map.offset2 = Convert.ToDouble(row["Offset2"].ToString().Replace(',', '.'));//加入Offset2
+                if (row.Table.Columns.Contains("Offset1")) map.offset1 = Convert.ToDouble(row["Offset1"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);//加入Offset1
+                if (row.Table.Columns.Contains("Offset2")) map.offset2 = Convert.ToDouble(row["Offset2"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);//加入Offset2
                 ObjHelper.OBJECT_TYPE objType = ObjHelper.GetObjType(map.ObjectIdentifier);
                 map.BitMask = (UInt16)((objType >= ObjHelper.OBJECT_TYPE.BINARY_INPUT && objType <= ObjHelper.OBJECT_TYPE.BINARY_VALUE) || ObjHelper.IsModbusCoilFunc(map.WFunc) ? 0 : 0xFFFF);
                 if (row.Table.Columns.Contains("BitMask")) map.BitMask = Convert.ToUInt16(row["BitMask"].ToString());//加入BitMask字段

@@ -390,8 +390,8 @@ namespace NORTANIX
                 uint oident = ObjMgr.GetInstance().GetIdByName(this.textEditObjAsso.Text, ObjHelper.OBJECT_TYPE.OBJECT_NULL, false);
                 uint linear = (uint)(LinearTabMgr.GetInstance().GetIdByName(this.comboBoxEditLinear.Text.Trim()));
                 // A comma is accepted as the decimal sign and turned into a dot before parsing.
-                double offset1 = Convert.ToDouble(this.textEditOffset1.Text.Trim().Replace(',', '.'));
-                double offset2 = Convert.ToDouble(this.textEditOffset2.Text.Trim().Replace(',', '.'));
+                double offset1 = Convert.ToDouble(this.textEditOffset1.Text.Trim().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
+                double offset2 = Convert.ToDouble(this.textEditOffset2.Text.Trim().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                 string funDesc = this.memoExEditDesc.Text.Trim();
                 // The description box can show the register description as placeholder text. If
                 // that text comes back as the value, an empty description is stored instead.
