@@ -587,9 +587,9 @@ namespace PELNOZA
                                 panel.unitDataType = func.rects[j].ports[0].unitDataType;
                                 panel.unit = func.rects[j].ports[0].strunit;
                                 panel.portId = func.rects[j].id + "." + func.rects[j].ports[0].id;
-                                // This assumes the first port has a previous value; otherwise the
-                                // key is missing and the lookup throws.
-                                panel.value = debugValue.dicData[func.rects[j].id + "." + func.rects[j].ports[0].id];
+                                // When the first port has no previous value yet, the panel shows
+                                // "null".
+                                panel.value = debugValue.dicData.ContainsKey(func.rects[j].id + "." + func.rects[j].ports[0].id) ? debugValue.dicData[func.rects[j].id + "." + func.rects[j].ports[0].id] : "null";
                                 panel.type = (int)func.rects[j].ports[0].action == 0 ? "output" : "input";
                                 panel.outofservice = "false";
                                 debugValue.listMonitPanel.Add(panel);
