@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using SYLETIX;
 using static SYLETIX.ObjHelper;
@@ -363,9 +364,9 @@ namespace PELNOZA
             else
                 tabUnit.TabName = dr["tablename"].ToString();
             // Commas become dots before parsing, so values saved in a comma-decimal locale still
-            // read back; the parse itself uses the current culture.
-            tabUnit.ColletcValue = Convert.ToDouble(dr["CollectValue"].ToString().Replace(',', '.'));
-            tabUnit.ConvertValue = Convert.ToDouble(dr["ConvertValue"].ToString().Replace(',', '.'));
+            // read back; the parse itself uses the invariant culture.
+            tabUnit.ColletcValue = Convert.ToDouble(dr["CollectValue"].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
+            tabUnit.ConvertValue = Convert.ToDouble(dr["ConvertValue"].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
             List<LTabUnit> tabUnits = new List<LTabUnit>();
             string key = tabUnit.TabName;
             if (!dicTabs.ContainsKey(key)) dicTabs.Add(key, tabUnits);
@@ -388,8 +389,8 @@ namespace PELNOZA
                 LTabUnit tabUnit = new LTabUnit();
                 tabUnit.TabId = mId;
                 tabUnit.TabName = dr["tablename"].ToString();
-                tabUnit.ColletcValue = Convert.ToDouble(dr["CollectValue"].ToString().Replace(',', '.'));
-                tabUnit.ConvertValue = Convert.ToDouble(dr["ConvertValue"].ToString().Replace(',', '.'));
+                tabUnit.ColletcValue = Convert.ToDouble(dr["CollectValue"].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
+                tabUnit.ConvertValue = Convert.ToDouble(dr["ConvertValue"].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
                 tabUnits.Add(tabUnit);
             }
             tabUnits.Sort((l1, l2) => { return l1.ColletcValue.CompareTo(l2.ColletcValue); });

@@ -131,6 +131,28 @@ namespace Tests.PELNOZA
             Assert.Equal(new uint[] { 0, 11 }, dm.GetModelByType(101).Select(m => m.RegAddr));
         }
 
+        [Fact]
+        public void A_linear_table_reads_its_fractional_values_back_under_a_comma_decimal_culture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                CfgInfo ci = NewCfg(dir, "c1", ObjHelper.HLDTYPE.HD2);
+                LinearTabMgr.GetInstance().Add("NTC", 1.5, 20.25);
+                ci.SaveDataBase();
+
+                new CfgInfo("c1", dir);
+                DataRow row = LinearTabMgr.GetInstance().GetDataTable().Select("tablename = 'NTC'")[0];
+                Assert.Equal(1.5, Convert.ToDouble(row["CollectValue"]));
+                Assert.Equal(20.25, Convert.ToDouble(row["ConvertValue"]));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         [Theory]
         [InlineData("c1-EDE.csv")]
         [InlineData("c1-HF1.xls")]
