@@ -148,8 +148,7 @@ namespace PELNOZA
             IEnumerable<MLSDataMap> mMapShows = mMapList;
             foreach (MLSDataMap mMap in mMapShows)
             {
-                // With no di every mapping is exported, but the DeviceAlias cell reads di.MLSName,
-                // so a null di cannot get past that column.
+                // With no di every mapping is exported, and the DeviceAlias cell is left empty.
                 if (di != null && mMap.Port != di.Port) continue;
 
                 strHList.Clear();
@@ -162,7 +161,7 @@ namespace PELNOZA
                             strHList.Add(ObjMgr.GetInstance().GetNameById(mMap.ObjectIdentifier, false) + ",");
                             break;
                         case "DeviceAlias":
-                            strHList.Add(di.MLSName.Replace('_', ' ') + ",");
+                            strHList.Add((di != null ? di.MLSName.Replace('_', ' ') : "") + ",");
                             break;
                         case "RegName":
                             // Modbus function codes become area prefixes: 1 becomes 0X, 2 becomes
