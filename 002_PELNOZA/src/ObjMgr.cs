@@ -244,7 +244,7 @@ namespace PELNOZA
                 ObjHelper.OBJECT_TYPE.OT_TRENDLOG,
             };
 
-            foreach (var prop in dicProps)
+            foreach (var prop in dicProps.ToList())
             {
                 if (prop.Key == "ObjectName")
                 {
@@ -270,17 +270,16 @@ namespace PELNOZA
                     ExistName = true;
                     if (canGenName)
                     {
-                        // Replacing the entry changes the dictionary during its own foreach. This
-                        // is only allowed because the break below leaves the loop before the
-                        // enumerator advances again.
+                        // Replacing the entry changes the dictionary. This is allowed because the
+                        // loop walks a copy of the entries, not the dictionary itself.
                         string existName = GetUsableName(prop.Value);
                         dicProps.Remove(prop.Key);
                         dicProps.Add("ObjectName", existName);
                     }
                     else if (IsNameExist(prop.Value)) throw new ApplicationException(string.Format(LanguageHelper.Globalization("Object name < {0} > already exists, please check"), prop.Value));
-                    // The loop stops at the name, so an ObjectIdentifier that comes after the name
-                    // in dictionary order is not checked here.
-                    break;
+                    // The loop goes on past the name, so an ObjectIdentifier that comes after the
+                    // name in dictionary order is checked too.
+                    continue;
                 }
                 else if (prop.Key == "ObjectIdentifier")
                 {
@@ -399,9 +398,9 @@ namespace PELNOZA
                         lstObj.Insert(index, model);
                         throw new ApplicationException(LanguageHelper.Globalization("The object name is not legal, please check"));
                     }
-                    // Leaving the loop at the name key means any ObjectIdentifier entry after it
-                    // in the dictionary is never checked.
-                    break;
+                    // The loop goes on past the name key, so any ObjectIdentifier entry after it
+                    // in the dictionary is checked too.
+                    continue;
                 }
                 else if (prop.Key == "ObjectIdentifier")
                 {

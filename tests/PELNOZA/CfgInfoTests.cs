@@ -106,6 +106,22 @@ namespace Tests.PELNOZA
         }
 
         [Fact]
+        public void ObjMgr_refuses_an_object_id_already_in_use()
+        {
+            NewCfg(dir, "c1", ObjHelper.HLDTYPE.HD2);
+            ObjMgr om = ObjMgr.GetInstance();
+            var av = ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE;
+            uint id = 0;
+            foreach (uint inst in new uint[] { 1, 2 })
+                om.Add(av, new Dictionary<string, string> { { "ObjectName", "av" + inst }, { "ObjectIdentifier", ObjHelper.GetObjId(av, inst).ToString() } }, ref id);
+            string used = ObjHelper.GetObjId(av, 1).ToString();
+            Assert.Throws<ApplicationException>(() => om.Add(av, new Dictionary<string, string> { { "ObjectName", "av_new" }, { "ObjectIdentifier", used } }, ref id));
+            Assert.Throws<ApplicationException>(() => om.Mod(av, 1, new Dictionary<string, string> { { "ObjectName", "av_two" }, { "ObjectIdentifier", used } }));
+            Assert.Equal(2, om.GetObjCount(av));
+            Assert.Equal("av2", om.GetObjValue(av, 1, "ObjectName"));
+        }
+
+        [Fact]
         public void A_bacnet_link_moved_onto_a_remote_object_already_linked_is_refused()
         {
             var av = ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE;
