@@ -382,6 +382,8 @@ namespace PELNOZA
             if ((string.IsNullOrEmpty(name) || value == null || value.Equals(DBNull.Value) || string.IsNullOrEmpty(value.ToString())) && name != "ProgramType" && name != "LuaShare")
                 return ret;
 
+            if (value == null)
+                value = DBNull.Value;
             string strval = value.ToString().Trim();
 
             if (name == "DriverId" || name == "ObjectType" ||
