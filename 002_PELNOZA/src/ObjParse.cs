@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Text.RegularExpressions;
@@ -13,6 +14,7 @@ namespace PELNOZA
     {
         public static DataTable dtLastPgm;
         public static Dictionary<uint, string> dicLastPgmBind;
+        private static bool lastPgmIsOrder;
 
         #region 数据解析相关
         /// <summary>
@@ -858,7 +860,7 @@ namespace PELNOZA
                 // A row whose JSON fails to parse throws out of this method, because the try block
                 // covers only the per-reference loop.
                 JObject o = JObject.Parse(strJson);
-                JArray list_objs = JArray.Parse(o["list_reference"].ToString());
+                JArray list_objs = o["list_reference"] as JArray ?? new JArray();
                 foreach (JObject obj in list_objs)
                 {
                     try
@@ -1090,7 +1092,7 @@ namespace PELNOZA
             // time. Scanning every Instance text against every object name is the costly step this
             // avoids. The cached dictionary is returned by reference, so a caller that edits it
             // changes the cache.
-            if (dtLastPgm != null && dicLastPgmBind != null && LibHelper.CompareDataTable(dt, dtLastPgm, true))
+            if (dtLastPgm != null && dicLastPgmBind != null && lastPgmIsOrder == isOrder && LibHelper.CompareDataTable(dt, dtLastPgm, true))
                 return dicLastPgmBind;
             try
             {
@@ -1150,7 +1152,8 @@ namespace PELNOZA
                 }
                 // The cache is written only after every row has been processed. A throw part way
                 // through leaves the previous cache in place.
-                dtLastPgm = dt;
+                dtLastPgm = dt.Copy();
+                lastPgmIsOrder = isOrder;
                 dicLastPgmBind = objBindStrs;
             }
             catch (Exception)
@@ -1413,7 +1416,7 @@ namespace PELNOZA
                     // Real, and choice picks which one applies. "null" is written as Choice 2 with
                     // zeros.
                     if (tmp[3] != "null")
-                        o_TimeValue["Value"] = new JObject(new JProperty("Int64", Convert.ToDouble(tmp[3].Replace(',', '.'))), new JProperty("Real", Convert.ToDouble(tmp[3].Replace(',', '.'))), new JProperty("Choice", choice));
+                        o_TimeValue["Value"] = new JObject(new JProperty("Int64", Convert.ToDouble(tmp[3].Replace(',', '.'), CultureInfo.InvariantCulture)), new JProperty("Real", Convert.ToDouble(tmp[3].Replace(',', '.'), CultureInfo.InvariantCulture)), new JProperty("Choice", choice));
                     else
                         o_TimeValue["Value"] = new JObject(new JProperty("Int64", 0), new JProperty("Real", 0.0), new JProperty("Choice", 2));
                     time_values.Add(o_TimeValue);
@@ -1490,10 +1493,9 @@ namespace PELNOZA
                         choice = Convert.ToInt32(item2["Value"]["Choice"]);
                         if (choice == 0)
                             strValue = item2["Value"]["Int64"].ToString();
-                        // Choice 1 also reads Int64 here, unlike the weekly parser, which reads
-                        // Real.
+                        // Choice 1 reads Real, as in the weekly parser.
                         if (choice == 1)
-                            strValue = item2["Value"]["Int64"].ToString();
+                            strValue = item2["Value"]["Real"].ToString();
                         wk.Add(time.ToString("HH:mm:ss") + " " + strValue);
                     }
                     lstExcept.Add(wk);
@@ -1579,7 +1581,7 @@ namespace PELNOZA
                         new JProperty("Sec", Convert.ToUInt32(tmp[2])),
                         new JProperty("Hundredths", 0));
                     if (tmp[3] != "null")
-                        o_TimeValue["Value"] = new JObject(new JProperty("Int64", Convert.ToDouble(tmp[3].Replace(',', '.'))), new JProperty("Real", Convert.ToDouble(tmp[3].Replace(',', '.'))), new JProperty("Choice", choice));
+                        o_TimeValue["Value"] = new JObject(new JProperty("Int64", Convert.ToDouble(tmp[3].Replace(',', '.'), CultureInfo.InvariantCulture)), new JProperty("Real", Convert.ToDouble(tmp[3].Replace(',', '.'), CultureInfo.InvariantCulture)), new JProperty("Choice", choice));
                     else
                         o_TimeValue["Value"] = new JObject(new JProperty("Int64", 0), new JProperty("Real", 0.0), new JProperty("Choice", 2));
                     arrayTV.Add(o_TimeValue);
