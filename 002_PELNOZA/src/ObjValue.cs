@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 
 using SYLETIX;
@@ -78,13 +79,13 @@ namespace PELNOZA
             if (mObjType == OBJECT_TYPE.OBJ_ANALOG_INPUT || mObjType == OBJECT_TYPE.OBJ_ANALOG_OUTPUT)
             {
                 string minval = omod.GetValue("MinPresValue").ToString();
-                mMinValue = Convert.ToDouble(minval.Replace(',', '.'));
+                mMinValue = Convert.ToDouble(minval.Replace(',', '.'), CultureInfo.InvariantCulture);
 
                 string maxval = omod.GetValue("MaxPresValue").ToString();
-                mMaxValue = Convert.ToDouble(maxval.Replace(',', '.'));
+                mMaxValue = Convert.ToDouble(maxval.Replace(',', '.'), CultureInfo.InvariantCulture);
 
                 string resval = omod.GetValue("Resolution").ToString();
-                mResolution = Convert.ToDouble(resval.Replace(',', '.'));
+                mResolution = Convert.ToDouble(resval.Replace(',', '.'), CultureInfo.InvariantCulture);
             }
             if (mObjType == OBJECT_TYPE.OBJ_BINARY_INPUT || mObjType == OBJECT_TYPE.OBJ_BINARY_OUTPUT || mObjType == OBJECT_TYPE.OBJ_BINARY_VALUE)
             {
@@ -113,7 +114,7 @@ namespace PELNOZA
             if (mObjType == OBJECT_TYPE.OBJ_LARGE_ANALOG_VALUE)
             {
                 string maxval = omod.GetValue("MaxPresValue").ToString();
-                mMaxValue = Convert.ToDouble(maxval.Replace(',', '.'));
+                mMaxValue = Convert.ToDouble(maxval.Replace(',', '.'), CultureInfo.InvariantCulture);
             }
 
             // A RelinquishDefault that is not numeric leaves the type as VT_NIL, and SetPreValue
@@ -129,7 +130,7 @@ namespace PELNOZA
                     // The default keeps the unrounded value, and only the present value is rounded
                     // to the resolution. An analog value never reads Resolution, so its rounding
                     // uses 0.
-                    mPreValue.dVal = mDefValue.dVal = Convert.ToDouble(defval.Replace(',', '.'));
+                    mPreValue.dVal = mDefValue.dVal = Convert.ToDouble(defval.Replace(',', '.'), CultureInfo.InvariantCulture);
                     mPreValue.dVal = LibHelper.FRround(mPreValue.dVal, mResolution);
                 }
                 if (mObjType == OBJECT_TYPE.OBJ_BINARY_INPUT || mObjType == OBJECT_TYPE.OBJ_BINARY_OUTPUT ||
@@ -170,7 +171,7 @@ namespace PELNOZA
             // for a VT_BOOL object.
             if (pv != null && LibHelper.IsNumeric(pv.ToString()))
             {
-                double x = Convert.ToDouble(pv.ToString().Replace(',', '.'));
+                double x = Convert.ToDouble(pv.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
                 if (mPreValue.type == ValTypes.VT_BOOL) PriLevel[(int)priority - 1] = (x == 0 ? false : true);
                 // The cast drops the fraction, and for a negative x the result has no defined
                 // value.
