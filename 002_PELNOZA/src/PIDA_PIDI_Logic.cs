@@ -88,7 +88,7 @@ namespace PELNOZA
             double proportional = G * error;
             // ControlInt must not be zero here or the result is infinite or NaN.
             double derivative = Td * (MV - lastMV) / ControlInt;
-            double outputIncrement = proportional - derivative + (UMax + UMin) / ControlInt;
+            double outputIncrement = proportional - derivative;
             lastMV = MV;
 
             return outputIncrement;
