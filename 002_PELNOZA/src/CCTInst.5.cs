@@ -1075,8 +1075,8 @@ namespace PELNOZA
             double Td = inports[5].prevalue.dFloat;
             double DZ = inports[6].prevalue.dFloat;
 
-            double ControlInt = Convert.ToDouble(dicAttrs["ControlInt"].Replace("，", "."));
-            double StrokeTime = Convert.ToDouble(dicAttrs["StrokeTime"].Replace("，", "."));
+            double ControlInt = Convert.ToDouble(dicAttrs["ControlInt"].Replace(',', '.').Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
+            double StrokeTime = Convert.ToDouble(dicAttrs["StrokeTime"].Replace(',', '.').Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
 
             double ret = 0;
 

@@ -272,10 +272,10 @@ namespace PELNOZA
             double DZ = inports[6].prevalue.dFloat;
             double TSg = inports[7].prevalue.dFloat;
 
-            double UMax = Convert.ToDouble(dicAttrs["UMax"].Replace("，", "."));
-            double UMin = Convert.ToDouble(dicAttrs["UMin"].Replace("，", "."));
-            double ControlInt = Convert.ToDouble(dicAttrs["ControlInt"].Replace("，", "."));
-            double StrokeTime = Convert.ToDouble(dicAttrs["StrokeTime"].Replace("，", "."));
+            double UMax = Convert.ToDouble(dicAttrs["UMax"].Replace(',', '.').Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
+            double UMin = Convert.ToDouble(dicAttrs["UMin"].Replace(',', '.').Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
+            double ControlInt = Convert.ToDouble(dicAttrs["ControlInt"].Replace(',', '.').Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
+            double StrokeTime = Convert.ToDouble(dicAttrs["StrokeTime"].Replace(',', '.').Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
             Boolean MaxminEnable = false;
 
             // Only the exact text "true", after trimming, enables the limits. "True" or "1" leave
@@ -439,7 +439,7 @@ namespace PELNOZA
                 {
                     return;
                 }
-                double minpluse = (double)Convert.ToDouble(dicAttrs["MinPulse"].Replace("，", "."));
+                double minpluse = (double)Convert.ToDouble(dicAttrs["MinPulse"].Replace(',', '.').Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
                 // Zero or negative demand gives no pulse and leaves the banked remainder
                 // untouched.
                 double ti = (double)inports[0].prevalue.dFloat;//脉冲输出-量
@@ -504,7 +504,7 @@ namespace PELNOZA
                 {
                     double TimeConst = 0;
                     double FilterValue=1;                 //过滤系数
-                    TimeConst = Convert.ToDouble(dicAttrs["TimeConst"].Replace("，", ".").Trim());
+                    TimeConst = Convert.ToDouble(dicAttrs["TimeConst"].Replace(',', '.').Replace("，", ".").Trim(), System.Globalization.CultureInfo.InvariantCulture);
                     // FilterValue = 1 / (TimeConst/10 + 1), so TimeConst 0 passes the input
                     // straight through and larger values smooth more. Example: TimeConst 30 gives
                     // 0.25, so each output is 25% new input and 75% previous output. Negative

@@ -1339,7 +1339,7 @@ namespace PELNOZA
                                                 // so after a failed read the later values line up
                                                 // with the wrong ids. Values must parse as double
                                                 // once commas are turned into points.
-                                                debugValue.dicLineChart.Add(succPortId[idx++], Convert.ToDouble(v.ToString().Replace(',', '.')));
+                                                debugValue.dicLineChart.Add(succPortId[idx++], Convert.ToDouble(v.ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture));
                                             }
                                         }
 

@@ -707,9 +707,9 @@ namespace PELNOZA
                         {
                             if (dicAttrs.ContainsKey("TimeConst") && dicAttrs["TimeConst"] != null)
                             {
-                                // No culture is given, so this parse follows the current thread
-                                // culture, unlike the default-value parsing above.
-                                dat.AddRange(BitConverter.GetBytes(Convert.ToDouble(dicAttrs["TimeConst"].Replace(',', '.').Replace("，", ".").Trim())));
+                                // Parsed with the invariant culture, like the default-value
+                                // parsing above.
+                                dat.AddRange(BitConverter.GetBytes(Convert.ToDouble(dicAttrs["TimeConst"].Replace(',', '.').Replace("，", ".").Trim(), System.Globalization.CultureInfo.InvariantCulture)));
                             }
                         }
                         break;
@@ -723,7 +723,7 @@ namespace PELNOZA
                                 dat.AddRange(BitConverter.GetBytes(Convert.ToUInt16("0")));
                                 dat.AddRange(BitConverter.GetBytes(Convert.ToUInt32("0")));
                                 dat.AddRange(BitConverter.GetBytes(false));
-                                dat.AddRange(BitConverter.GetBytes(Convert.ToDouble(dicAttrs["TimeConst"].Replace(',', '.').Replace("，", ".").Trim())));
+                                dat.AddRange(BitConverter.GetBytes(Convert.ToDouble(dicAttrs["TimeConst"].Replace(',', '.').Replace("，", ".").Trim(), System.Globalization.CultureInfo.InvariantCulture)));
                             }
 
                         }
@@ -970,9 +970,8 @@ namespace PELNOZA
                     case (uint)RectUnit.BAC_OBJECT_TYPE.INS_DEVICE_STATE:
                         {
                             dat.AddRange(BitConverter.GetBytes(System.Convert.ToUInt16(Convert.ToUInt16(Convert.ToDouble(dicAttrs["Port"].ToString().Replace(',', '.'))))));
-                            // The DeviceId passes through ushort before widening to 4 bytes, so
-                            // ids above 65535 throw and are limited to that range.
-                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToUInt32(Convert.ToUInt16(Convert.ToDouble(dicAttrs["DeviceId"].ToString().Replace(',', '.'))))));
+                            // The DeviceId is written as 4 bytes.
+                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToUInt32(Convert.ToDouble(dicAttrs["DeviceId"].ToString().Replace(',', '.')))));
                         }
                         break;
                     case (uint)RectUnit.BAC_OBJECT_TYPE.INS_OBJ_PROPERTY:
@@ -1040,22 +1039,22 @@ namespace PELNOZA
                         {
                             // Four doubles and a one-byte bool, 33 bytes. Every key is required;
                             // one missing key stops the section where it is.
-                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["UMax"].Replace(',', '.'))));
-                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["UMin"].Replace(',', '.'))));
-                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["ControlInt"].Replace(',', '.'))));
-                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["StrokeTime"].Replace(',', '.'))));
+                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["UMax"].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture)));
+                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["UMin"].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture)));
+                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["ControlInt"].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture)));
+                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["StrokeTime"].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture)));
                             dat.AddRange(BitConverter.GetBytes(System.Convert.ToBoolean(dicAttrs["MaxminEnable"])));
                         }
                         break;
                     case (uint)RectUnit.BAC_OBJECT_TYPE.INS_PO:
                         {
-                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["MinPulse"].Replace(',', '.'))));
+                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["MinPulse"].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture)));
                         }
                         break;
                     case (uint)RectUnit.BAC_OBJECT_TYPE.INS_PIDI:
                         {
-                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["ControlInt"].Replace(',', '.'))));
-                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["StrokeTime"].Replace(',', '.'))));
+                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["ControlInt"].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture)));
+                            dat.AddRange(BitConverter.GetBytes(System.Convert.ToDouble(dicAttrs["StrokeTime"].Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture)));
                         }
                         break;
                     case (uint)RectUnit.BAC_OBJECT_TYPE.INS_VAR_BOOL:
