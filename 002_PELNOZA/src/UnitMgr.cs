@@ -206,8 +206,7 @@ namespace PELNOZA
             if (!string.IsNullOrEmpty(name))
             {
                 // The first matching entry wins, and all three languages are compared at once.
-                // Some Chinese names occur twice, such as "牛顿米" for ids 160 and 187 and "立方英尺/秒"
-                // for ids 85 and 141, so those names always resolve to the lower id.
+                // A name that occurred more than once would always resolve to the lower id.
                 foreach (UnitModel item in lstDftUM)
                 {
                     // The comparison is exact and case-sensitive, with no trimming. "Volts" does
@@ -440,7 +439,7 @@ namespace PELNOZA
             lstDftUM.Add(new UnitModel(27, "赫兹", @"hertz",@"герц"));//27
             lstDftUM.Add(new UnitModel(28, "克水/千克干空气", @"grams-of-water-per-kilogram-dry-air",@"грамм-воды-на-кг-сухого-воздуха"));//28
             lstDftUM.Add(new UnitModel(29, "相对湿度%", @"percent-relative-humidity",@"процентов-отн-влажности"));//29
-            lstDftUM.Add(new UnitModel(30, "千米", @"millimeters",@"миллиметры"));//30
+            lstDftUM.Add(new UnitModel(30, "毫米", @"millimeters",@"миллиметры"));//30
             lstDftUM.Add(new UnitModel(31, "米", @"meters",@"метры"));//31
             lstDftUM.Add(new UnitModel(32, "英寸", @"inches",@"дюймы"));//32
             lstDftUM.Add(new UnitModel(33, "英尺", @"feet",@"футы"));//33
@@ -458,7 +457,7 @@ namespace PELNOZA
             lstDftUM.Add(new UnitModel(45, "磅/分钟", @"pounds-mass-per-minute",@"фунты-в-минуту"));//45
             lstDftUM.Add(new UnitModel(46, "磅/小时", @"pounds-mass-per-hour",@"фунты-в-час"));//46
             lstDftUM.Add(new UnitModel(47, "瓦特", @"watts",@"ватт"));//47
-            lstDftUM.Add(new UnitModel(48, "千瓦", @"kilowatts",@"киловатт-ч"));//48
+            lstDftUM.Add(new UnitModel(48, "千瓦", @"kilowatts",@"киловатт"));//48
             lstDftUM.Add(new UnitModel(49, "兆瓦", @"megawatts",@"мегаватт"));//49
             lstDftUM.Add(new UnitModel(50, "英热单位/小时", @"btus-per-hour",@"бте-в-час"));//50
             lstDftUM.Add(new UnitModel(51, "马力", @"horsepower",@"лс"));//51
@@ -495,7 +494,7 @@ namespace PELNOZA
             lstDftUM.Add(new UnitModel(82, "公升", @"liters",@"л"));//82
             lstDftUM.Add(new UnitModel(83, "美加仑", @"us-gallons",@"америк-галлон"));//83
             lstDftUM.Add(new UnitModel(84, "立方英尺/分钟", @"cubic-feet-per-minute",@"куб-футов-в-мин"));//84
-            lstDftUM.Add(new UnitModel(85, "立方英尺/秒", @"cubic-meters-per-second",@"куб-м-в-секунду"));//85
+            lstDftUM.Add(new UnitModel(85, "立方米/秒", @"cubic-meters-per-second",@"куб-м-в-секунду"));//85
             lstDftUM.Add(new UnitModel(86, "英加仑/分钟", @"imperial-gallons-per-minute",@"импер-галлон-в-мин"));//86
             lstDftUM.Add(new UnitModel(87, "公升/秒", @"liters-per-second",@"л-в-с"));//87
             lstDftUM.Add(new UnitModel(88, "公升/分钟", @"liters-per-minute",@"л-в-мин"));//88
@@ -591,7 +590,7 @@ namespace PELNOZA
             lstDftUM.Add(new UnitModel(184, "弧度/秒", @"radians-per-second",@"радиан-в-секунду"));//174
             lstDftUM.Add(new UnitModel(185, "平方米/牛顿", @"square-meters-per-Newton",@"кв-метр-на-ньютон"));//175
             lstDftUM.Add(new UnitModel(186, "千克/立方米", @"kilograms-per-cubic-meter",@"килограмм-на-куб-метр"));//176
-            lstDftUM.Add(new UnitModel(187, "牛顿米", @"newton-seconds",@"ньютон-секунды"));//177
+            lstDftUM.Add(new UnitModel(187, "牛顿秒", @"newton-seconds",@"ньютон-секунды"));//177
             lstDftUM.Add(new UnitModel(188, "牛顿/米", @"newtons-per-meter",@"ньютон-на-метры"));//178
             lstDftUM.Add(new UnitModel(189, "瓦特/米/绝对温度", @"watts-per-meter-per-degree-Kelvin",@"ватт-на-метр-на-градус-кельвина"));//179
         }
