@@ -121,9 +121,9 @@ namespace NORTANIX
         {
             ObjHelper.HLDTYPE talnotixType = ObjHelper.str2hld(comboBoxEditDevVer.Text);
             ObjHelper.HMTYPE hmType = ObjHelper.str2hm(comboBoxEditDevVer.Text);
-            // Display name uses talnotix2Str(..., true) here but false in Download; keep these
+            // Display name uses talnotix2Str(..., false) here as in Download; keep these
             // consistent with the folder the files are written to.
-            string typeName = talnotixType != ObjHelper.HLDTYPE.UNKNOWN ? ObjHelper.talnotix2Str(talnotixType, true) : ObjHelper.hm2Str(hmType, false);
+            string typeName = talnotixType != ObjHelper.HLDTYPE.UNKNOWN ? ObjHelper.talnotix2Str(talnotixType, false) : ObjHelper.hm2Str(hmType, false);
             string key = comboBoxEditDevVer.Text;
             checkedListBoxControl.Items.Clear();
             if (dicVerList.ContainsKey(key))
