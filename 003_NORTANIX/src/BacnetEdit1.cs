@@ -246,6 +246,7 @@ namespace NORTANIX
         {
             var ni = e.Data.GetData(typeof(DevExpress.XtraNavBar.NavBarItemLink)) as DevExpress.XtraNavBar.NavBarItemLink;
             var row = (TreeListNode)e.Data.GetData(typeof(DevExpress.XtraTreeList.Nodes.TreeListNode));
+            if (ni == null && row == null) return;
             // A NavBar link carries the object id in its Tag. A tree node is resolved through its
             // name column instead. The value is taken as soon as the drag enters the field.
             mStateObjId = (ni == null) ? ObjMgr.GetInstance().GetIdByName(row[ObjHelper.Localize("名称")].ToString(), ObjHelper.OBJECT_TYPE.ALL) : Convert.ToUInt32(((DevExpress.XtraNavBar.NavElement)ni.Item).Tag.ToString());

@@ -448,6 +448,7 @@ namespace NORTANIX
         {
             NavBarItemLink link = e.Data.GetData(typeof(NavBarItemLink)) as NavBarItemLink;
             TreeListNode node = (TreeListNode)e.Data.GetData(typeof(TreeListNode));
+            if (link == null && node == null) return;
             UInt32 objId = link == null ? ObjMgr.GetInstance().GetIdByName(node[ObjHelper.Localize("名称")].ToString()) : Convert.ToUInt32(((NavElement)link.Item).Tag.ToString());
             ObjHelper.OBJECT_TYPE selType = ObjHelper.GetObjType(objId);
             IOUnit.IOPORTTYPE ioPortType = IOUnit.IOPORTTYPE.INVALID;

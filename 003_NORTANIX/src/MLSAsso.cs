@@ -411,6 +411,7 @@ namespace NORTANIX
         {
             NavBarItemLink link = e.Data.GetData(typeof(NavBarItemLink)) as NavBarItemLink;
             TreeListNode node = (TreeListNode)e.Data.GetData(typeof(TreeListNode));
+            if (link == null && node == null) return;
             // A nav bar link carries the object id in its Tag. A tree node is resolved by the name
             // in its localized name column.
             uint objId = (link == null) 

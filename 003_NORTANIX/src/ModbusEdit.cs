@@ -794,6 +794,7 @@ namespace NORTANIX
         {
             DevExpress.XtraNavBar.NavBarItemLink navLink = e.Data.GetData(typeof(DevExpress.XtraNavBar.NavBarItemLink)) as DevExpress.XtraNavBar.NavBarItemLink;
             TreeListNode tlNode = (TreeListNode)e.Data.GetData(typeof(TreeListNode));
+            if (navLink == null && tlNode == null) return;
             // A drop comes either from a navigation link whose Tag holds the object id, or from a
             // tree node found by its name column.
             mStateObjId = (null == navLink)

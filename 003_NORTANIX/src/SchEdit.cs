@@ -698,6 +698,7 @@ namespace NORTANIX
                 typeof(DevExpress.XtraNavBar.NavBarItemLink)) as DevExpress.XtraNavBar.NavBarItemLink;
             DevExpress.XtraTreeList.Nodes.TreeListNode node =
                 (DevExpress.XtraTreeList.Nodes.TreeListNode)e.Data.GetData(typeof(DevExpress.XtraTreeList.Nodes.TreeListNode));
+            if (navLink == null && node == null) return;
             // The id comes from the dragged nav link's Tag; otherwise it is looked up from the
             // tree node's name.
             uint id = (navLink == null) ? ObjMgr.GetInstance().GetIdByName((node[ObjHelper.Localize("名称")]).ToString(), ObjHelper.OBJECT_TYPE.OT_UNKNOWN, false) :
