@@ -347,6 +347,8 @@ namespace NORTANIX
                                 System.Threading.Thread.Sleep(1000);
                             }
                         }
+                        else
+                            hasUploadPackage = false;
                     }
                     else
                         hasUploadPackage = false;
@@ -354,11 +356,13 @@ namespace NORTANIX
 
                 tempPath = SysInfo.GetInstance().GetTmpPath(true) + "\\ddc.tmp";
                 dbType = DevMgr.GetInstance().GetDBType(devId);
+                if (File.Exists(tempPath))
+                    File.Delete(tempPath);
 
                 // The device's storage format decides which local file is preferred. SQLite
                 // devices take the .cfg file, and binary devices take the ddc.db file. Each branch
-                // falls back to converting the other file. If neither exists, the old ddc.tmp
-                // content, if any, is what gets sent.
+                // falls back to converting the other file. If neither exists, no ddc.tmp is
+                // written and nothing is sent.
                 if (dbType == DBTYPE.DBT_SQLITE)//设备模式为sqlite
                 {
                     if (File.Exists(mCfgInfoLine.FullPath))//如果存在Cfg
@@ -400,7 +404,7 @@ namespace NORTANIX
 
                 // SetFile is not attempted when the package step failed, because the && stops at
                 // hasUploadPackage.
-                if (hasUploadPackage && DevMgr.GetInstance().SetFile(devId, fileInstance, tempPath))
+                if (hasUploadPackage && File.Exists(tempPath) && DevMgr.GetInstance().SetFile(devId, fileInstance, tempPath))
                 {
                     Task.Delay(1000);
                     waitFrm.ProgressScreen_HideMe(this);
