@@ -84,7 +84,7 @@ namespace NORTANIX
 
             // Only level-1 nodes are taken; the parent node supplies the project name, and the
             // project is opened before its config path is resolved.
-            if (node.Level != 1)
+            if (node == null || node.Level != 1)
                 return;
             string cfgName = node[ObjHelper.Localize("名称")].ToString();
             string proName = node.ParentNode[ObjHelper.Localize("名称")].ToString();
@@ -103,7 +103,7 @@ namespace NORTANIX
             NavBarItemLink link = e.Data.GetData(typeof(NavBarItemLink)) as NavBarItemLink;
             TreeListNode node = (TreeListNode)e.Data.GetData(typeof(TreeListNode));
 
-            if (node.Level != 1)
+            if (node == null || node.Level != 1)
                 return;
             string cfgName = node[ObjHelper.Localize("名称")].ToString();
             string proName = node.ParentNode[ObjHelper.Localize("名称")].ToString();
