@@ -801,10 +801,14 @@ namespace NORTANIX
                 else if (simpleButtonAction.Text == LanguageHelper.Globalization(STR_OPT_MOD))
                 {
                     // The old mask identifies the record being edited. IOM types use the default
-                    // mask for the object kind, and other types read it from the BitMask column of
-                    // the clicked node (hex text). The mask from the form is what gets stored.
-                    ushort chosenBitMask = (ushort)(objType >= ObjHelper.OBJECT_TYPE.K_OT_BI &&
-                                                    objType <= ObjHelper.OBJECT_TYPE.K_OT_BV
+                    // mask for the stored object kind of the clicked node, and other types read it
+                    // from the BitMask column of that node (hex text). The mask from the form is
+                    // what gets stored.
+                    var oldObjType = mChosenNode != null
+                        ? ObjHelper.Str2ObjType(mChosenNode[ObjHelper.Localize("ObjectType")].ToString())
+                        : objType;
+                    ushort chosenBitMask = (ushort)(oldObjType >= ObjHelper.OBJECT_TYPE.K_OT_BI &&
+                                                    oldObjType <= ObjHelper.OBJECT_TYPE.K_OT_BV
                                                     || ObjHelper.IsModbusCoilFunc(func)
                         ? 0 : 0xFFFF);
 
@@ -1185,6 +1189,9 @@ namespace NORTANIX
                                 ? Convert.ToInt32(node[ObjHelper.Localize("WritePriority")].ToString()) - 1
                                 : 15;
 
+                    // The Modify caption while the kind is set keeps the kind handler from
+                    // resetting the loaded fields; the click ends in Add mode below.
+                    simpleButtonAction.Text = LanguageHelper.Globalization(STR_OPT_MOD);
                     if (DevTypeMgr.IsPriIOM(mModelType))
                     {
                         // The selection is cleared first so that an unmatched stored value leaves
@@ -1209,8 +1216,8 @@ namespace NORTANIX
                         textEditBitOpt.Text = node[ObjHelper.Localize("BitMask")].ToString();
                     }
 
-                    // The panel fields are filled only after the object type is set, because in
-                    // Add mode that handler's reset clears them.
+                    // The panel fields are filled only after the object type is set, because that
+                    // handler switches the visible panel.
                     switch (objType)
                     {
                         case ObjHelper.OBJECT_TYPE.K_OT_AI:
