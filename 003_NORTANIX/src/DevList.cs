@@ -331,7 +331,7 @@ namespace NORTANIX
                     uint did = Convert.ToUInt32(obj);
                     // A double click on the state cell acts on its hint. A double click on any
                     // other cell opens the device's debug view.
-                    if (hi.Column.Caption != null && treeListColumnCurState.Caption == hi.Column.Caption)
+                    if (hi.Column != null && hi.Column.Caption != null && treeListColumnCurState.Caption == hi.Column.Caption)
                     {
                         var obj1 = hi.Node[dicTreeColName[TREECOLIDX.TREECOLIDX_CSTATE]];
                         if (Object.Equals(obj1, DBNull.Value))
@@ -490,9 +490,9 @@ namespace NORTANIX
                         // digit is kept. For example, "3.25" gives 3 and 2, so it compares equal
                         // to "3.2". With two or more dots, the first two parts are read as
                         // integers, so "3.12.0" gives 3 and 12.
-                        double v = Convert.ToDouble(cver);
+                        decimal v = Convert.ToDecimal(cver);
                         cV1 = (int)v;
-                        cV2 = (int)((v - (int)v) * 10.0f);
+                        cV2 = (int)((v - (int)v) * 10m);
                     }
                     else
                     {
@@ -501,9 +501,9 @@ namespace NORTANIX
                     }
                     if (sSubStr.Length <= 2)
                     {
-                        double v = Convert.ToDouble(strVer);
+                        decimal v = Convert.ToDecimal(strVer);
                         sV1 = (int)v;
-                        sV2 = (int)((v - (int)v) * 10.0f);
+                        sV2 = (int)((v - (int)v) * 10m);
                     }
                     else
                     {
