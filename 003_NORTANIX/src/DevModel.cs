@@ -508,9 +508,9 @@ namespace NORTANIX
                     uint nModbusRegAddr = Convert.ToUInt32(textEditRegAddr.Text.Trim());
                     uint nModbusRegCount = Convert.ToUInt32(textEditRegCount.Text.Trim());
                     uint nRWType = (uint)comboBoxEditRWType.SelectedIndex;
-                    // Takes the command index from the first selected node, so with several rows
-                    // selected the first one is the command modified.
-                    uint nCmdIdx = Convert.ToUInt32(treeListDevs.Selection[0][dicTreeColName[TREECOLIDX.TREECOLIDX_CMDIDX]]);
+                    // Takes the command index from the focused node, the command row that was
+                    // double-clicked, so that row is the command modified.
+                    uint nCmdIdx = Convert.ToUInt32(treeListDevs.FocusedNode[dicTreeColName[TREECOLIDX.TREECOLIDX_CMDIDX]]);
                     List<MSDevice> listDev = MSlaveMgr.GetInstance().GetDevListByType(nModbusType);
                     foreach (MSDevice dev in listDev)
                     {
@@ -748,7 +748,8 @@ namespace NORTANIX
 
             // The name and type fields must describe an existing template. The focused row only
             // chooses which template is passed on.
-            if (!DevModelMgr.GetInstance().DevExist(comboBoxEditDevName.Text, Convert.ToUInt32(textEditDevType.Text)))
+            uint nInstType;
+            if (!uint.TryParse(textEditDevType.Text, out nInstType) || !DevModelMgr.GetInstance().DevExist(comboBoxEditDevName.Text, nInstType))
                 return;
 
             if (currFocusNode.Level == 1)
