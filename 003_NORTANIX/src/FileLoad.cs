@@ -161,6 +161,7 @@ namespace NORTANIX
 
             string fileName = Path.GetFileNameWithoutExtension(path);
             string suffixName = Path.GetExtension(path).Replace(".", "");
+            if (File.Exists(ddcPath)) File.Delete(ddcPath);
 
             // The device's database type decides the format it stores: SQLite devices take a .db
             // file and memory devices take a .ddc image. A file already in the target format is
@@ -226,7 +227,7 @@ namespace NORTANIX
             );
             // SetFile sends the staged temporary file rather than the user's file, so the user's
             // copy is never changed by conversion or attribute handling.
-            if (DevMgr.GetInstance().SetFile(mDevId, mCfgFileId, ddcPath))
+            if (File.Exists(ddcPath) && DevMgr.GetInstance().SetFile(mDevId, mCfgFileId, ddcPath))
             {
                 Task.Delay(1000);
                 wait.ProgressScreen_HideMe(this);
