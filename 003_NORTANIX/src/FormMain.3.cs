@@ -603,11 +603,11 @@ namespace NORTANIX
                             ControlContainer cc = (ControlContainer)obj;
                             foreach (MyXtraUserControl mxuc in cc.Controls)
                             {
-                                // This assumes the control sits inside a ControlContainer, inside
-                                // a DockPanel, inside a FloatForm. The cast throws if the panel is
-                                // docked.
-                                FloatForm obj2 = (FloatForm)(mxuc.Parent.Parent.Parent);
-                                if (obj2.WindowState == FormWindowState.Minimized)
+                                // This looks for the control inside a ControlContainer, inside
+                                // a DockPanel, inside a FloatForm. A docked panel has no FloatForm
+                                // and is skipped.
+                                FloatForm obj2 = mxuc.Parent.Parent.Parent as FloatForm;
+                                if (obj2 != null && obj2.WindowState == FormWindowState.Minimized)
                                 {
                                     dockManager.RemovePanel(p);
                                     lstdPanel.Remove(p);
@@ -636,9 +636,14 @@ namespace NORTANIX
                         {
                             if (mxuc.GetType() == type)
                             {
-                                FloatForm f = (FloatForm)(mxuc.Parent.Parent.Parent);
-                                f.WindowState = FormWindowState.Minimized;
-                                f.Visible = false;
+                                FloatForm f = mxuc.Parent.Parent.Parent as FloatForm;
+                                if (f != null)
+                                {
+                                    f.WindowState = FormWindowState.Minimized;
+                                    f.Visible = false;
+                                }
+                                else
+                                    p.Visibility = DockVisibility.Hidden;
                                 if (!hideall) return;
                             }
                         }
