@@ -710,7 +710,14 @@ namespace NORTANIX
                 if (SysInfo.GetInstance().cfgChanged())
                 {
                     if (AlnoTor.Show("Configuration data has been changed, do you want to save it (yes / no)?", "System Prompt", MessageBoxButtons.YesNo) == DialogResult.Yes)
-                        barButtonItemSave_ItemClick(barButtonItemSave, null);        
+                    {
+                        barButtonItemSave_ItemClick(barButtonItemSave, null);
+                        if (mLastSaveFailed)
+                        {
+                            UpdateProList(true);
+                            return;
+                        }
+                    }
                 }
                 SysInfo.GetInstance().SetCurCfg("","");
                 ClearDPanelSet();               
@@ -756,7 +763,11 @@ namespace NORTANIX
                 if (SysInfo.GetInstance().cfgChanged())
                 {
                     if (AlnoTor.Show("Configuration data has been changed, do you want to save it (yes / no)?", "System Prompt", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    {
                         barButtonItemSave_ItemClick(barButtonItemSave, null);
+                        if (mLastSaveFailed)
+                            return;
+                    }
                 }
                 
                 // The current configuration is updated before the new-configuration dialog opens.

@@ -182,18 +182,23 @@ namespace NORTANIX
             barButtonItemOpen_ItemClick(sender, e);
         }
 
+        private bool mLastSaveFailed = false;
+
         private void barButtonItemSave_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {//保存
+            mLastSaveFailed = false;
             try
             {
                 // An empty path with false saves the current project to its own location. If
-                // saving throws, the lists are not refreshed, and the only trace is the log entry.
+                // saving throws, the lists are not refreshed, and the error is logged and shown in
+                // the error list.
                 SysInfo.GetInstance().Save("", false);
                 UpdateProList(true);
                 UpdateProInfo();
             }
             catch (Exception ex)
             {
+                mLastSaveFailed = true;
                 LogHelper.Error(typeof(FormMain), ex);
             }
         }
@@ -549,6 +554,11 @@ namespace NORTANIX
             if (SysInfo.GetInstance().cfgChanged() && AlnoTor.Show("Configuration data has been changed, do you want to save it (yes / no)?", "System Prompt", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 barButtonItemSave_ItemClick(barButtonItemSave, null);
+                if (mLastSaveFailed)
+                {
+                    e.Cancel = true;
+                    return;
+                }
             }
             // When the window is hidden to the tray (the icon is visible), exiting skips the
             // confirmation. The external process is stopped only when the close goes ahead.

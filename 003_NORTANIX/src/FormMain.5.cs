@@ -265,7 +265,11 @@ namespace NORTANIX
                 // the current configuration and discards in-memory edits.
                 if (SysInfo.GetInstance().cfgChanged() && AlnoTor.Show("Configuration data has been changed, do you want to save it (yes / no)?", "System Prompt",
                     MessageBoxButtons.YesNo) == DialogResult.Yes)
+                {
                     barButtonItemSave_ItemClick(barButtonItemSave, null);
+                    if (mLastSaveFailed)
+                        return;
+                }
 
                 SysInfo.GetInstance().UpdateCfg(SysInfo.GetInstance().GetCurProName(), SysInfo.GetInstance().GetCurConfig(), true);
                 NewConfig newCfg = new NewConfig(this, proName, "None");
@@ -340,7 +344,11 @@ namespace NORTANIX
 
             if (SysInfo.GetInstance().cfgChanged() && AlnoTor.Show("Configuration data has been changed, do you want to save it (yes / no)?", "System Prompt",
                 MessageBoxButtons.YesNo) == DialogResult.Yes)
+            {
                 barButtonItemSave_ItemClick(barButtonItemSave, null);
+                if (mLastSaveFailed)
+                    return;
+            }
 
             // The active configuration is reloaded with force=true so unsaved edits are not
             // carried into the switch when the user chose No.

@@ -249,7 +249,11 @@ namespace NORTANIX
                     if (AlnoTor.Show("Configuration data has been changed, do you want to save it (yes / no)?",
                                         "System Prompt",
                                         MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    {
                         this.barButtonItemSave_ItemClick(barButtonItemSave, null);
+                        if (mLastSaveFailed)
+                            return;
+                    }
                 }
                 DevList dockL = (DevList)this.showDockPanel(new DevList(), "Device List(Debug)",
                     DevExpress.XtraBars.Docking.DockingStyle.Top, false, false, true);
