@@ -448,13 +448,13 @@ namespace NORTANIX
         }
 
         /// <summary>
-        /// Projects are moved one at a time in selection order. The first refused move (e.g.
+        /// Projects are moved one at a time, in reverse selection order when moving down. The first refused move (e.g.
         /// already at an edge) stops the batch, and moves done before it stay.
         /// </summary>
         private void ShiftProject(bool isUp)
         {
             if (mSelectedNodeCount <= 0) return;
-            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode itemNode in treeListProList.Selection)
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode itemNode in (isUp ? treeListProList.Selection.ToList() : treeListProList.Selection.Reverse().ToList()))
             {
                 string proName = itemNode[ObjHelper.Localize("名称")].ToString();
                 if (!SysInfo.GetInstance().ShiftProject(proName, isUp))
