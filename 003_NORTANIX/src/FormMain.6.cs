@@ -697,6 +697,8 @@ namespace NORTANIX
                     && MSlaveMgr.GetInstance().GetDevEnable(device) != node.Checked)
                 {
                     MSlaveMgr.GetInstance().SetDevEnable(device, node.Checked);
+                    if(layer<=0)
+                        SysInfo.GetInstance().Save("ModbusSlaveDevList", false);
                 }
 
                 if (layer <= 0)
