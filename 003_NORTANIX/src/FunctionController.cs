@@ -21,8 +21,8 @@ namespace NORTANIX
 public class FunctionController : ApiController
 {
     /// <summary>
-    /// Shared by all requests and set only by exportFunction and all; delete uses whichever program
-    /// was loaded last, not one sent with the request.
+    /// Shared by all requests and set only by exportFunction and all; delete uses it only when the
+    /// request names no program.
     /// </summary>
     private static uint m_current_pid;
 
@@ -58,7 +58,7 @@ public class FunctionController : ApiController
     {
         DataSet ds = new DataSet();
         ds.Tables.Add(PELNOZA.PgmMgr.GetInstance().GetExportFunDataTable(ProgramId, FunctionId));
-        // Remembered so a later delete targets this program.
+        // Remembered so a later delete that names no program targets this one.
         m_current_pid = ProgramId;
         string jsonString = JsonConvert.SerializeObject(ds);
 
@@ -169,7 +169,8 @@ public class FunctionController : ApiController
     public IHttpActionResult delete([FromBody] JObject obj)
     {
         JObject res = new JObject();
-        bool bRet = PELNOZA.PgmMgr.GetInstance().DelFunc(m_current_pid, Convert.ToUInt32(obj["functionId"]));
+        uint pid = obj["programId"] != null ? Convert.ToUInt32(obj["programId"]) : m_current_pid;
+        bool bRet = PELNOZA.PgmMgr.GetInstance().DelFunc(pid, Convert.ToUInt32(obj["functionId"]));
         if (bRet)
         {
             res.Add("code", 200);
@@ -282,11 +283,18 @@ public class FunctionController : ApiController
     public IHttpActionResult check([FromBody] JObject obj)
     {
         uint current_program_id = Convert.ToUInt32(obj["programId"]);
-        // Check runs under the simulation mutex so it cannot overlap a simulation. If Check
-        // throws, the mutex is not released.
+        // Check runs under the simulation mutex so it cannot overlap a simulation. The mutex is
+        // released even if Check throws.
         PELNOZA.Json2Cct.GetInstance().SimuMutex.WaitOne();
-        JObject res = PELNOZA.PgmMgr.GetInstance().Check(current_program_id);
-        PELNOZA.Json2Cct.GetInstance().SimuMutex.ReleaseMutex();
+        JObject res;
+        try
+        {
+            res = PELNOZA.PgmMgr.GetInstance().Check(current_program_id);
+        }
+        finally
+        {
+            PELNOZA.Json2Cct.GetInstance().SimuMutex.ReleaseMutex();
+        }
         return Json(res);
     }
 

@@ -344,6 +344,19 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void Function_delete_removes_the_function_of_the_program_it_names()
+        {
+            uint a = NewProgram("del_a"), b = NewProgram("del_b");
+            uint fa = (uint)Post("function/save", new { programId = a, functionName = "fa" })["function_id"];
+            Post("function/save", new { programId = b, functionName = "fb" });
+            // program b is the one the editor loaded last
+            Get("function/all?ProgramId=" + b + "&FunctionId=0");
+            Assert.Equal(200, (int)Post("function/delete", new { programId = a, functionId = fa })["code"]);
+            Assert.DoesNotContain(Get("function/all?ProgramId=" + a + "&FunctionId=0")["Functions"], f => (string)f["function_name"] == "fa");
+            Assert.Contains(Get("function/all?ProgramId=" + b + "&FunctionId=0")["Functions"], f => (string)f["function_name"] == "fb");
+        }
+
+        [Fact]
         public void An_updated_program_holds_the_code_BRANEVIA_compiled()
         {
             // HDT component MOD_T22, chosen as the block editor does: BRANEVIA.exe
