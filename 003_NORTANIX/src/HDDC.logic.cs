@@ -242,6 +242,7 @@ namespace NORTANIX
                     string filePath = saveFileDialog1.FileName;
                     if (!string.IsNullOrEmpty(filePath))
                     {
+                        if (File.Exists(filePath)) File.SetAttributes(filePath, FileAttributes.Normal);
                         using (StreamWriter file = new StreamWriter(filePath))
                         {
                             string fileName = Path.GetFileName(filePath);
@@ -278,6 +279,7 @@ namespace NORTANIX
                     string filePath = saveFileDialog1.FileName;
                     if (!string.IsNullOrEmpty(filePath))
                     {
+                        if (File.Exists(filePath)) File.SetAttributes(filePath, FileAttributes.Normal);
                         using (StreamWriter file = new StreamWriter(filePath))
                         {
                             string fileName = Path.GetFileName(filePath);
@@ -788,6 +790,8 @@ namespace NORTANIX
                         }
 
                         PELNOZA.Json2Cct.GetInstance().SendDictMutex.WaitOne();
+                        try
+                        {
                         bool isRpm = PushHelper.SendData(tmpSktList[i], tmpSktList[i].simu_state);
                         // 如果正在仿真（仿真调试或正式运行）不做记录
                         if (!tmpSktList[i].simu_state)
@@ -809,7 +813,11 @@ namespace NORTANIX
                             }
                         }
 
-                        PELNOZA.Json2Cct.GetInstance().SendDictMutex.ReleaseMutex();
+                        }
+                        finally
+                        {
+                            PELNOZA.Json2Cct.GetInstance().SendDictMutex.ReleaseMutex();
+                        }
                         if (!busy)
                         {
                             long time2 = (DateTime.UtcNow.Ticks - new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).Ticks) / TimeSpan.TicksPerMillisecond;
