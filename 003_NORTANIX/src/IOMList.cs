@@ -180,7 +180,7 @@ namespace NORTANIX
             if (hitInfo.Node == null)
                 return;
 
-            if (hitInfo.Column.Caption != null)
+            if (hitInfo.Column != null && hitInfo.Column.Caption != null)
             {
                 if (treeListColumnUpgrade.Caption == hitInfo.Column.Caption)
                 {
@@ -251,13 +251,11 @@ namespace NORTANIX
                     string strVer = strV.ToString().Split('_')[1];
                     string strSubVer = strVer.Substring(1, strVer.Length - 1);
 
-                    double cvers = Convert.ToDouble(cver);
-                    int cv_big = (int)cvers;
-                    int cv_small = (int)((cvers - (int)cvers) * 10);
+                    int cv_big, cv_small;
+                    splitVer(cver, out cv_big, out cv_small);
 
-                    double sivers = Convert.ToDouble(strSubVer);
-                    int sv_big = (int)sivers;
-                    int sv_small = (int)((sivers - (int)sivers) * 10);
+                    int sv_big, sv_small;
+                    splitVer(strSubVer, out sv_big, out sv_small);
 
                     if (cv_big < sv_big)
                         return true;
@@ -272,6 +270,13 @@ namespace NORTANIX
             }
 
             return false;
+        }
+
+        private static void splitVer(string ver, out int big, out int small)
+        {
+            string[] parts = ver.Split('.');
+            big = Convert.ToInt32(parts[0]);
+            small = parts.Length > 1 ? Convert.ToInt32(parts[1]) : 0;
         }
     }
 }
