@@ -95,7 +95,7 @@ namespace NORTANIX
                     auchk.ShowDialog();
                     return;
                 }
-                TreeListNode sel = this.treeListTabs.Selection[0];
+                TreeListNode sel = this.treeListTabs.Selection.Count > 0 ? this.treeListTabs.Selection[0] : null;
                 // Commas become dots so decimal commas are accepted. The same normalization is
                 // applied to every value read from the editors or the tree.
                 if (string.IsNullOrEmpty(this.comboBoxEditTabName.Text.Replace(',', '.').Trim()))
@@ -137,8 +137,8 @@ namespace NORTANIX
                         LogHelper.Error(typeof(LinearTable), "The conversion value is incorrect, please check", "");
                         return;
                     }
-                    double collect = Convert.ToDouble(this.textEditCollect.Text.Replace(',', '.').Trim());
-                    double transfor = Convert.ToDouble(this.textEditTransfor.Text.Replace(',', '.').Trim());
+                    double collect = Convert.ToDouble(this.textEditCollect.Text.Replace(',', '.').Trim(), System.Globalization.CultureInfo.InvariantCulture);
+                    double transfor = Convert.ToDouble(this.textEditTransfor.Text.Replace(',', '.').Trim(), System.Globalization.CultureInfo.InvariantCulture);
                     if (this.simpleButtonAction.Text == LanguageHelper.Globalization(LinearTable.STR_OPT_ADD))
                     {
                         PELNOZA.LinearTabMgr.GetInstance().Add(name, collect, transfor);
@@ -148,7 +148,7 @@ namespace NORTANIX
                     {
                         // This is the point's collect value before editing. Mod uses it to find
                         // the point when the collect value itself is being changed.
-                        double raw_collect = Convert.ToDouble(sel[this.dicTreeColName[TREECOLIDX.TREECOLIDX_COLLECTVALUE]].ToString().Replace(',', '.'));
+                        double raw_collect = Convert.ToDouble(sel[this.dicTreeColName[TREECOLIDX.TREECOLIDX_COLLECTVALUE]].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                         PELNOZA.LinearTabMgr.GetInstance().Mod(name, collect, transfor, raw_collect);
                         dataChanged(ObjHelper.DATAEVT.MOD);
                     }
@@ -197,7 +197,7 @@ namespace NORTANIX
                 try
                 {
                     string name = sel[this.dicTreeColName[TREECOLIDX.TREECOLIDX_TABNAME]].ToString();
-                    double val = Convert.ToDouble(sel[this.dicTreeColName[TREECOLIDX.TREECOLIDX_COLLECTVALUE]].ToString().Replace(',', '.'));
+                    double val = Convert.ToDouble(sel[this.dicTreeColName[TREECOLIDX.TREECOLIDX_COLLECTVALUE]].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
                     PELNOZA.LinearTabMgr.GetInstance().Del(name, val);
                 }
                 catch (Exception ex)

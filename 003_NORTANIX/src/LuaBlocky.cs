@@ -576,7 +576,7 @@ namespace NORTANIX
                         pri = (BACNET_OBJECT_PRIORITY)Convert.ToInt32(temp[1].Replace(',', '.').Trim());
                     if (!string.IsNullOrEmpty(temp[0].Replace(',', '.').Trim()) && LibHelper.IsNumeric(temp[0].Replace(',', '.').Trim()))
                     {
-                        pdValue = Convert.ToDouble(temp[0].Replace(',', '.').Trim());
+                        pdValue = Convert.ToDouble(temp[0].Replace(',', '.').Trim(), System.Globalization.CultureInfo.InvariantCulture);
                         DevMgr.GetInstance().SetPresValue(mDevId, Convert.ToUInt32(e.Node[4]), pdValue, pri);
                     }
                     else

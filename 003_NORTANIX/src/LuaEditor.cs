@@ -1874,7 +1874,7 @@ namespace NORTANIX
                     else if (objvalue is bool)
                         dobjvalue = Convert.ToDouble(objvalue);
                     else if (LibHelper.IsNumeric(objvalue.ToString()))
-                        dobjvalue = Convert.ToDouble(objvalue.ToString().Replace(',', '.'));
+                        dobjvalue = Convert.ToDouble(objvalue.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
 
                 }
                 else
@@ -1888,7 +1888,7 @@ namespace NORTANIX
                         else if (objvalue is bool)
                             dobjvalue = Convert.ToDouble(objvalue);
                         else if (LibHelper.IsNumeric(objvalue.ToString()))
-                            dobjvalue = Convert.ToDouble(objvalue.ToString().Replace(',', '.'));
+                            dobjvalue = Convert.ToDouble(objvalue.ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
 
                     }
                     else if (strACTI == "AT")
@@ -2460,7 +2460,7 @@ namespace NORTANIX
                     }
                     else if (LibHelper.IsNumeric(arrTemp[0].Replace(',', '.').Trim()))
                     {
-                        dobjvalue = Convert.ToDouble(arrTemp[0].Replace(',', '.').Trim());
+                        dobjvalue = Convert.ToDouble(arrTemp[0].Replace(',', '.').Trim(), CultureInfo.InvariantCulture);
                         ObjInstMgr.GetInstance().SetPreValue(objid, dobjvalue, pri);
                     }
                 }

@@ -547,5 +547,34 @@ namespace Tests.NORTANIX
             Assert.Contains("ntc", LinearTabMgr.GetInstance().GetNameList());
             Assert.Equal(2, LinearTabMgr.GetInstance().GetTreeSet("ntc").Tables["ntc"].Rows.Count);
         }
+
+        [Fact]
+        public void J13_LinearTable_adds_and_deletes_fractional_points_under_a_comma_locale()
+        {
+            NewCfg("linear_de");
+            LinearTable lt = Docked(new LinearTable());
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                F<ComboBoxEdit>(lt, "comboBoxEditTabName").Text = "pt1000";
+                foreach (var p in new[] { Tuple.Create("0.5", "-20.5"), Tuple.Create("100,25", "80") })
+                {
+                    F<TextEdit>(lt, "textEditCollect").Text = p.Item1;
+                    F<TextEdit>(lt, "textEditTransfor").Text = p.Item2;
+                    Click(lt, "simpleButtonAction_Click");
+                }
+                Func<DataRow[]> points = () => LinearTabMgr.GetInstance().GetTreeSet("pt1000").Tables["pt1000"].Rows.Cast<DataRow>().ToArray();
+                Assert.Equal(new[] { 0.5, 100.25 }, points().Select(r => (double)r["CollectValue"]));
+                Assert.Equal(new[] { -20.5, 80 }, points().Select(r => (double)r["ConvertValue"]));
+
+                // the first point, as the tree shows it, is deleted
+                DevExpress.XtraTreeList.TreeList tree = F<DevExpress.XtraTreeList.TreeList>(lt, "treeListTabs");
+                tree.Selection.Set(tree.Nodes[0].Nodes[0]);
+                using (new Dialogs()) Click(lt, "simpleButtonDelete_Click");
+                Assert.Equal(new[] { 100.25 }, points().Select(r => (double)r["CollectValue"]));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
     }
 }
