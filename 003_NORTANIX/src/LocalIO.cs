@@ -557,7 +557,7 @@ namespace NORTANIX
             else
             {
                 String typeString = ObjHelper.ObjType2Str(objType, true);
-                for (int index = 0; index < talnotix_array[(int)devType - 1, (int)objType]; index++)
+                for (int index = 0; (int)objType < talnotix_array.GetLength(1) && index < talnotix_array[(int)devType - 1, (int)objType]; index++)
                 {
                     ret.Add(typeString + (index + 1));
                 }
