@@ -201,6 +201,8 @@ namespace NORTANIX
                                 int MaxLine = 2000;
                                 //删除行数
                                 int DelLine = 400;
+                                this.Invoke(new Action(() =>
+                                {
                                 int strtmplen = memoEditData.Lines.Length;
                                 if (strtmplen > MaxLine)
                                 {
@@ -208,9 +210,10 @@ namespace NORTANIX
 
                                     this.memoEditData.Lines = strArray;
                                 }
+                                }));
 
                                 // A bare "^C" is shown as a blank line, not as text.
-                                if (strLog == "^C") CtrlMgr.AppendText(memoEditData, "\r\n");
+                                if (strLog == "^C") this.Invoke(new Action(() => CtrlMgr.AppendText(memoEditData, "\r\n")));
                                 else
                                 {
                                     // This runs on the worker thread, so the append is marshalled
