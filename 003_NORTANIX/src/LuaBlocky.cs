@@ -65,7 +65,7 @@ namespace NORTANIX
                 Cef.Initialize(setting);
             }
 
-            string lang = Thread.CurrentThread.CurrentUICulture.Name;
+            string lang = Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName;
             if (lang.ToUpper() == "ZH")
                 browser = new ChromiumWebBrowser(Environment.CurrentDirectory + @"\blockly\demos\code\index.html?lang=zh-hans&id=" + pgmid);
             if (lang.ToUpper() == "EN")
