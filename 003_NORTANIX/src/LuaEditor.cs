@@ -801,7 +801,7 @@ namespace NORTANIX
                     File.WriteAllText(mCurDoc.FileName, strNewPgm);
                 }
 
-                if (mEditor != null)
+                if (mEditor != null && string.IsNullOrEmpty(Path.GetDirectoryName(curName)))
                     mEditor.Text = strNewPgm;
 
                 (mCurDoc as EditableDocumentBase).Document.Modified = false;
@@ -1229,7 +1229,7 @@ namespace NORTANIX
                 }
                 inRunState = false;
                 mLuaState = LuaRunState.LRS_STEP;
-                if (!bgLuaWorker_CanContinueRun || !bgLuaWorker.IsBusy)
+                if (!bgLuaWorker.IsBusy)
                     bgLuaWorker.RunWorkerAsync();
             }
             else
@@ -1246,8 +1246,22 @@ namespace NORTANIX
             {
                 // The hook is removed before disposal so no callback arrives for a closing state.
                 mLua.SetHook(null, LuaHookMasks.None, 0);
-                mLua.Dispose();
+                Lua lua = mLua;
                 mLua = null;
+                // A worker still inside a call keeps using the state, so it is disposed only
+                // once that worker has finished.
+                if (bgLuaWorker.IsBusy)
+                {
+                    RunWorkerCompletedEventHandler onDone = null;
+                    onDone = (s, a) =>
+                    {
+                        bgLuaWorker.RunWorkerCompleted -= onDone;
+                        lua.Dispose();
+                    };
+                    bgLuaWorker.RunWorkerCompleted += onDone;
+                }
+                else
+                    lua.Dispose();
             }
             mLuaLastLine = -1;
             mLuaTotalLines = 0;
