@@ -145,20 +145,23 @@ namespace NORTANIX
                         {
                             if (memoEditData.IsDisposed == false)
                             {
-                                // Past 5000 characters the whole display is cleared, not trimmed,
-                                // before the next append.
-                                if (memoEditData.Text.Length > 5000)
-                                    memoEditData.Text = "";
-                                // A chunk that is exactly "^C" becomes a blank line; any other
-                                // chunk is shown only if it contains '['.
-                                if (esc2 == "^C")
+                                memoEditData.Invoke(new Action(() =>
                                 {
-                                    CtrlMgr.AppendText(memoEditData, "\r\n");
-                                }
-                                else if (esc2.IndexOf('[') >= 0)
-                                {//去除编译信息
-                                    CtrlMgr.AppendText(memoEditData, esc2 + "\r\n");
-                                }
+                                    // Past 5000 characters the whole display is cleared, not trimmed,
+                                    // before the next append.
+                                    if (memoEditData.Text.Length > 5000)
+                                        memoEditData.Text = "";
+                                    // A chunk that is exactly "^C" becomes a blank line; any other
+                                    // chunk is shown only if it contains '['.
+                                    if (esc2 == "^C")
+                                    {
+                                        CtrlMgr.AppendText(memoEditData, "\r\n");
+                                    }
+                                    else if (esc2.IndexOf('[') >= 0)
+                                    {//去除编译信息
+                                        CtrlMgr.AppendText(memoEditData, esc2 + "\r\n");
+                                    }
+                                }));
                             }
                         }
 
@@ -503,7 +506,7 @@ namespace NORTANIX
             if (AlnoTor.Show("Are you sure to delete the selected row (yes / no)", "System Prompt", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
 
-            for (int i = 0; i < collection.Count; i++)
+            for (int i = collection.Count - 1; i >= 0; i--)
             {
                 listBoxControl.Items.Remove(collection[i]);
             }
