@@ -99,6 +99,8 @@ namespace NORTANIX
                 textEditObjAsso.Text = row["" + LanguageHelper.Globalization("Linked Object")].ToString().Split('/')[0]; //取出第一个数据
                 if (row.Table.Columns.Contains(ObjHelper.Localize("DataType")))
                     comboBoxEditDataType.Text = row[ObjHelper.Localize("DataType")].ToString();
+                if (row.Table.Columns.Contains(ObjHelper.Localize("ByteOrder")) && row[ObjHelper.Localize("ByteOrder")] != DBNull.Value)
+                    comboBoxEditMLSAEndian.Text = row[ObjHelper.Localize("ByteOrder")].ToString();
                 // Byte order applies only when both the function index and the data type index are
                 // above 1.
                 if ((comboBoxEditFunc.SelectedIndex > 1) && (comboBoxEditDataType.SelectedIndex > 1))

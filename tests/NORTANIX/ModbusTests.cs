@@ -480,6 +480,34 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void MLSAsso_keeps_a_maps_byte_order_when_it_is_modified()
+        {
+            si.CurCfg.CfgModel = ObjHelper.HLDTYPE.SLAVE_230;
+            AddObj(ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE, "mls_flow");
+            AddObj(ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE, "mls_temp");
+            MLSAsso mls = Docked(new MLSAsso(2));
+            ComboBoxEdit func = (ComboBoxEdit)Field(mls, "comboBoxEditFunc"), type = (ComboBoxEdit)Field(mls, "comboBoxEditDataType"), endian = (ComboBoxEdit)Field(mls, "comboBoxEditMLSAEndian");
+            // FLOAT holding registers: mls_flow big endian low byte last (stored 2), mls_temp the first order (1)
+            foreach (var m in new[] { new { a = "20", o = "mls_flow", e = 1 }, new { a = "30", o = "mls_temp", e = 0 } })
+            {
+                func.SelectedIndex = 2;
+                type.SelectedIndex = 6;
+                endian.SelectedIndex = m.e;
+                Set(mls, "textEditRegAddr", m.a);
+                Set(mls, "textEditObjAsso", m.o);
+                Call(mls, "simpleButtonAdd_Click");
+            }
+            // mls_flow moves to register 22
+            Focus(mls, "gridViewMLS", 0);
+            Call(mls, "gridViewMLS_RowClick", Click(1, 0));
+            Call(mls, "gridViewMLS_RowClick", Click(2, 0));
+            Set(mls, "textEditRegAddr", "22");
+            Call(mls, "simpleButtonAdd_Click");
+            Assert.Empty(errors);
+            Assert.Equal(new[] { "22 2", "30 1" }, MLSlaveMgr.GetInstance().MapList.Where(m => m.Port == 2).OrderBy(m => m.RegAddr).Select(m => m.RegAddr + " " + m.Endian));
+        }
+
+        [Fact]
         public void LocalIO_binds_objects_to_the_ports_of_the_model()
         {
             si.CurCfg.CfgModel = ObjHelper.HLDTYPE.HD2;      // a model with local I/O ports
