@@ -234,7 +234,7 @@ namespace NORTANIX
             // treeListColumnBitRate
             // 
             resources.ApplyResources(this.treeListColumnBitRate, "treeListColumnBitRate");
-            this.treeListColumnBitRate.ColumnEdit = this.comboBoxEditModel.Properties;
+            this.treeListColumnBitRate.ColumnEdit = this.repositoryItemComboBoxBaudRate;
             this.treeListColumnBitRate.FieldName = "波特率";
             this.treeListColumnBitRate.Name = "treeListColumnBitRate";
             // 
