@@ -39,7 +39,7 @@ namespace NORTANIX
                 int[] bitrates = new int[] {9600,4800,38400};
                 Parity[] parities = new Parity[] { Parity.None, Parity.Even, Parity.Odd };
                 // Every baud rate is paired with every parity, and each pair polls addresses 1 to
-                // 15, which makes 3 × 3 × 15 = 135 requests in one scan.
+                // 15 until one answers, which makes at most 3 × 3 × 15 = 135 requests in one scan.
                 foreach (int bitrate in bitrates)
                 {
                     foreach (Parity parity in parities)
@@ -53,6 +53,7 @@ namespace NORTANIX
                                 byte[] data = this.serial.Read(500);
                                 if (data.Length == 0)
                                     continue;
+                                goto found;
                             }
                             catch (Exception)
                             {
@@ -60,8 +61,9 @@ namespace NORTANIX
                         }
                     }
                 }
-                // The text changes only after all pairs are tried, so the next click closes the
-                // port.
+                // The text changes once a device answers or all pairs are tried, so the next click
+                // closes the port.
+                found:
                 this.simpleButtonOpen.Text = STR_STATE_CLOSE;
             }
             else
