@@ -118,10 +118,13 @@ namespace NORTANIX
                     bgWorker_CanContinueRun = base.Enabled = false;
                     return;
                 }
-                for(int m = 0;m < mObjTable.Rows.Count;m++)
+                Invoke((MethodInvoker)delegate
                 {
-                    if (m < values.Length) mObjTable.Rows[m][ObjectValueColumnIndex] = values[m];
-                }
+                    for(int m = 0;m < mObjTable.Rows.Count;m++)
+                    {
+                        if (m < values.Length) mObjTable.Rows[m][ObjectValueColumnIndex] = values[m];
+                    }
+                });
 
                 // RFInterval is in seconds, so 5 sleeps 5000 ms.
                 Thread.Sleep(SysInfo.GetInstance().RFInterval * 1000);
