@@ -207,7 +207,7 @@ namespace NORTANIX
                         return;
                     }
                     if (checkEditBBMD.Checked)
-                        if (!LibHelper.IsIP(textEditBBMDIPV6.Text))
+                        if (!LibHelper.IsIPv6(textEditBBMDIPV6.Text))
                         {
                             tabPaneNewCfg.SelectedPageIndex = 4;
                             AlnoTor.Show("IP format is illegal!!!");
