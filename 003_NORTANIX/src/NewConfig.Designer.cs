@@ -1495,7 +1495,7 @@ namespace NORTANIX
             this.spinEditMqttPort.Properties.IsFloatValue = false;
             this.spinEditMqttPort.Properties.MaskSettings.Set("mask", "N00");
             this.spinEditMqttPort.Properties.MaxValue = new decimal(new int[] {
-            300,
+            65535,
             0,
             0,
             0});
