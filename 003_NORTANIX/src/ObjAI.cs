@@ -112,7 +112,7 @@ namespace NORTANIX
                 LogHelper.Error(GetType(), "The present value must be a number, please try again", LanguageHelper.Globalization("Property List") + "-" + labelControlType.Text);
                 return;
             }
-            DevMgr.GetInstance().SetPresValue(mDevID, mUserID, Convert.ToDouble(strValue.Replace(',', '.')), BacEnum.BACNET_OBJECT_PRIORITY.BACNET_NO_PRIORITY);
+            DevMgr.GetInstance().SetPresValue(mDevID, mUserID, Convert.ToDouble(strValue.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture), BacEnum.BACNET_OBJECT_PRIORITY.BACNET_NO_PRIORITY);
             RefreshProps();
         }
 

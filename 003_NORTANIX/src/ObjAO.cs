@@ -131,7 +131,7 @@ namespace NORTANIX
                 LogHelper.Error(typeof(ObjAO), "The present value must be a number, please try again", LanguageHelper.Globalization("Property List") + "-" + this.labelControlType.Text);
                 return;
             }
-            DevMgr.GetInstance().SetPresValue(mDevID, mUserID, Convert.ToDouble(strPresValue.Replace(',', '.').Trim()), ePriority);
+            DevMgr.GetInstance().SetPresValue(mDevID, mUserID, Convert.ToDouble(strPresValue.Replace(',', '.').Trim(), System.Globalization.CultureInfo.InvariantCulture), ePriority);
             this.RefreshProps();
         }
 

@@ -109,7 +109,7 @@ namespace NORTANIX
                     LogHelper.Error(typeof(ObjAV), "The present value must be a number, please try again", LanguageHelper.Globalization("Property List") + "-" + this.labelControlType.Text);
                     return;
                 }
-                DevMgr.GetInstance().SetPresValue(this.mDevID, this.mUserID, Convert.ToDouble(strValue.Replace(',', '.').Trim()), priority);
+                DevMgr.GetInstance().SetPresValue(this.mDevID, this.mUserID, Convert.ToDouble(strValue.Replace(',', '.').Trim(), System.Globalization.CultureInfo.InvariantCulture), priority);
             }
             this.RefreshProps();
         }

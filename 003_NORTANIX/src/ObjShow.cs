@@ -1522,7 +1522,7 @@ namespace NORTANIX
                     else if (SYLETIX.LibHelper.IsNumeric(spip[0].Replace(',', '.').Trim()))
                     {
                         // A comma is taken as the decimal point, so "23,5" writes 23.5.
-                        objValue = Convert.ToDouble(spip[0].Replace(',', '.').Trim());
+                        objValue = Convert.ToDouble(spip[0].Replace(',', '.').Trim(), System.Globalization.CultureInfo.InvariantCulture);
                         DevMgr.GetInstance().SetPresValue(mDevId, userId, objValue, priValue);
                     }
 
