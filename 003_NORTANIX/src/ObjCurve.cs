@@ -13,6 +13,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.StyleFormatConditions;
 using DevExpress.Utils;
 using System.Threading;
+using System.Globalization;
 using CALTATIA;
 
 namespace NORTANIX
@@ -245,9 +246,11 @@ namespace NORTANIX
             {
                 try
                 {
-                    // Copies the dictionary so devices added or removed on the UI thread do not
-                    // break this enumeration.
-                    Dictionary<uint, List<string>> dic = new Dictionary<uint, List<string>>(dicObjs);
+                    // Copies the dictionary and its lists on the UI thread, so objects added or
+                    // removed there do not break this enumeration. A closed panel ends the worker
+                    // quietly.
+                    if (this.IsDisposed) return;
+                    Dictionary<uint, List<string>> dic = (Dictionary<uint, List<string>>)this.Invoke((Func<object>)(() => dicObjs.ToDictionary(kv => kv.Key, kv => new List<string>(kv.Value))));
                     foreach (var item in dic)
                     {
                         uint devid = item.Key;
@@ -284,7 +287,7 @@ namespace NORTANIX
                                 // turned into dots, and anything else plots as 0.
                                 double dval = 0f;
                                 if (dt[i] == LanguageHelper.Globalization("on")) dval = 1.0f;
-                                else if (LibHelper.IsNumeric(dt[i])) dval = Convert.ToDouble(dt[i].Replace(',', '.'));
+                                else if (LibHelper.IsNumeric(dt[i])) dval = Convert.ToDouble(dt[i].Replace(',', '.'), CultureInfo.InvariantCulture);
                                 // Invoke blocks until the UI thread runs the lambda, so it sees
                                 // the current i; an asynchronous call could see a later value.
                                 this.Invoke((Action)(() =>
@@ -378,6 +381,7 @@ namespace NORTANIX
             }
             else
             {
+                bgWorker_CanContinueRun = true;
                 if (!bgWorker.IsBusy) bgWorker.RunWorkerAsync();
                 simpleButtonHS.Text = LanguageHelper.Globalization("Pause");
             }
