@@ -68,6 +68,8 @@ namespace NORTANIX
         {
             NavBarItemLink link = (e.Data.GetData(typeof(NavBarItemLink)) as NavBarItemLink);
             TreeListNode node = (TreeListNode)e.Data.GetData(typeof(TreeListNode));
+            if (link == null && node == null)
+                return;
 
             UInt32 uId = (link == null ? ObjMgr.GetInstance().GetIdByName("" + node[ObjHelper.Localize("名称")], ObjHelper.OBJECT_TYPE.OT_VIRTUAL_DEVICE) : Convert.ToUInt32("" + link.Item.Tag));
             ObjHelper.OBJECT_TYPE eType = ObjHelper.GetObjType(uId);
@@ -86,6 +88,8 @@ namespace NORTANIX
         {
             NavBarItemLink link = (e.Data.GetData(typeof(NavBarItemLink)) as NavBarItemLink);
             TreeListNode node = (TreeListNode)e.Data.GetData(typeof(TreeListNode));
+            if (link == null && node == null)
+                return;
 
             // A NavBar link carries the id in its Tag; otherwise the tree node's localized name
             // column is looked up as a virtual device.
@@ -143,8 +147,10 @@ namespace NORTANIX
             // KeyData includes modifiers, so only a bare Delete or Backspace matches.
             if (e.KeyData == Keys.Delete || e.KeyData == Keys.Back)
             {
-                // Clears the enable-object field, whichever control raised the key.
-                textEditLOOPEnbObj.Text = "";
+                // Clears the field that raised the key.
+                DevExpress.XtraEditors.TextEdit edit = sender as DevExpress.XtraEditors.TextEdit;
+                if (edit != null)
+                    edit.Text = "";
             }
         }
     }
