@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Web;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -75,8 +76,8 @@ namespace NORTANIX
             // Update interval, shown in seconds
             double timer = Convert.ToDouble(pid2values[ObjHelper.prop2Str(BacEnum.BACNET_PROPERTY_ID.PROP_UPDATE_INTERVAL)].Replace(',', '.'));
             // The device value is in milliseconds and is shown in seconds, e.g. 1500 shows as 1.5;
-            // Save multiplies whole seconds by 1000.
-            textEditUpInter.Text = (timer / 1000d).ToString();
+            // Save multiplies the seconds by 1000.
+            textEditUpInter.Text = (timer / 1000d).ToString(CultureInfo.InvariantCulture);
 
             // Operation
             string action = pid2values[ObjHelper.prop2Str(BacEnum.BACNET_PROPERTY_ID.PROP_ACTION)];
@@ -153,7 +154,7 @@ namespace NORTANIX
                 }
 
                 // priority of 16 is generally loop, so it is hard code
-                DevMgr.GetInstance().SetPresValue(mDevID, mUserID, Convert.ToDouble(pv.Replace(',', '.').Trim()), BacEnum.BACNET_OBJECT_PRIORITY.BACNET_NORMAL_PRIORITY_16);
+                DevMgr.GetInstance().SetPresValue(mDevID, mUserID, Convert.ToDouble(pv.Replace(',', '.').Trim(), CultureInfo.InvariantCulture), BacEnum.BACNET_OBJECT_PRIORITY.BACNET_NORMAL_PRIORITY_16);
             }
 
             string p = textEditP.Text.Trim();
@@ -167,7 +168,7 @@ namespace NORTANIX
             if ((!LibHelper.IsNumeric(p)) ||
                 (!LibHelper.IsNumeric(i)) ||
                 (!LibHelper.IsNumeric(d)) ||
-                (!LibHelper.IsUnsign(upInter)) ||
+                (!LibHelper.IsNumeric(upInter)) ||
                 (!LibHelper.IsNumeric(setV)) ||
                 (!LibHelper.IsNumeric(biasv)))
             {
@@ -175,18 +176,18 @@ namespace NORTANIX
                 return;
             }
             // The update interval cannot be 0
-            if (Convert.ToUInt32(upInter) == 0)
+            if (Math.Round(Convert.ToDouble(upInter.Replace(',', '.'), CultureInfo.InvariantCulture) * 1000d) <= 0)
             {
                 LogHelper.Error(typeof(ObjLOOP), "The update interval cannot be 0, please try again", LanguageHelper.Globalization("Property List") + "-" + labelControlType.Text);
                 return;
             }
             // Commas are turned into points before conversion so that a comma typed as the decimal
             // separator is accepted.
-            DevMgr.GetInstance().SetLoopPID(mDevID, mUserID, Convert.ToDouble(p.Replace(',', '.').Trim()), Convert.ToDouble(i.Replace(',', '.').Trim()), Convert.ToDouble(d.Replace(',', '.').Trim()));
-            DevMgr.GetInstance().SetLoopSPV(mDevID, mUserID, Convert.ToDouble(setV.Replace(',', '.').Trim()));
-            // Whole seconds are written as milliseconds, e.g. 30 becomes 30000.
-            DevMgr.GetInstance().SetObjUpdateInterval(mDevID, mUserID, Convert.ToUInt32(upInter) * 1000);
-            DevMgr.GetInstance().SetLoopBias(mDevID, mUserID, Convert.ToDouble(biasv.Replace(',', '.').Trim()));
+            DevMgr.GetInstance().SetLoopPID(mDevID, mUserID, Convert.ToDouble(p.Replace(',', '.').Trim(), CultureInfo.InvariantCulture), Convert.ToDouble(i.Replace(',', '.').Trim(), CultureInfo.InvariantCulture), Convert.ToDouble(d.Replace(',', '.').Trim(), CultureInfo.InvariantCulture));
+            DevMgr.GetInstance().SetLoopSPV(mDevID, mUserID, Convert.ToDouble(setV.Replace(',', '.').Trim(), CultureInfo.InvariantCulture));
+            // Seconds are written as milliseconds, e.g. 30 becomes 30000 and 1.5 becomes 1500.
+            DevMgr.GetInstance().SetObjUpdateInterval(mDevID, mUserID, Convert.ToUInt32(Math.Round(Convert.ToDouble(upInter.Replace(',', '.'), CultureInfo.InvariantCulture) * 1000d)));
+            DevMgr.GetInstance().SetLoopBias(mDevID, mUserID, Convert.ToDouble(biasv.Replace(',', '.').Trim(), CultureInfo.InvariantCulture));
 
             RefreshProps();
         }
