@@ -10,6 +10,7 @@ using SYLETIX;
 using CALTATIA;
 using ALSADEX;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading;
 using System.ComponentModel;
 namespace NORTANIX
@@ -42,6 +43,8 @@ namespace NORTANIX
         private Dictionary<uint, List<uint>> dicObjIds = new Dictionary<uint, List<uint>>();
         //记录设备号@对象ids对应的values
         private Dictionary<uint, List<string>> dicObjVals = new Dictionary<uint, List<string>>();
+        //dicObjIds与dicObjVals的同步锁
+        private readonly object objLock = new object();
 
         //线程对象
         private bool bgWorker_CanContinueRun = false;
@@ -353,17 +356,20 @@ namespace NORTANIX
             // reach the register. For a known device, ids are appended without duplicates, and
             // order of first registration is kept.
             List<uint> lstVal = new List<uint>(lstids);
-            if (dicObjIds.ContainsKey(devid))
+            lock (objLock)
             {
-                lstVal = dicObjIds[devid];
-                foreach (uint val in lstids)
+                if (dicObjIds.ContainsKey(devid))
                 {
-                    if (!lstVal.Contains(val))
-                        lstVal.Add(val);
+                    lstVal = dicObjIds[devid];
+                    foreach (uint val in lstids)
+                    {
+                        if (!lstVal.Contains(val))
+                            lstVal.Add(val);
+                    }
                 }
+                else
+                    dicObjIds.Add(devid, lstVal);
             }
-            else
-                dicObjIds.Add(devid, lstVal);
         }
 
         /// <summary>
@@ -375,15 +381,18 @@ namespace NORTANIX
         {
             if (lstids == null || lstids.Count <= 0)
                 return;
-            if (dicObjIds.ContainsKey(devid))
+            lock (objLock)
             {
-                foreach (uint val in lstids)
+                if (dicObjIds.ContainsKey(devid))
                 {
-                    if (dicObjIds[devid].Contains(val))
-                        dicObjIds[devid].Remove(val);
+                    foreach (uint val in lstids)
+                    {
+                        if (dicObjIds[devid].Contains(val))
+                            dicObjIds[devid].Remove(val);
+                    }
+                    //删除以后，value也随之更改
+                    dicObjVals.Clear();
                 }
-                //删除以后，value也随之更改
-                dicObjVals.Clear();
             }
         }
 
@@ -404,15 +413,18 @@ namespace NORTANIX
 
                 #region 是否可以添加到dicobj
 
-                //退订所有的devid，某些对象可能已经被删除了，故无法进入dicObjVals
-                if (!dicObjIds.ContainsKey(devid) || !dicObjVals.ContainsKey(devid))
-                    return lstVal.ToArray();
-
-                for (int i = 0; i < lstids.Count; i++)
+                lock (objLock)
                 {
-                    if (!dicObjIds[devid].Contains(lstids[i]))
-                        return new List<string>().ToArray();
-                    lstVal.Add(dicObjVals[devid][dicObjIds[devid].IndexOf(lstids[i])]);
+                    //退订所有的devid，某些对象可能已经被删除了，故无法进入dicObjVals
+                    if (!dicObjIds.ContainsKey(devid) || !dicObjVals.ContainsKey(devid))
+                        return lstVal.ToArray();
+
+                    for (int i = 0; i < lstids.Count; i++)
+                    {
+                        if (!dicObjIds[devid].Contains(lstids[i]))
+                            return new List<string>().ToArray();
+                        lstVal.Add(dicObjVals[devid][dicObjIds[devid].IndexOf(lstids[i])]);
+                    }
                 }
 
                 #endregion
@@ -434,12 +446,17 @@ namespace NORTANIX
         {
             bgWorker_CanContinueRun = true;
 
-            while (bgWorker_CanContinueRun)
+            while (bgWorker_CanContinueRun && !bgWorker.CancellationPending)
             {
                 // Each pass iterates a snapshot of the outer dictionary, so adding or removing a
-                // device during the pass does not break the enumeration. The inner lists are the
-                // same objects as in dicObjIds.
-                Dictionary<uint, List<uint>> tmp = new Dictionary<uint, List<uint>>(dicObjIds);
+                // device during the pass does not break the enumeration. The inner lists are
+                // copies of those in dicObjIds.
+                Dictionary<uint, List<uint>> tmp = new Dictionary<uint, List<uint>>();
+                lock (objLock)
+                {
+                    foreach (var d in dicObjIds)
+                        tmp.Add(d.Key, new List<uint>(d.Value));
+                }
                 foreach (var dev in tmp)
                 {
                     string[] lstval = DevMgr.GetInstance().GetPresvalue(dev.Key, dev.Value.ToArray());
@@ -448,10 +465,15 @@ namespace NORTANIX
                     if (lstval == null || lstval.Length < dev.Value.Count)
                         continue;
 
-                    if (dicObjVals.ContainsKey(dev.Key))
-                        dicObjVals[dev.Key] = new List<string>(lstval);
-                    else
-                        dicObjVals.Add(dev.Key, new List<string>(lstval));
+                    lock (objLock)
+                    {
+                        if (!dicObjIds.ContainsKey(dev.Key) || !dicObjIds[dev.Key].SequenceEqual(dev.Value))
+                            continue;
+                        if (dicObjVals.ContainsKey(dev.Key))
+                            dicObjVals[dev.Key] = new List<string>(lstval);
+                        else
+                            dicObjVals.Add(dev.Key, new List<string>(lstval));
+                    }
                 }
                 // RFInterval is in seconds: 2 gives a 2000 ms pause, and 0 gives none.
                 Thread.Sleep(SysInfo.GetInstance().RFInterval * 1000);
@@ -466,6 +488,11 @@ namespace NORTANIX
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                bgWorker_CanContinueRun = false;
+                bgWorker.CancelAsync();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -326,6 +326,15 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void ObjUpdateStopsReadingTheControllerOnceClosed()
+        {
+            ObjUpdate upd = new ObjUpdate();
+            System.ComponentModel.BackgroundWorker worker = (System.ComponentModel.BackgroundWorker)Dialogs.Field(upd, "bgWorker");
+            upd.Dispose();
+            Assert.True(Until(() => !worker.IsBusy, global::ALSADEX.SysInfo.GetInstance().RFInterval * 1000 + 5000));
+        }
+
+        [Fact]
         public void ObjCurvePlotsTheValuesOfADroppedObject()
         {
             using (Dialogs dlg = new Dialogs())
