@@ -217,9 +217,8 @@ namespace NORTANIX
         /// <summary>
         /// Compares the current "major.minor" version with only the first entry listed for the
         /// type. The entry's text after the first '_' loses its first character and is read as a
-        /// number. For example, with a current version of "3.5" and an entry read as 3.7, the
-        /// result is 3,5 against 3,7, so it returns true. Only the first digit after the point
-        /// counts.
+        /// major and minor number. For example, with a current version of "3.5" and an entry read
+        /// as 3.12, the result is 3,5 against 3,12, so it returns true.
         /// </summary>
         private bool newVersion(SYLETIX.ObjHelper.PDTYPE type, string cver)
         {
@@ -230,13 +229,11 @@ namespace NORTANIX
                     string strVer = strV.ToString().Split('_')[1];
                     string strSubVer = strVer.Substring(1, strVer.Length - 1);
 
-                    double cvers = Convert.ToDouble(cver);
-                    int cv_big = (int)cvers;
-                    int cv_small = (int)((cvers - (int)cvers) * 10);
+                    int cv_big, cv_small;
+                    splitVer(cver, out cv_big, out cv_small);
 
-                    double sivers = Convert.ToDouble(strSubVer);
-                    int sv_big = (int)sivers;
-                    int sv_small = (int)((sivers - (int)sivers) * 10);
+                    int sv_big, sv_small;
+                    splitVer(strSubVer, out sv_big, out sv_small);
 
                     if (cv_big < sv_big)
                         return true;
@@ -251,6 +248,13 @@ namespace NORTANIX
             }
 
             return false;
+        }
+
+        private static void splitVer(string ver, out int big, out int small)
+        {
+            string[] parts = ver.Split('.');
+            big = Convert.ToInt32(parts[0]);
+            small = parts.Length > 1 ? Convert.ToInt32(parts[1]) : 0;
         }
     }
 }
