@@ -155,6 +155,8 @@ namespace NORTANIX
 								if (DB != null)
 								{
 									Json2Cct.GetInstance().SendDictMutex.WaitOne();
+									try
+									{
 									DB.portId.Clear();
 									DB.portIdArg.Clear();
 									JToken[] chartDataList = re["payload"]?.ToArray();
@@ -181,7 +183,11 @@ namespace NORTANIX
 										DB.portIdArg.Add(portid, portIdArg);
 
 									}
+									}
+									finally
+									{
 									Json2Cct.GetInstance().SendDictMutex.ReleaseMutex();
+									}
 
 									//清除以前的历史数据
 									DB.portIdHis = DB.portIdHis.Where(kv => DB.portId.Contains(kv.Key)).ToDictionary(lv => lv.Key, lv => lv.Value);
@@ -196,6 +202,8 @@ namespace NORTANIX
 								if (DB != null)
 								{
 									Json2Cct.GetInstance().SendDictMutex.WaitOne();
+									try
+									{
 									DB.globalPortId.Clear();
 									JToken[] globalList = re["payload"]?.ToArray();
 									foreach (JToken globalData in globalList)
@@ -203,7 +211,11 @@ namespace NORTANIX
 										string portid = (string)globalData;
 										DB.globalPortId.Add(portid);
 									}
+									}
+									finally
+									{
 									Json2Cct.GetInstance().SendDictMutex.ReleaseMutex();
+									}
 								}
 							}
 							//图表删除
