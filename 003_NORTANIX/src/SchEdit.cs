@@ -454,7 +454,7 @@ namespace NORTANIX
             if (mExpCellArgs == null) return;
             if (mExpCellArgs.RowHandle < 0) return;
             if (mExpCellArgs.RowHandle >= mLstExpect.Count) return;
-            if (mExpCellArgs.Column.GetCaption() == LanguageHelper.Globalization("周期"))
+            if (mExpCellArgs.Column.GetCaption() == ObjHelper.Localize("周期"))
             {
                 DataRow dr = ((gridViewExpect.GetRow(mExpCellArgs.RowHandle) as DataRowView).Row);
 
@@ -522,7 +522,7 @@ namespace NORTANIX
         {
             if (mExpCellArgs == null) return;
 
-            if (mExpCellArgs.Column.GetCaption() == "周期")
+            if (mExpCellArgs.Column.GetCaption() == ObjHelper.Localize("周期"))
                 mLstDay = mLstExpect[mExpCellArgs.RowHandle].Skip(2).ToList<string>();
 
             if (mExpCellArgs.Column.GetCaption().IndexOf(ObjHelper.Localize("时值对")) >= 0)
