@@ -57,6 +57,7 @@ namespace NORTANIX
                 // Cleared first so that a file with neither suffix leaves nothing loaded, and
                 // Convert then refuses it.
                 this.DBSet = null;
+                this.listBoxControlTables.Items.Clear();
                 this.strPath = Path.GetDirectoryName(this.buttonEditPath.Text);
                 this.strName = Path.GetFileNameWithoutExtension(this.buttonEditPath.Text);
                 // The extension is stored without its dot to match the false form of the suffix
