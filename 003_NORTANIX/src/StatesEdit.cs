@@ -314,7 +314,7 @@ namespace NORTANIX
                 return;
             }
             // After saving, the caption is shown without the "*".
-            SysInfo.GetInstance().Save("LinearTable");
+            SysInfo.GetInstance().Save("StatesList");
             DockPanel dp = (Parent as ControlContainer).Panel;
             dataChanged(ObjHelper.DATAEVT.SAVED);
             RefreshAll();

@@ -525,6 +525,22 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void J12_StatesEdit_save_writes_the_tables_to_the_configuration()
+        {
+            NewCfg("states_saved");
+            StatesEdit st = Docked(new StatesEdit());
+            F<ComboBoxEdit>(st, "comboBoxEditStasName").Text = "pump_states";
+            F<TextEdit>(st, "textEditStaValue").Text = "1";
+            F<TextEdit>(st, "textEditStaName").Text = "stopped";
+            Click(st, "simpleButtonAction_Click");
+            Click(st, "simpleButtonSave_Click");
+            SQLiteHelper.ConnectionString = si.GetCurCfgFullPath();
+            DataTable saved = SQLiteHelper.GetAll2DataSet("StatesList").Tables["StatesList"];
+            SQLiteHelper.ConnectionString = null;
+            Assert.Contains(saved.Rows.Cast<DataRow>(), r => r["StateName"].ToString() == "stopped");
+        }
+
+        [Fact]
         public void J13_LinearTable_adds_points_exported_and_imported_back()
         {
             NewCfg("linear");
