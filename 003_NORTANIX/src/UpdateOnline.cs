@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
@@ -199,8 +200,8 @@ namespace NORTANIX
                 string[] arrName = fileName.Split(new char[] { '_' });
                 string upVerStr = arrName.Last();
                 if (!string.IsNullOrEmpty(upVerStr)) upVer = (int)ObjHelper.sver2hld(upVerStr);
-                // A parsed model outside the range 0 to TALNOTIX_17 is treated as TALNOTIX_00.
-                if (upVer < 0 || upVer > (int)ObjHelper.DevModels.TALNOTIX_17) upVer = (int)ObjHelper.DevModels.TALNOTIX_00;
+                // A parsed model outside the range 0 to TALNOTIX_17 is treated as TALNOTIX_FF.
+                if (upVer < 0 || upVer > (int)ObjHelper.DevModels.TALNOTIX_17) upVer = (int)ObjHelper.DevModels.TALNOTIX_FF;
             }
             try
 			{
@@ -217,12 +218,12 @@ namespace NORTANIX
                         mUpdateCount++;
 						wf.ProgressScreen_ShowMe(this, "", LanguageHelper.Globalization("Equipment upgrading"));		//"正在升级网关..."
 						object oDevId = node[mDevList.dicTreeColName[DevList.TREECOLIDX.TREECOLIDX_DEVNUM]];
-						// A row with no device number ends the whole method. Any rows after it are
-						// not processed.
-						if (object.Equals(oDevId, System.DBNull.Value)) return;
+						// A row with no device number is skipped. Any rows after it are still
+						// processed.
+						if (object.Equals(oDevId, System.DBNull.Value)) continue;
 						uint devId = Convert.ToUInt32(oDevId);
                         object oDevVer = node[mDevList.dicTreeColName[DevList.TREECOLIDX.TREECOLIDX_SVER]];	//获取设备固件版本
-                        if (object.Equals(oDevVer, System.DBNull.Value)) return;
+                        if (object.Equals(oDevVer, System.DBNull.Value)) continue;
                         int devVer = 0xFF;
                         // Only the text before '(' is parsed. For example, "7.19(xyz)" is parsed
                         // as "7.19".
@@ -366,8 +367,8 @@ namespace NORTANIX
                 string upVerStr = arrName.Last();
                 if (!string.IsNullOrEmpty(upVerStr)) upVer = (int)ObjHelper.sver2hld(upVerStr);
                 // This page accepts only TALNOTIX_18 images. Any other parsed model becomes
-                // TALNOTIX_00.
-                if (upVer != (int)ObjHelper.DevModels.TALNOTIX_18) upVer = (int)ObjHelper.DevModels.TALNOTIX_00;
+                // TALNOTIX_FF.
+                if (upVer != (int)ObjHelper.DevModels.TALNOTIX_18) upVer = (int)ObjHelper.DevModels.TALNOTIX_FF;
             }
             try
             {
@@ -382,10 +383,10 @@ namespace NORTANIX
                         mUpdateCount++;
                         wf.ProgressScreen_ShowMe(this, "", LanguageHelper.Globalization("Equipment upgrading"));		//"正在升级网关..."
                         object oDevId = node[mDevList.dicTreeColName[DevList.TREECOLIDX.TREECOLIDX_DEVNUM]];
-                        if (object.Equals(oDevId, System.DBNull.Value)) return;
+                        if (object.Equals(oDevId, System.DBNull.Value)) continue;
                         uint devId = Convert.ToUInt32(oDevId);
                         object oDevVer = node[mDevList.dicTreeColName[DevList.TREECOLIDX.TREECOLIDX_SVER]];	//获取设备固件版本
-                        if (object.Equals(oDevVer, System.DBNull.Value)) return;
+                        if (object.Equals(oDevVer, System.DBNull.Value)) continue;
                         int devVer = 0xFF;
                         string devVerStr = Convert.ToString(oDevVer).Split(new char[] { '(' })[0];
                         if (!string.IsNullOrEmpty(devVerStr)) devVer = (int)ObjHelper.sver2hld(devVerStr);
@@ -488,7 +489,7 @@ namespace NORTANIX
 					// The third line of .rimg_info is read as a number. It is scaled by 100 and
 					// only the last digit is kept, and that digit becomes the model. For example,
 					// a value that scales to 715 gives model 5.
-					int talnotix = (int)(Convert.ToDouble(cfgInfo[2]) * 100) % 10;
+					int talnotix = (int)(Convert.ToDecimal(cfgInfo[2], CultureInfo.InvariantCulture) * 100) % 10;
 					return (ObjHelper.HLDTYPE)talnotix;
 				}
 				else

@@ -679,5 +679,31 @@ namespace Tests.NORTANIX
                 }
             }
         }
+
+        [Fact]
+        public void UpdateOnlineRefusesAnImageOfAnotherModelForAControllerWhoseVersionNamesNoModel()
+        {
+            // without its configuration the controller reports "V9.0.0(stand-in)", a version naming no model
+            File.Delete(Path.Combine(folder, "ddc.db"));
+            DevMgr.GetInstance().SetDevReset(DevId, (int)ObjHelper.RESET_TYPE.COLDBOOT);
+            string img = Path.Combine(folder, "gw_img_fw_" + (int)ObjHelper.HLDTYPE.EC + ".10.bin");
+            File.WriteAllBytes(img, new byte[10]);
+            bool show = si.DevUnkonwShow;
+            si.DevUnkonwShow = true;
+            try
+            {
+                using (Dialogs dlg = new Dialogs())
+                using (DevList list = Discover())
+                using (UpdateOnline upd = new UpdateOnline(list))
+                {
+                    TreeListNode node = list.treeListDevs.Nodes.SelectMany(n => n.Nodes).Single(n => n[list.dicTreeColName[DevList.TREECOLIDX.TREECOLIDX_DEVNUM]].ToString() == DevId.ToString());
+                    node.CheckState = CheckState.Checked;
+                    ((ButtonEdit)Dialogs.Field(upd, "buttonEditUpImg")).Text = img;
+                    Dialogs.Call(upd, "simpleButtonUpImg_Click");
+                    Assert.Contains("Firmware version is incompatible, please try again", dlg.Texts);
+                }
+            }
+            finally { si.DevUnkonwShow = show; }
+        }
     }
 }
