@@ -73,7 +73,7 @@ namespace SYLETIX
             using (FileStream fileIn = File.OpenRead(inFile))
             {
                 // Output File
-                using (FileStream fileOut = File.OpenWrite(outFile))
+                using (FileStream fileOut = File.Create(outFile))
                 {
                     Int64 lenIn = fileIn.Length;
                     Byte[] bytesBuffer = new Byte[BUFFER_SIZE];
@@ -139,7 +139,7 @@ namespace SYLETIX
             using (FileStream fileIn = File.OpenRead(inFile))
             {
                 // Output file
-                using (FileStream fileOut = File.OpenWrite(outFile))
+                using (FileStream fileOut = File.Create(outFile))
                 {
                     Int64 lenIn = fileIn.Length;
                     Byte[] bytesBuffer = new Byte[BUFFER_SIZE];
@@ -193,7 +193,7 @@ namespace SYLETIX
 
                             for (int i = 0; i < cEvery128KB; i++)
                             {
-                                intBytesRead = cryptoStream.Read(bytesBuffer, 0, bytesBuffer.Length);
+                                intBytesRead = ReadFull(cryptoStream, bytesBuffer, bytesBuffer.Length);
                                 fileOut.Write(bytesBuffer, 0, intBytesRead);
                                 hashStream.Write(bytesBuffer, 0, intBytesRead);
                                 intTotalIn += intBytesRead;
@@ -202,7 +202,7 @@ namespace SYLETIX
 
                             if (cRemainder > 0)
                             {
-                                intBytesRead = cryptoStream.Read(bytesBuffer, 0, (int)cRemainder);
+                                intBytesRead = ReadFull(cryptoStream, bytesBuffer, (int)cRemainder);
                                 fileOut.Write(bytesBuffer, 0, intBytesRead);
                                 hashStream.Write(bytesBuffer, 0, intBytesRead);
                                 intTotalIn += intBytesRead;
@@ -219,7 +219,7 @@ namespace SYLETIX
 
                             Byte[] hashComputed = hasher.Hash;
                             Byte[] hashRead = new Byte[hasher.HashSize / 8];
-                            intBytesRead = cryptoStream.Read(hashRead, 0, hashRead.Length);
+                            intBytesRead = ReadFull(cryptoStream, hashRead, hashRead.Length);
 
                             //Compare HASH vaule between storaged and computed
                             if ((hashRead.Length != intBytesRead) || !CheckByteArrays(hashRead, hashComputed))
@@ -377,6 +377,17 @@ namespace SYLETIX
             algorithm.Padding = PaddingMode.PKCS7;
 
             return algorithm;
+        }
+
+        private static int ReadFull(Stream s, byte[] buffer, int count)
+        {
+            int total = 0;
+            int n;
+            while (total < count && (n = s.Read(buffer, total, count - total)) > 0)
+            {
+                total += n;
+            }
+            return total;
         }
 
         private static byte[] GenerateRandomBytes(int count)
