@@ -81,6 +81,17 @@ namespace Tests.SYLETIX
         }
 
         [Fact]
+        public void Download_OfAFileTheServerLacks_Throws()
+        {
+            HttpsHelper.SetServer("http://upd:pw@127.0.0.1:" + port + "/");
+            HttpsHelper h = HttpsHelper.GetInstance();
+            string local = Path.Combine(root, "PUBLIC.lua");
+            File.WriteAllText(local, "-- old copy");
+            Assert.ThrowsAny<Exception>(() => h.GetAsync(h.GetRemoteLuaPath(), local));
+            Assert.Equal("-- old copy", File.ReadAllText(local));
+        }
+
+        [Fact]
         public void NoServer_RefusedCredentialOrNoSetting_AnswerOffline()
         {
             Put("app/TALNOTIX17/gw_img_fw_17.20.bin", 10);

@@ -140,6 +140,7 @@ namespace SYLETIX
 
         public void GetAsync(string remotePath, string localPath, Action<ulong> downloadCallback = null)
         {
+            HttpStatusCode? failed = null;
             try
             {
                 using (HttpResponseMessage response = CreateHttpClient().GetAsync(remotePath, HttpCompletionOption.ResponseHeadersRead).Result)
@@ -182,6 +183,7 @@ namespace SYLETIX
                     else
                     {
                         Console.WriteLine($"Failed to download firmware. Status code: {response.StatusCode}");
+                        failed = response.StatusCode;
                     }
                 }
             }
@@ -190,6 +192,9 @@ namespace SYLETIX
                 File.Delete(localPath);
                 throw new Exception(ex.Message);
             }
+            // Refused by the server: nothing was written, and a copy already at localPath stays.
+            if (failed != null)
+                throw new ApplicationException($"Failed to download firmware. Status code: {failed}");
         }
 
         public void PutLog(string localPath)
