@@ -1685,8 +1685,8 @@ namespace ALSADEX
                     {
                         long ts = Convert.ToInt64(strTimestamp);
                         // A folder is abandoned when its heartbeat is more than TIMESTAMP_UPS
-                        // seconds old; with a 60 s timer, a live instance refreshes it about once
-                        // a minute.
+                        // seconds old; the heartbeat timer runs at half that period, so a live
+                        // instance refreshes it well within the limit.
                         if (LibHelper.Timestamp() - ts > TIMESTAMP_UPS)
                         {
                             Directory.Delete(item, true);
@@ -2876,10 +2876,10 @@ namespace ALSADEX
         string strCurrentDirectory;
         long startTime = LibHelper.TimeRandom();
         /// <summary>
-        /// Heartbeat period of 60 s matches the TIMESTAMP_UPS age used to judge other folders
+        /// Heartbeat period is half the TIMESTAMP_UPS age used to judge other folders
         /// stale.
         /// </summary>
-        System.Timers.Timer updateTime = new System.Timers.Timer(60 * 1000);
+        System.Timers.Timer updateTime = new System.Timers.Timer(TIMESTAMP_UPS * 1000 / 2);
 
         public enum PROLEVEL
         {
