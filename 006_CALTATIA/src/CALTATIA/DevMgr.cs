@@ -498,7 +498,7 @@ namespace CALTATIA
                     if (retVal != null && retVal.Count > 0 && trans)
                         presVals.Add(str2ShowText((ObjHelper.OBJECT_TYPE)item.objectIdentifier.type, retVal[0].ToString().ToLower()));
                     else
-                        presVals.Add(retVal[0].ToString().ToLower());
+                        presVals.Add(retVal != null && retVal.Count > 0 ? retVal[0].ToString().ToLower() : "");
                 }
             }
 
@@ -2349,7 +2349,7 @@ namespace CALTATIA
                         if (LibHelper.IsNumeric(strData))
                         {
                             //解决部分国家数字小数点或千位分隔符是“，”号,导致数据转换错误
-                            return Convert.ToDouble(strData.Replace(',', '.')).ToString();
+                            return Convert.ToDouble(strData.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture).ToString();
                         }
                         else
                             return strData;
