@@ -184,5 +184,26 @@ namespace Tests.CALTATIA
             Assert.Equal(0u, simu.DevId);
             Assert.Equal("", BacdllUtil.bacwi("", 0, 199, 199, false));
         }
+
+        [Fact]
+        public void SimuMgrStartsOnceItsFolderExistsAfterAStartWithoutIt()
+        {
+            string vm = Path.Combine(fx.Folder, "DDC_VM_later"), cfg = Path.Combine(fx.Folder, "cfg_later.db");
+            DeviceFixture.WriteConfig(cfg);
+            Environment.SetEnvironmentVariable("BACNET_SIMU_IP_PORT", LibHelper.FindAvailableUDPPort().ToString());
+            Environment.SetEnvironmentVariable("DDCVM_EXE", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DDCDevice.exe"));
+            SimuMgr simu = SimuMgr.GetInstance();
+            try
+            {
+                Assert.False(simu.StartSimu(vm, "", cfg));
+                Directory.CreateDirectory(vm);
+                Assert.True(simu.StartSimu(vm, "", cfg));
+                Assert.True(simu.SetSimuState(ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_DEVICE, simu.DevId), BacEnum.BACNET_CCT_DEBUG_SETUP.START));
+            }
+            finally
+            {
+                simu.StopSimu();
+            }
+        }
     }
 }

@@ -70,6 +70,7 @@ namespace CALTATIA
                 // library is optional.
                 if (!System.IO.Directory.Exists(strVMPath) || !File.Exists(strCfgPath))
                 {
+                    mDevId = 0;
                     return false;
                 }
 
@@ -133,6 +134,9 @@ namespace CALTATIA
             }
             catch (Exception)
             {
+                // A simulator process already started (Mono refuses the real-time priority to a
+                // user without the right) keeps the id, so later calls reach it.
+                if (mProc == null || mProc.HasExited) mDevId = 0;
                 return false;
             }
 
