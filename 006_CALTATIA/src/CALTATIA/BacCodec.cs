@@ -1,3 +1,4 @@
+using SYLETIX;
 using System;
 using System.Collections.Generic;
 using System.IO.BACnet;
@@ -292,23 +293,23 @@ namespace CALTATIA
             const BacnetApplicationTags K = BacnetApplicationTags.BACNET_APPLICATION_TAG_CONSTRUCTED;
             switch (prop)
             {
-                case 54:    // list of object property references
-                case 132:   // log device object property
+                case (uint)BacEnum.BACNET_PROPERTY_ID.PROP_LIST_OF_OBJECT_PROPERTY_REFERENCES:    // list of object property references
+                case (uint)BacEnum.BACNET_PROPERTY_ID.PROP_LOG_DEVICE_OBJECT_PROPERTY:   // log device object property
                     BacnetDeviceObjectPropertyReference dref = new BacnetDeviceObjectPropertyReference();
                     dref.objectIdentifier = r.CtxObjId(0);
                     dref.propertyIdentifier = r.CtxUInt(1);
                     dref.arrayIndex = r.IsCtx(2) ? r.CtxUInt(2) : ALL;
                     if (r.IsCtx(3)) dref.deviceIndentifier = r.CtxObjId(3);
                     return new BacnetValue(K, dref);
-                case 19:    // controlled variable reference
-                case 60:    // manipulated variable reference
+                case (uint)BacEnum.BACNET_PROPERTY_ID.PROP_CONTROLLED_VARIABLE_REFERENCE:    // controlled variable reference
+                case (uint)BacEnum.BACNET_PROPERTY_ID.PROP_MANIPULATED_VARIABLE_REFERENCE:    // manipulated variable reference
                     return new BacnetValue(K, ReadObjPropRef(r));
-                case 109:   // setpoint reference
+                case (uint)BacEnum.BACNET_PROPERTY_ID.PROP_SETPOINT_REFERENCE:   // setpoint reference
                     r.Open(0);
                     BACnetSetpointReference sref = new BACnetSetpointReference { setpoint_reference = ReadObjPropRef(r) };
                     r.Close(0);
                     return new BacnetValue(K, sref);
-                case 187:   // scale: real or integer
+                case (uint)BacEnum.BACNET_PROPERTY_ID.PROP_SCALE:   // scale: real or integer
                     return new BacnetValue(K, new BACnetScale { Value = r.IsCtx(0) ? (object)BitConverter.ToSingle(r.Ctx(0).Reverse().ToArray(), 0) : r.CtxInt(1) });
                 case 123:   // weekly schedule: one daily list of time values per element
                     r.Open(0);

@@ -462,7 +462,7 @@ namespace CALTATIA
                 BacCodec.Open(b, 3);
                 BacCodec.App(b, new BacnetValue((BacnetApplicationTags)tag, value));
                 BacCodec.Close(b, 3);
-                if (priority >= (BacEnum.BACNET_OBJECT_PRIORITY)1 && priority <= (BacEnum.BACNET_OBJECT_PRIORITY)16) BacCodec.CtxUInt(b, 4, (uint)priority);
+                if (priority >= (BacEnum.BACNET_OBJECT_PRIORITY)1 && priority <= BacEnum.BACNET_OBJECT_PRIORITY.PRIORITY_16) BacCodec.CtxUInt(b, 4, (uint)priority);
                 bool ack;
                 BacCodec.Reader r = Request(devid, isHost, BacCodec.SVC_WRITE_PROP, b, out ack);
                 if (r != null && !ack) err = ReadError(r);

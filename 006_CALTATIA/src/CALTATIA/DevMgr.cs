@@ -1351,7 +1351,7 @@ namespace CALTATIA
             if (ObjHelper.GetObjType(objid) != ObjHelper.OBJECT_TYPE.OBJECT_PROGRAM)
                 return false;
 
-            return BacdllUtil.bacwp(devid, objid, (BacEnum.BACNET_PROPERTY_ID)4225,
+            return BacdllUtil.bacwp(devid, objid, BacEnum.BACNET_PROPERTY_ID.PROP_DEBUG_SETUP,
                  BacEnum.BACNET_OBJECT_PRIORITY.BACNET_MAX_PRIORITY, -1, BacEnum.BACNET_APPLICATION_TAG.BACNET_APPLICATION_TAG_ENUMERATED, dbgState);
         }
 
@@ -1673,7 +1673,7 @@ namespace CALTATIA
                     foreach (BacdllUtil.BACnetTimeValue t in item.listOfTimeValues)
                     {
                         BacdllUtil.BACnetTimeValue t2 = t;
-                        if ((uint)t2.value.Tag != 0)
+                        if (t2.value.Tag != BacnetApplicationTags.BACNET_APPLICATION_TAG_NULL)
                         {
                             lstSubItem.Add(t2.time.ToString("HH:mm:ss") + " " + t2.value.ToString());
                         }
@@ -2727,7 +2727,7 @@ namespace CALTATIA
         {
             //使用bacnet库读取槽位信息
             IList<BacnetValue> ret1 = BacdllUtil.bacrp(devid, ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_DEVICE, devid),
-                (BacEnum.BACNET_PROPERTY_ID)4300, index);
+                BacEnum.BACNET_PROPERTY_ID.PROP_PROGRAM_VER, index);
             //根据值项获得返回状态
             if (ret1 != null && ret1.Count > 0 && ret1[0].Tag == BacnetApplicationTags.BACNET_APPLICATION_TAG_UNSIGNED_INT)
             {
