@@ -265,10 +265,8 @@ namespace ALSADEX
 
             if (dtDev != null && dtDev.Rows.Count > 0)
             {
-                foreach (object obj in dtDev.Rows)
+                foreach (System.Data.DataRow dr in dtDev.Rows)
                 {
-                    System.Data.DataRow dr = (System.Data.DataRow)obj;
-
                     if (Convert.ToUInt32(dr["PortName"].ToString()) == (uint)ObjHelper.PORT_TYPE.PORT_TYPE_NET3)
                     {
                         return true;
@@ -280,10 +278,8 @@ namespace ALSADEX
 
             if (dtDev != null && dtDev.Rows.Count > 0)
             {
-                foreach (object obj in dtDev.Rows)
+                foreach (System.Data.DataRow dr in dtDev.Rows)
                 {
-                    System.Data.DataRow dr = (System.Data.DataRow)obj;
-
                     if (Convert.ToUInt32(dr["PortName"].ToString()) == (uint)ObjHelper.PORT_TYPE.PORT_TYPE_NET3)
                     {
                         return true;

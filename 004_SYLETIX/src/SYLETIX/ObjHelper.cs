@@ -293,7 +293,7 @@ namespace SYLETIX
         public static string PGMChge2Str(BacEnum.BACNET_PROGRAM_REQUEST req)
         {
             int i = (int)req;
-            return (i >= 0 && i < mPgmChange.Length) ? LanguageHelper.Globalization(mPgmChange[i]) : ((int)req).ToString();
+            return (i >= 0 && i < mPgmChange.Length) ? LanguageHelper.Globalization(mPgmChange[i]) : i.ToString();
         }
 
         public static BacEnum.BACNET_PROGRAM_REQUEST Str2PGMChge(string str)

@@ -165,7 +165,7 @@ namespace CALTATIA
                         if (otypes != null && !otypes.Contains(listedType)) continue;
                         cType = listedType;
                         // 转换ID为int32                        
-                        objid = ObjHelper.GetObjId(cType, Convert.ToUInt32(bobj.Instance));
+                        objid = ObjHelper.GetObjId(cType, bobj.Instance);
                        
                         int iSel = ds.Tables.IndexOf(tableName);                 
                         if (iSel == -1) continue;
@@ -1062,7 +1062,7 @@ namespace CALTATIA
 
             for (uint i = 0; i < lstFiles.Count() + 1; i++)
             {
-                uint uobjid = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_FILE, (uint)i);
+                uint uobjid = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_FILE, i);
                 String objname = GetObjName(devid, uobjid);
                 if (!string.IsNullOrEmpty(objname) && filename == objname)
                 {
@@ -1672,14 +1672,13 @@ namespace CALTATIA
 
                     foreach (BacdllUtil.BACnetTimeValue t in item.listOfTimeValues)
                     {
-                        BacdllUtil.BACnetTimeValue t2 = t;
-                        if (t2.value.Tag != BacnetApplicationTags.BACNET_APPLICATION_TAG_NULL)
+                        if (t.value.Tag != BacnetApplicationTags.BACNET_APPLICATION_TAG_NULL)
                         {
-                            lstSubItem.Add(t2.time.ToString("HH:mm:ss") + " " + t2.value.ToString());
+                            lstSubItem.Add(t.time.ToString("HH:mm:ss") + " " + t.value.ToString());
                         }
                         else
                         {
-                            lstSubItem.Add(t2.time.ToString("HH:mm:ss") + " null");
+                            lstSubItem.Add(t.time.ToString("HH:mm:ss") + " null");
                         }
                     }
 
@@ -2160,9 +2159,8 @@ namespace CALTATIA
             if (lst != null && lst.Count > 0)
             {
                 BacnetReadAccessResult item = lst[0];
-                foreach (BacnetPropertyValue v in item.values)
+                foreach (BacnetPropertyValue bpv in item.values)
                 {
-                    BacnetPropertyValue bpv = v;                   
                     if (bpv.value.Count >= 1 && !(bpv.value[0].Value is BacnetError))
                     {
                         string str = "";
@@ -2275,7 +2273,7 @@ namespace CALTATIA
                                 {
                                     str = ObjHelper.prop2Str((BacEnum.BACNET_PROPERTY_ID)bpv.property.propertyIdentifier);
                                     uint referId = (uint)((BacnetDeviceObjectPropertyReference)(bpv.value[0].Value)).objectIdentifier.type << 22 |
-                                        (uint)((BacnetDeviceObjectPropertyReference)(bpv.value[0].Value)).objectIdentifier.instance;
+                                        ((BacnetDeviceObjectPropertyReference)(bpv.value[0].Value)).objectIdentifier.instance;
                                     dicProps.Add(str, referId.ToString());
                                     break;
                                 }
