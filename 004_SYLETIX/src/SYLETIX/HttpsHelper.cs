@@ -162,12 +162,12 @@ namespace SYLETIX
                             using (Stream contentStream = response.Content.ReadAsStreamAsync().Result)
                             {
                                 byte[] buffer = new byte[8192];
-                                int bytesRead1;
+                                int chunkRead;
 
-                                while ((bytesRead1 = contentStream.Read(buffer, 0, buffer.Length)) > 0)
+                                while ((chunkRead = contentStream.Read(buffer, 0, buffer.Length)) > 0)
                                 {
-                                    fileStream.Write(buffer, 0, bytesRead1);
-                                    bytesRead += bytesRead1;
+                                    fileStream.Write(buffer, 0, chunkRead);
+                                    bytesRead += chunkRead;
                                     if (totalBytes.HasValue)
                                     {
                                         double percentage = ((double)bytesRead / totalBytes.Value) * 100;
@@ -267,9 +267,9 @@ namespace SYLETIX
                     {
                         string htmlContent = response.Content.ReadAsStringAsync().Result;
 
-                        List<string> exeFileNames = ExtractFileNamesFromHtml(htmlContent);
+                        List<string> fileNames = ExtractFileNamesFromHtml(htmlContent);
 
-                        foreach (string fileName in exeFileNames)
+                        foreach (string fileName in fileNames)
                         {
                             if ((fileName.Length > (fileSuffix.Length + 1)) && (fileSuffix == (fileName.Substring(fileName.Length - fileSuffix.Length))))
                             {

@@ -1001,16 +1001,16 @@ namespace CALTATIA
         public uint GetDataBseRevision(uint devid)
         {
             uint objid = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OBJECT_DEVICE, devid);
-            string strLibVer = string.Empty;
+            string strRevision = string.Empty;
 
             IList<BacnetValue> bv = BacdllUtil.bacrp(devid, objid, BacEnum.BACNET_PROPERTY_ID.PROP_DATABASE_REVISION);
             if (bv != null && bv.Count > 0)
             {
-                strLibVer = TrimJsonLabel(bv[0].ToString());                                
+                strRevision = TrimJsonLabel(bv[0].ToString());                                
             }
 
-            if (!string.IsNullOrEmpty(strLibVer) && LibHelper.IsUnsign(strLibVer))
-                return Convert.ToUInt32(strLibVer);
+            if (!string.IsNullOrEmpty(strRevision) && LibHelper.IsUnsign(strRevision))
+                return Convert.ToUInt32(strRevision);
             else
                 return 0;
         }
@@ -2561,15 +2561,15 @@ namespace CALTATIA
         public string GetIPByDevId(uint devid)
         {
             bool blIpAddress = false;
-            foreach (DataRow drLicense in mDevTable.Rows)
+            foreach (DataRow drDev in mDevTable.Rows)
             {
-                if (Convert.ToUInt32(drLicense["device"].ToString()) == devid)
+                if (Convert.ToUInt32(drDev["device"].ToString()) == devid)
                 {                    
-                    blIpAddress = LibHelper.IsIP(drLicense["mac"].ToString().Split(new char[] { ':' })[0].Trim());
+                    blIpAddress = LibHelper.IsIP(drDev["mac"].ToString().Split(new char[] { ':' })[0].Trim());
                     if (blIpAddress)
-                        return drLicense["mac"].ToString().Split(new char[] { ':' })[0].Trim();
+                        return drDev["mac"].ToString().Split(new char[] { ':' })[0].Trim();
                     else
-                        return drLicense["mac"].ToString().Trim();
+                        return drDev["mac"].ToString().Trim();
                 }
             }
 
@@ -2583,11 +2583,11 @@ namespace CALTATIA
         /// <returns>软件版本</returns>
         public string GetSVerByDevId(uint devid)
         {
-            foreach (DataRow drLicense in mDevTable.Rows)
+            foreach (DataRow drDev in mDevTable.Rows)
             {
-                if (Convert.ToUInt32(drLicense["device"].ToString()) == devid)
+                if (Convert.ToUInt32(drDev["device"].ToString()) == devid)
                 {                                   
-                    string strSver = drLicense["sver"].ToString().Split(new char[] { '(' })[0];
+                    string strSver = drDev["sver"].ToString().Split(new char[] { '(' })[0];
                     return strSver;
                 }
             }
@@ -2603,11 +2603,11 @@ namespace CALTATIA
         public ObjHelper.HLDTYPE GetVerByDevId(uint devid)
         {
             ObjHelper.HLDTYPE type = ObjHelper.HLDTYPE.TALNOTIX_HI_NOTHING;
-            foreach (DataRow drLicense in mDevTable.Rows)
+            foreach (DataRow drDev in mDevTable.Rows)
             {
-                if (Convert.ToUInt32(drLicense["device"].ToString()) == devid)
+                if (Convert.ToUInt32(drDev["device"].ToString()) == devid)
                 {
-                    string strSver = drLicense["sver"].ToString().Split(new char[] { '(' })[0];
+                    string strSver = drDev["sver"].ToString().Split(new char[] { '(' })[0];
                     type = ObjHelper.sver2hld(strSver);
                     return type;
                 }
@@ -2623,12 +2623,12 @@ namespace CALTATIA
         /// <returns>apdu长度</returns>
         public Int32 GetApduLenByDevId(uint devid)
         {
-            foreach (DataRow drLicense in mDevTable.Rows)
+            foreach (DataRow drDev in mDevTable.Rows)
             {
-                if (Convert.ToUInt32(drLicense["device"].ToString()) == devid)
+                if (Convert.ToUInt32(drDev["device"].ToString()) == devid)
                 {        
-                    if (drLicense["apdu"] != null && LibHelper.IsUnsign(drLicense["apdu"].ToString()))                  
-                        return Convert.ToInt32(drLicense["apdu"].ToString());
+                    if (drDev["apdu"] != null && LibHelper.IsUnsign(drDev["apdu"].ToString()))                  
+                        return Convert.ToInt32(drDev["apdu"].ToString());
                 }
             }
             
@@ -2642,11 +2642,11 @@ namespace CALTATIA
         /// <returns>true 是,false 不是</returns>
         public bool IsDevMstpMode(uint devid)
         {
-            foreach (DataRow drLicense in mDevTable.Rows)
+            foreach (DataRow drDev in mDevTable.Rows)
             {
-                if (Convert.ToUInt32(drLicense["device"].ToString()) == devid)
+                if (Convert.ToUInt32(drDev["device"].ToString()) == devid)
                 {                    
-                    if (drLicense["smac"] != null && LibHelper.IsUnsign(drLicense["smac"].ToString()))
+                    if (drDev["smac"] != null && LibHelper.IsUnsign(drDev["smac"].ToString()))
                         return true;
                 }
             }

@@ -86,7 +86,7 @@ namespace CALTATIA
 
                 //加载HDT类型
                 string strct = SYLETIX.ObjHelper.talnotix2Str(type, false);
-                var rect = new
+                var simuArgs = new
                 {
                     type = strct,
                     id = mDevId.ToString(),
@@ -99,7 +99,7 @@ namespace CALTATIA
                 // survives as one quoted command-line argument. All spaces are stripped, including
                 // any inside values, and so are CRLF breaks. Each quote is escaped, so
                 // {"id":"199"} is passed as "{\"id\":\"199\"}".
-                string jsoninfo = Newtonsoft.Json.JsonConvert.SerializeObject(rect, Newtonsoft.Json.Formatting.Indented);
+                string jsoninfo = Newtonsoft.Json.JsonConvert.SerializeObject(simuArgs, Newtonsoft.Json.Formatting.Indented);
                 jsoninfo = jsoninfo.Replace(" ", "");            // 去空格
                 jsoninfo = jsoninfo.Replace("\r\n", "");            // 去换行
                 jsoninfo = jsoninfo.Replace("\"", "\\\"");      // “ 要转义
