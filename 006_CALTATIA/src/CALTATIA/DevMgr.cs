@@ -139,8 +139,8 @@ namespace CALTATIA
                 DataTable objTable = null;              //对象信息表
                 DataTable lastTable = null;             //上一张表
 
-                ObjHelper.OBJECT_TYPE cType = ObjHelper.OBJECT_TYPE.OBJECT_PULSE_CONVERTER;
-                ObjHelper.OBJECT_TYPE lastType = ObjHelper.OBJECT_TYPE.OBJECT_PULSE_CONVERTER;
+                ObjHelper.OBJECT_TYPE cType = ObjHelper.OBJECT_TYPE.OT_UNKNOWN;
+                ObjHelper.OBJECT_TYPE lastType = ObjHelper.OBJECT_TYPE.OT_UNKNOWN;
                 BacEnum.BACNET_PROPERTY_ID uPresvalProp = BacEnum.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE;
 
                 Dictionary<uint, List<BacEnum.BACNET_PROPERTY_ID>> dicPrompsMap = new Dictionary<uint, List<BacEnum.BACNET_PROPERTY_ID>>();
@@ -160,7 +160,7 @@ namespace CALTATIA
                         }
                         // a skipped object leaves cType at the last listed type, whose table the end flushes into
                         ObjHelper.OBJECT_TYPE listedType = ObjHelper.Str2ObjType(tableName);
-                        if (listedType == ObjHelper.OBJECT_TYPE.OBJECT_PULSE_CONVERTER) continue;
+                        if (listedType == ObjHelper.OBJECT_TYPE.OT_UNKNOWN) continue;
                         // OT过滤
                         if (otypes != null && !otypes.Contains(listedType)) continue;
                         cType = listedType;
