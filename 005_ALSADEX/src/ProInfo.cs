@@ -525,9 +525,6 @@ namespace ALSADEX
                     return;
                 }
 
-                string proName = this.Name;
-                string cfgName = mCfgInfo.CfgName;
-
                 mCfgInfo.SetDDCDBDownloadPwd(GetConfigDBPwd());
                 mCfgInfo.SetDCCDBUplaodPwd(GetDDCDBUploadPwd());
 
