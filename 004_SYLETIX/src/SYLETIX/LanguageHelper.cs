@@ -53,7 +53,6 @@ namespace SYLETIX
         public static void LoadLangDicFromExcel(string filePath)
         {
             Dictionary<string, string[]> dic = new Dictionary<string, string[]>();
-            int index = 1;
 
             using (var fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
@@ -62,7 +61,6 @@ namespace SYLETIX
 
                 foreach (var row in worksheet.RowsUsed().Skip(1))
                 {
-                    index++;
                     string key = Cleanup(row.Cell(1).GetString());
                     string cn = Cleanup(row.Cell(2).GetString());
                     string ru = Cleanup(row.Cell(3).GetString());
