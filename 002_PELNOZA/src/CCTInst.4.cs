@@ -1074,7 +1074,7 @@ namespace PELNOZA
                     {
                         // A boolean input becomes 0 or 1 so it can be compared with the numeric
                         // value that GetType2Value returns for the row's text.
-                        ushort bsrcmatch = (bool)(inports[i].prevalue.bBool) ? (ushort)1 : (ushort)0;
+                        ushort bsrcmatch = inports[i].prevalue.bBool ? (ushort)1 : (ushort)0;
                         // A field that is absent from the row, or written as "*", matches any
                         // input value. Otherwise the row text is turned into a number for the
                         // input's data type and compared with the input: 0/1 for a BOOL port,
@@ -1275,7 +1275,7 @@ namespace PELNOZA
             {
                 // The selector is always inports[0]. A boolean selector is compared as 0 or 1; any
                 // other selector is compared by iEnum.
-                ushort bsrcmatch = (bool)(inports[0].prevalue.bBool) ? (ushort)1 : (ushort)0;
+                ushort bsrcmatch = inports[0].prevalue.bBool ? (ushort)1 : (ushort)0;
                 // A row applies when its "Inputs" text, converted for the selector's data type,
                 // equals the selector value. Rows without "Inputs" never apply.
                 if (xx["Inputs"] != null
@@ -1474,7 +1474,7 @@ namespace PELNOZA
             {
                 // The selector is again inports[0]: it is compared as 0 or 1 when it is BOOL, and
                 // by iEnum otherwise.
-                ushort bsrcmatch = (bool)(inports[0].prevalue.bBool) ? (ushort)1 : (ushort)0;
+                ushort bsrcmatch = inports[0].prevalue.bBool ? (ushort)1 : (ushort)0;
                 // A row applies when its "Inputs" value, converted for the selector's type, equals
                 // the selector.
                 if (xx["Inputs"] != null

@@ -439,7 +439,7 @@ namespace PELNOZA
                 {
                     return;
                 }
-                double minpluse = (double)Convert.ToDouble(dicAttrs["MinPulse"].Replace(',', '.').Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
+                double minpluse = Convert.ToDouble(dicAttrs["MinPulse"].Replace(',', '.').Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
                 // Zero or negative demand gives no pulse and leaves the banked remainder
                 // untouched.
                 double ti = (double)inports[0].prevalue.dFloat;//脉冲输出-量

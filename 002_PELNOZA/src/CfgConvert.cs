@@ -55,7 +55,7 @@ namespace PELNOZA
 
             // The table area starts at 28 plus the name reference's size. For example, a 2-byte
             // index gives a 3-byte reference, so the tables start at 31.
-            datLen = (uint)(28 + poolLen);
+            datLen = 28 + poolLen;
             foreach (DataTable table in dataSet.Tables)
             {
                 // With simplify set, tables that have no rows are left out. Any table named in
@@ -453,7 +453,7 @@ namespace PELNOZA
                     else if (len == 2)
                         re = (uint)BitConverter.ToUInt16(value, 1);
                     else if (len == 4)
-                        re = (uint)BitConverter.ToUInt32(value, 1);
+                        re = BitConverter.ToUInt32(value, 1);
                     break;
                 case (byte)ContentType.TYPE_INT32:
                     if (len == (byte)ValueLength.TYPE_NULL)
@@ -463,7 +463,7 @@ namespace PELNOZA
                     else if (len == 2)
                         re = (int)BitConverter.ToUInt16(value, 1);
                     else if (len == 4)
-                        re = (int)BitConverter.ToInt32(value, 1);
+                        re = BitConverter.ToInt32(value, 1);
                     break;
                 case (byte)ContentType.TYPE_UINT64:
                     if (len == (byte)ValueLength.TYPE_NULL)
@@ -475,7 +475,7 @@ namespace PELNOZA
                     else if (len == 4)
                         re = (ulong)BitConverter.ToUInt32(value, 1);
                     else if (len == 8)
-                        re = (ulong)BitConverter.ToUInt64(value, 1);
+                        re = BitConverter.ToUInt64(value, 1);
                     break;
                 case (byte)ContentType.TYPE_INT64:
                     if (len == (byte)ValueLength.TYPE_NULL)
@@ -487,7 +487,7 @@ namespace PELNOZA
                     else if (len == 4)
                         re = (long)BitConverter.ToUInt32(value, 1);
                     else if (len == 8)
-                        re = (long)BitConverter.ToInt64(value, 1);
+                        re = BitConverter.ToInt64(value, 1);
                     break;
                 case (byte)ContentType.TYPE_DOUBLE:
                     if (len == (byte)ValueLength.TYPE_NULL)
@@ -582,9 +582,9 @@ namespace PELNOZA
                 byte len_bytes = (byte)ValueLength.FIELD_4B;
                 if (strs.Length <= 0xffff)
                     len_bytes = (byte)ValueLength.FIELD_2B;
-                buf.Add((byte)((byte)len_bytes | (byte)ContentType.TYPE_STRING));
+                buf.Add((byte)(len_bytes | (byte)ContentType.TYPE_STRING));
                 if (len_bytes == (byte)ValueLength.FIELD_4B)
-                    buf.AddRange(BitConverter.GetBytes((int)strs.Length));
+                    buf.AddRange(BitConverter.GetBytes(strs.Length));
                 else if (len_bytes == (byte)ValueLength.FIELD_2B)
                     buf.AddRange(BitConverter.GetBytes((ushort)strs.Length));
                 for (int i = 0; i < strs.Length; i++)
@@ -617,9 +617,9 @@ namespace PELNOZA
                 Int32 index = SPoolMgr.GetInstance().Set_String(value, true);//哈希池放字符串
                 if (index <= 0xffff)
                     len_bytes = (byte)ValueLength.FIELD_2B;
-                buf.Add((byte)((byte)len_bytes | (byte)type));
+                buf.Add((byte)(len_bytes | type));
                 if (len_bytes == (byte)ValueLength.FIELD_4B)
-                    buf.AddRange(BitConverter.GetBytes((Int32)index));
+                    buf.AddRange(BitConverter.GetBytes(index));
                 else if (len_bytes == (byte)ValueLength.FIELD_2B)
                     buf.AddRange(BitConverter.GetBytes((UInt16)index));
             }
@@ -639,9 +639,9 @@ namespace PELNOZA
                 byte len_bytes = (byte)ValueLength.FIELD_4B;
                 if (value.Length <= 0xffff)
                     len_bytes = (byte)ValueLength.FIELD_2B;
-                buf.Add((byte)((byte)len_bytes | (byte)ContentType.TYPE_BYTES));
+                buf.Add((byte)(len_bytes | (byte)ContentType.TYPE_BYTES));
                 if (len_bytes == (byte)ValueLength.FIELD_4B)
-                    buf.AddRange(BitConverter.GetBytes((int)value.Length));
+                    buf.AddRange(BitConverter.GetBytes(value.Length));
                 else if (len_bytes == (byte)ValueLength.FIELD_2B)
                     buf.AddRange(BitConverter.GetBytes((ushort)value.Length));
                 buf.AddRange(value);

@@ -1523,7 +1523,7 @@ namespace PELNOZA
                     uint index = id;
 
                     // Writes instance, numeric type and name, the layout ImportExcelFileH1 reads.
-                    row.CreateCell(0).SetCellValue((uint)ObjHelper.GetObjIndex(index));
+                    row.CreateCell(0).SetCellValue(ObjHelper.GetObjIndex(index));
                     row.CreateCell(1).SetCellValue((uint)ot);
                     row.CreateCell(2).SetCellValue(dr["ObjectName"].ToString());
                 }

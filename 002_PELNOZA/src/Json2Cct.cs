@@ -415,7 +415,7 @@ namespace PELNOZA
                             // The counter wraps within 7 bits, so the 129th call to the same fid
                             // gets the same number as the first.
                             dicFunc[fid] &= 0x7F;
-                            rect_id |= (uint)((dicFunc[fid] << 8) + (fid | (pgm_id << 15)));
+                            rect_id |= (dicFunc[fid] << 8) + (fid | (pgm_id << 15));
                         }
                         else if (jd["objId"] != null && LibHelper.IsUnsign(jd["objId"].ToString()))
                         {
@@ -437,7 +437,7 @@ namespace PELNOZA
                             ObjMgr.GetInstance().GetRelinquishDefaultById(rect_id); // 获取优先级到缓存
                             // For a block bound to an object, the rect id becomes the bound object
                             // id with only bits 20-21 of the type code kept.
-                            rect_id = (uint)Convert.ToUInt32(jd["objId"]) | (rect_id & (3u << 20)); // 对象参数
+                            rect_id = Convert.ToUInt32(jd["objId"]) | (rect_id & (3u << 20)); // 对象参数
 
                         }
                         else
@@ -1514,10 +1514,10 @@ namespace PELNOZA
             int off1 = lstBin.Count - 16;
             int off2 = lstBin.Count - 16;
             Dictionary<int, int> dic = new Dictionary<int, int>();
-            dic.Add((int)12, off1);
-            dic.Add((int)16, off2);
-            dic.Add((int)20, pgmsegsize);
-            dic.Add((int)24, strsegsize);
+            dic.Add(12, off1);
+            dic.Add(16, off2);
+            dic.Add(20, pgmsegsize);
+            dic.Add(24, strsegsize);
             foreach (KeyValuePair<int, int> pair in dic)
             {
                 var data = BitConverter.GetBytes(pair.Value);

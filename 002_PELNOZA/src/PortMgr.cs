@@ -312,7 +312,7 @@ namespace PELNOZA
         {
             if (dataRow == null || dataTable == null) return false;
             // Port number 0 is overwritten by the PortName column when the row has one.
-            Port port = new Port((Port.PortType)ptype, 0);
+            Port port = new Port(ptype, 0);
             foreach (DataColumn dCol in dataTable.Columns)
             {
                 port.SetValue(dCol.ColumnName, dataRow[dCol].ToString(),isOldConfig);
