@@ -850,7 +850,7 @@ namespace PELNOZA
 
                             // Day of week is reported as 1 for Monday through 7 for Sunday.
                             // DayOfWeek numbers Sunday as 0.
-                            outports[3].prevalue.dFloat = (int)dtime.DayOfWeek == 0 ? 7 : (int)dtime.DayOfWeek;
+                            outports[3].prevalue.dFloat = dtime.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)dtime.DayOfWeek;
 
                             rect.dicSysLogic[phaseId].last_runtime = Environment.TickCount / 1000;
                             rect.dicSysLogic[phaseId].last_trigSet = inports[0].prevalue.bBool;
@@ -882,7 +882,7 @@ namespace PELNOZA
 
                     outports[6].prevalue.dFloat = rect.dicSysLogic[phaseId].last_second = dtime.Second;
 
-                    outports[3].prevalue.dFloat = (int)dtime.DayOfWeek == 0 ? 7 : (int)dtime.DayOfWeek;
+                    outports[3].prevalue.dFloat = dtime.DayOfWeek == DayOfWeek.Sunday ? 7 : (int)dtime.DayOfWeek;
 
                     rect.dicSysLogic[phaseId].last_runtime = Environment.TickCount / 1000;
 

@@ -155,7 +155,7 @@ namespace PELNOZA
         /// <summary>
         /// Stays 255 until a data set with DeviceMsg rows is loaded.
         /// </summary>
-        private ObjHelper.HLDTYPE devType = (ObjHelper.HLDTYPE)255;
+        private ObjHelper.HLDTYPE devType = ObjHelper.HLDTYPE.UNKNOWN;
         private Dictionary<string, List<DevMS>> dicModel = new Dictionary<string, List<DevMS>>();
 
         private DevModelMgr()
@@ -662,7 +662,7 @@ namespace PELNOZA
                 foreach (DevMS ms in m.Value)
                 {
                     // An RW type of 0 counts as a write command.
-                    if (ms.RegRWType == (ObjHelper.RWTYPE)0)
+                    if (ms.RegRWType == ObjHelper.RWTYPE.RW_RW)
                         return true;
                 }
             }

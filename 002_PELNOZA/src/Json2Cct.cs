@@ -583,14 +583,14 @@ namespace PELNOZA
                                 panel.name = func.rects[j].name;
                                 // Port type 65534 is shown as Boolean, 65535 as Float, and all
                                 // other types as Enum.
-                                panel.dataType = func.rects[j].ports[0].DataType == 65534 ? "Boolean" : func.rects[j].ports[0].DataType == 65535 ? "Float" : "Enum";
+                                panel.dataType = func.rects[j].ports[0].DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_BOOL ? "Boolean" : func.rects[j].ports[0].DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_FLOAT ? "Float" : "Enum";
                                 panel.unitDataType = func.rects[j].ports[0].unitDataType;
                                 panel.unit = func.rects[j].ports[0].strunit;
                                 panel.portId = func.rects[j].id + "." + func.rects[j].ports[0].id;
                                 // When the first port has no previous value yet, the panel shows
                                 // "null".
                                 panel.value = debugValue.dicData.ContainsKey(func.rects[j].id + "." + func.rects[j].ports[0].id) ? debugValue.dicData[func.rects[j].id + "." + func.rects[j].ports[0].id] : "null";
-                                panel.type = (int)func.rects[j].ports[0].action == 0 ? "output" : "input";
+                                panel.type = func.rects[j].ports[0].action == PortUnit.Action.ACTION_IN ? "output" : "input";
                                 panel.outofservice = "false";
                                 debugValue.listMonitPanel.Add(panel);
                                 break;
@@ -631,7 +631,7 @@ namespace PELNOZA
                                 MonitPanel panel = new MonitPanel();
                                 panel.name = func.rects[j].name;
                                 panel.pointName = func.rects[j].ports[k].name;
-                                panel.dataType = func.rects[j].ports[k].DataType == 65534 ? "Boolean" : func.rects[j].ports[k].DataType == 65535 ? "Float" : "Enum";
+                                panel.dataType = func.rects[j].ports[k].DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_BOOL ? "Boolean" : func.rects[j].ports[k].DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_FLOAT ? "Float" : "Enum";
                                 panel.unitDataType = panel.dataType == "Enum" ? "2_ENUM Data" : func.rects[j].ports[k].unitDataType;
                                 panel.unit = func.rects[j].ports[k].strunit;
                                 panel.portId = id;
@@ -647,7 +647,7 @@ namespace PELNOZA
                                         panel.value = func.rects[j].Val2Type((UInt16)func.rects[j].ports[k].prevalue.iEnum, (CCTUnitMgr.DATA_TYPE)(int)func.rects[j].ports[k].prevalue.DataType);
                                         break;
                                 }
-                                panel.type = (int)func.rects[j].ports[k].action == 0 ? "output" : "input";
+                                panel.type = func.rects[j].ports[k].action == PortUnit.Action.ACTION_IN ? "output" : "input";
                                 debugValue.listGlobalMonitPanel.Add(panel);
                             }
                         }
@@ -783,19 +783,19 @@ namespace PELNOZA
                                 // the same in/out index numbering as the batch reader. Panels are
                                 // added in the same order, with value "null" until a reply fills
                                 // them.
-                                str += (164).ToString() + "[" + ((int)func.rects[j].ports[k].action == 0 ? inIndex : outIndex + 2100) + "],";
+                                str += ((uint)BacnetPropertyIds.PROP_TRACKING_VALUE).ToString() + "[" + (func.rects[j].ports[k].action == PortUnit.Action.ACTION_IN ? inIndex : outIndex + 2100) + "],";
                                 propertyIds.Add(new KeyValuePair<uint, string>(objid, str));
                                 succPortId.Add(globalPortId[idx]);
 
                                 MonitPanel panel = new MonitPanel();
                                 panel.name = func.rects[j].name;
                                 panel.pointName = func.rects[j].ports[k].name;
-                                panel.dataType = func.rects[j].ports[k].DataType == 65534 ? "Boolean" : func.rects[j].ports[k].DataType == 65535 ? "Float" : "Enum";
+                                panel.dataType = func.rects[j].ports[k].DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_BOOL ? "Boolean" : func.rects[j].ports[k].DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_FLOAT ? "Float" : "Enum";
                                 panel.unitDataType = func.rects[j].ports[k].unitDataType;
                                 panel.unit = func.rects[j].ports[k].strunit;
                                 panel.portId = id;
                                 panel.value = "null";
-                                panel.type = (int)func.rects[j].ports[k].action == 0 ? "output" : "input";
+                                panel.type = func.rects[j].ports[k].action == PortUnit.Action.ACTION_IN ? "output" : "input";
                                 debugValue.listGlobalMonitPanel.Add(panel);
                             }
                             //支持对 虚线框体内的端子操作，需获取虚线框体内对象ID 和属性
@@ -1052,12 +1052,12 @@ namespace PELNOZA
                                     // and output ports at index 2100 + n, so the nth output of a
                                     // block is element 2100+n. GetIdByPort uses the same
                                     // numbering.
-                                    str += (164).ToString() + "[" + inCount + "],";
+                                    str += ((uint)BacnetPropertyIds.PROP_TRACKING_VALUE).ToString() + "[" + inCount + "],";
                                     inCount++;
                                 }
                                 if (func.rects[j].ports[k].action == PortUnit.Action.ACTION_OUT) // 输出
                                 {
-                                    str += (164).ToString() + "[" + (outCount + 2100) + "],";
+                                    str += ((uint)BacnetPropertyIds.PROP_TRACKING_VALUE).ToString() + "[" + (outCount + 2100) + "],";
                                     outCount++;
                                 }
 
@@ -1220,7 +1220,7 @@ namespace PELNOZA
                                         // Numeric replies for non-float ports (65535 marks float)
                                         // are turned into display text for their data type; float
                                         // and non-numeric replies are shown as received.
-                                        debugValue.dicData.Add(id, (LibHelper.IsNumeric(resArray[valueIndex].Replace(",", ",").Replace("，", ".")) && func.rects[j].ports[k].DataType != 65535) ?
+                                        debugValue.dicData.Add(id, (LibHelper.IsNumeric(resArray[valueIndex].Replace(",", ",").Replace("，", ".")) && func.rects[j].ports[k].DataType != (uint)CCTUnitMgr.DATA_TYPE.DT_FLOAT) ?
                                             CCTUnitMgr.GetInstance().GetValue2Type((CCTUnitMgr.DATA_TYPE)func.rects[j].ports[k].DataType, Convert.ToUInt16(Convert.ToDouble(resArray[valueIndex].Replace(',', '.')))) : resArray[valueIndex]);
                                         switch (RectUnit.OBJTYPE12(func.rects[j].rectid))
                                         {
@@ -1247,12 +1247,12 @@ namespace PELNOZA
                                                 {
                                                     MonitPanel panel = new MonitPanel();
                                                     panel.name = func.rects[j].name;
-                                                    panel.dataType = func.rects[j].ports[0].DataType == 65534 ? "Boolean" : func.rects[j].ports[0].DataType == 65535 ? "Float" : "Enum";
+                                                    panel.dataType = func.rects[j].ports[0].DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_BOOL ? "Boolean" : func.rects[j].ports[0].DataType == (uint)CCTUnitMgr.DATA_TYPE.DT_FLOAT ? "Float" : "Enum";
                                                     panel.unitDataType = func.rects[j].ports[0].unitDataType;
                                                     panel.unit = func.rects[j].ports[0].strunit;
                                                     panel.portId = func.rects[j].id + "." + func.rects[j].ports[0].id;
                                                     panel.value = debugValue.dicData[func.rects[j].id + "." + func.rects[j].ports[0].id];
-                                                    panel.type = (int)func.rects[j].ports[0].action == 0 ? "output" : "input";
+                                                    panel.type = func.rects[j].ports[0].action == PortUnit.Action.ACTION_IN ? "output" : "input";
                                                     debugValue.listMonitPanel.Add(panel);
                                                 }
                                                 break;
@@ -1297,7 +1297,7 @@ namespace PELNOZA
                                     string id = func.rects[j].id + "." + func.rects[j].ports[k].id;
                                     if (linePortId[idx] == id) // 全局变量添加的
                                     {
-                                        str += (164).ToString() + "[" + ((int)func.rects[j].ports[k].action == 0 ? inIndex : outIndex + 2100) + "],";
+                                        str += ((uint)BacnetPropertyIds.PROP_TRACKING_VALUE).ToString() + "[" + (func.rects[j].ports[k].action == PortUnit.Action.ACTION_IN ? inIndex : outIndex + 2100) + "],";
                                         propertyIds.Add(new KeyValuePair<uint, string>(objid, str));
                                         succPortId.Add(linePortId[idx]);
                                         // The break stops the port loop at the first match. Ports

@@ -15,7 +15,7 @@ namespace PELNOZA
     public class MSlaveMgr
     {
         private static MSlaveMgr uniqueInstance;
-        private ObjHelper.HLDTYPE mDevType = (ObjHelper.HLDTYPE)255;
+        private ObjHelper.HLDTYPE mDevType = ObjHelper.HLDTYPE.UNKNOWN;
         private List<MSDevice> mLstDevs = new List<MSDevice>();
         private MSlaveMgr() { }
         /// <summary>
@@ -301,7 +301,7 @@ namespace PELNOZA
             if (msi == null) throw new ApplicationException(LanguageHelper.Globalization("Parameter is empty, please check"));
             List<DevMS> lstMS = DevModelMgr.GetInstance().GetModelByType(msi.Type);
             string objName = GenObjName(dev, msi);
-            objid = ObjMgr.GetInstance().GetIdByName(objName, (ObjHelper.OBJECT_TYPE)24, false);
+            objid = ObjMgr.GetInstance().GetIdByName(objName, ObjHelper.OBJECT_TYPE.OT_UNKNOWN, false);
             if (objid != uint.MaxValue) return true;// 对象已经存在
             Dictionary<string, string> listValue = new Dictionary<string, string>();
             listValue.Add("ObjectName", objName);

@@ -393,7 +393,7 @@ namespace PELNOZA
             pu.name = name;
             // Any action text starting with "in" makes an input; everything else, including empty
             // text, makes an output. A null action throws here.
-            pu.action = (PortUnit.Action)(action.StartsWith("in") ? 0 : 1);
+            pu.action = action.StartsWith("in") ? PortUnit.Action.ACTION_IN : PortUnit.Action.ACTION_OUT;
             // A numeric type string is used as the type code directly; otherwise the name is
             // looked up through CCTUnitMgr.
             pu.DataType = (uint)(LibHelper.IsUnsign(datatype) ? (CCTUnitMgr.DATA_TYPE)Convert.ToUInt32(datatype) : str2Uint(datatype));
