@@ -655,7 +655,7 @@ namespace PELNOZA
         /// If a multistate value object with the generated name already exists, its id is reused
         /// and nothing new is created. The lookup checks only that object type.
         /// </summary>
-        private bool CeateObjectByMSI(BacMSI msi, BNDevice dev, ref uint objid)
+        private bool CreateObjectByMSI(BacMSI msi, BNDevice dev, ref uint objid)
         {
             if (msi == null) throw new System.ApplicationException(LanguageHelper.Globalization("Parameter is empty, please check"));
             string strName = GenObjName(dev, msi);
@@ -726,7 +726,7 @@ namespace PELNOZA
             foreach (BacMSI msi in lstMSI)
             {
                 uint objid = 0;
-                if (this.CeateObjectByMSI(msi, dev, ref objid))
+                if (this.CreateObjectByMSI(msi, dev, ref objid))
                 {
                     dev.Add(msi.RWOpt, msi.OptId, objid, msi.Priority, msi.IOCollectType, 0, 0, 0, msi.CovInc, msi.FuncDesc);
                     BacSerMgr.GetInstance().Database_Revision_Inc();

@@ -439,11 +439,11 @@ namespace PELNOZA
                 {
                     return;
                 }
-                double minpluse = Convert.ToDouble(dicAttrs["MinPulse"].Replace(',', '.').Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
+                double minPulse = Convert.ToDouble(dicAttrs["MinPulse"].Replace(',', '.').Replace("，", "."), System.Globalization.CultureInfo.InvariantCulture);
                 // Zero or negative demand gives no pulse and leaves the banked remainder
                 // untouched.
                 double ti = (double)inports[0].prevalue.dFloat;//脉冲输出-量
-                // Below MinPulse the input is banked in AccumulatePluse and one MinPulse is sent
+                // Below MinPulse the input is banked in AccumulatePulse and one MinPulse is sent
                 // once the bank reaches it, so small demands still add up to real pulses. Example:
                 // MinPulse 0.5 and input 0.2 each cycle give 0, 0, 0.5 with 0.1 kept. Rounding to
                 // five decimals keeps repeated sums from drifting below the threshold.
@@ -451,15 +451,15 @@ namespace PELNOZA
                 {
                     outresult = 0;   //<0或没有信号输入时，无输出值
                 }
-                else if (ti < minpluse)//当脉冲输出小于最低脉宽时
+                else if (ti < minPulse)//当脉冲输出小于最低脉宽时
                 {
-                    pl.AccumulatePluse = Math.Round(ti + pl.AccumulatePluse, 5);//累计脉冲
+                    pl.AccumulatePulse = Math.Round(ti + pl.AccumulatePulse, 5);//累计脉冲
                     double tithis = 1;
                     tithis = dT / 1000;
-                    if (pl.AccumulatePluse >= minpluse)//当累计脉冲超过最低脉宽时
+                    if (pl.AccumulatePulse >= minPulse)//当累计脉冲超过最低脉宽时
                     {
-                        outresult = minpluse;//连续输出最低脉宽
-                        pl.AccumulatePluse = pl.AccumulatePluse - minpluse;
+                        outresult = minPulse;//连续输出最低脉宽
+                        pl.AccumulatePulse = pl.AccumulatePulse - minPulse;
                     }
                 }
                 else//当脉冲输出不小于最低脉宽时

@@ -53,13 +53,13 @@ namespace PELNOZA
         private ObjHelper.HLDTYPE mCfgModel = ObjHelper.HLDTYPE.UNKNOWN;
 
         private string mEditVersion = "";
-        private string mHdtCompoentVersion = "";
+        private string mHdtComponentVersion = "";
 
 
         private Dictionary<uint, string> mLastdicObjBindString = null;
         //配置工具登录DDC的密码
-        private string mDCCDBDownloadPwd = "";
-        private string mDCCDBUplaodPwd = "";
+        private string mDDCDBDownloadPwd = "";
+        private string mDDCDBUploadPwd = "";
 
         public CfgInfo()
         {
@@ -213,13 +213,13 @@ namespace PELNOZA
         {
             get
             {
-                return mHdtCompoentVersion;
+                return mHdtComponentVersion;
             }
             set
             {
-                if (mHdtCompoentVersion != value)
+                if (mHdtComponentVersion != value)
                     BacSerMgr.GetInstance().Database_Revision_Inc();
-                mHdtCompoentVersion = value;
+                mHdtComponentVersion = value;
             }
         }
 
@@ -1039,7 +1039,7 @@ namespace PELNOZA
                     tmpTable.Rows.Add(
                         CfgName, CfgDesc, "100001", LanguageHelper.Globalization("JalviRa DDC"),
                         LibHelper.TimeRandom().ToString(), DateTime.Now.ToString(), ObjHelper.hld2Str(CfgModel, false),
-                        mDCCDBDownloadPwd, mDCCDBUplaodPwd
+                        mDDCDBDownloadPwd, mDDCDBUploadPwd
                         );
                     break;
                 default:
@@ -1958,15 +1958,15 @@ namespace PELNOZA
         /// <param name="pwd"></param>
         public void SetDDCDBDownloadPwd(string pwd)
         {
-            mDCCDBDownloadPwd = pwd;
+            mDDCDBDownloadPwd = pwd;
         }
         /// <summary>
         /// 设置配置工具登录DDC的密码
         /// </summary>
         /// <param name="pwd"></param>
-        public void SetDCCDBUplaodPwd(string pwd)
+        public void SetDDCDBUploadPwd(string pwd)
         {
-            mDCCDBUplaodPwd = pwd;
+            mDDCDBUploadPwd = pwd;
         }
         /// <summary>
         /// 获取配置文件修改的密码
@@ -1975,7 +1975,7 @@ namespace PELNOZA
         public string GetConfigDBPwd()
         {
             // Returns only the download password.
-            return mDCCDBDownloadPwd;
+            return mDDCDBDownloadPwd;
         }
     }
 }

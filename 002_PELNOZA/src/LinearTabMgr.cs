@@ -90,8 +90,8 @@ namespace PELNOZA
                 for (int i = 0; i < tabUnits.Count; i++)
                 {
                     LTabUnit tabUnit = tabUnits[i];
-                    if(isFirst || !isAnalog) dataTable.Rows.Add(tabUnit.TabName, tabUnit.TabId, tabUnit.ColletcValue, tabUnit.ConvertValue);
-                    else dataTable.Rows.Add(DBNull.Value, tabUnit.TabId, tabUnit.ColletcValue, tabUnit.ConvertValue);
+                    if(isFirst || !isAnalog) dataTable.Rows.Add(tabUnit.TabName, tabUnit.TabId, tabUnit.CollectValue, tabUnit.ConvertValue);
+                    else dataTable.Rows.Add(DBNull.Value, tabUnit.TabId, tabUnit.CollectValue, tabUnit.ConvertValue);
                     
                     isFirst = false;
                 }
@@ -117,7 +117,7 @@ namespace PELNOZA
                 List<LTabUnit> tabUnits = kvPair.Value;
                 foreach (LTabUnit unit in tabUnits)
                 {
-                    dataTable.Rows.Add(unit.ColletcValue, unit.ConvertValue, unit.TabName, unit.TabId);
+                    dataTable.Rows.Add(unit.CollectValue, unit.ConvertValue, unit.TabName, unit.TabId);
                 }
                 // Tables with no rows are left out, so the set can come back with no tables.
                 if(dataTable.Rows.Count > 0) treeDataSet.Tables.Add(dataTable);
@@ -198,15 +198,15 @@ namespace PELNOZA
         /// 加入
         /// </summary>
         /// <param name="TabName">名称</param>
-        /// <param name="ColletcValue">采样值</param>
+        /// <param name="CollectValue">采样值</param>
         /// <param name="ConvertValue">转换值</param>
-        public void Add(string TabName, double ColletcValue, double ConvertValue)
+        public void Add(string TabName, double CollectValue, double ConvertValue)
         {
             if (string.IsNullOrEmpty(TabName)) return;
 
             LTabUnit tabUnit = new LTabUnit();
             tabUnit.TabName = TabName;
-            tabUnit.ColletcValue = ColletcValue;
+            tabUnit.CollectValue = CollectValue;
             tabUnit.ConvertValue = ConvertValue;
             // A new point reuses the id of a table with the same name and takes a new id only when
             // the table is new.
@@ -223,14 +223,14 @@ namespace PELNOZA
             {
                 // Raw values must be unique within one table; an exact double match throws, so 1.0
                 // and 1.0000001 both pass.
-                if(unit.ColletcValue == tabUnit.ColletcValue) throw new ApplicationException(LanguageHelper.Globalization("Duplicate raw value is not legal, please check!"));
+                if(unit.CollectValue == tabUnit.CollectValue) throw new ApplicationException(LanguageHelper.Globalization("Duplicate raw value is not legal, please check!"));
             }
             
             tabUnits.Add(tabUnit);
 
             // Kept sorted by raw value in ascending order, so the points form a monotone lookup
             // table, for example (0,0),(10,100),(20,150).
-            tabUnits.Sort((l1, l2) => { return l1.ColletcValue.CompareTo(l2.ColletcValue); });
+            tabUnits.Sort((l1, l2) => { return l1.CollectValue.CompareTo(l2.CollectValue); });
             BacSerMgr.GetInstance().Database_Revision_Inc();
         }
         
@@ -266,10 +266,10 @@ namespace PELNOZA
         /// 修改
         /// </summary>
         /// <param name="TabName">表名称</param>
-        /// <param name="NewColletcValue">新采样值</param>
+        /// <param name="NewCollectValue">新采样值</param>
         /// <param name="NewConvertValue">新转换值</param>
-        /// <param name="OrgColletcValue">原采样值</param>
-        public void Mod(string TabName, double NewColletcValue, double NewConvertValue, double OrgColletcValue)
+        /// <param name="OrgCollectValue">原采样值</param>
+        public void Mod(string TabName, double NewCollectValue, double NewConvertValue, double OrgCollectValue)
         {
             if (string.IsNullOrEmpty(TabName)) return;
             if(!dicTabs.ContainsKey(TabName))return;
@@ -278,13 +278,13 @@ namespace PELNOZA
             {
                 // Every unit whose raw value matches is changed, and the new raw value is not
                 // checked against the other points, so a duplicate can appear here.
-                if(unit.ColletcValue != OrgColletcValue) continue;
-                unit.ColletcValue = NewColletcValue;
+                if(unit.CollectValue != OrgCollectValue) continue;
+                unit.CollectValue = NewCollectValue;
                 unit.ConvertValue = NewConvertValue;
             }
             // The list is sorted again because the new raw value can move the point to a new
             // place.
-            tabUnits.Sort((l1, l2) => { return l1.ColletcValue.CompareTo(l2.ColletcValue); });
+            tabUnits.Sort((l1, l2) => { return l1.CollectValue.CompareTo(l2.CollectValue); });
             BacSerMgr.GetInstance().Database_Revision_Inc();
         }
 
@@ -308,15 +308,15 @@ namespace PELNOZA
         /// 删除
         /// </summary>
         /// <param name="TabName">表名称</param>
-        /// <param name="ColletcValue">采样值</param>
-        public void Del(string TabName, double ColletcValue)
+        /// <param name="CollectValue">采样值</param>
+        public void Del(string TabName, double CollectValue)
         {
             if (string.IsNullOrEmpty(TabName)) return;
             if(!dicTabs.ContainsKey(TabName))return;
             List<LTabUnit> tabUnits = dicTabs[TabName];
             foreach (LTabUnit unit in tabUnits)
             {
-                if(unit.ColletcValue != ColletcValue) continue;
+                if(unit.CollectValue != CollectValue) continue;
                 // Removing the last point would delete the table as well, so that is blocked while
                 // the table is in use.
                 if (tabUnits.Count == 1 && IOMgr.GetInstance().LinearTabUsed(tabUnits[0].TabId))
@@ -365,14 +365,14 @@ namespace PELNOZA
                 tabUnit.TabName = dr["tablename"].ToString();
             // Commas become dots before parsing, so values saved in a comma-decimal locale still
             // read back; the parse itself uses the invariant culture.
-            tabUnit.ColletcValue = Convert.ToDouble(dr["CollectValue"].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
+            tabUnit.CollectValue = Convert.ToDouble(dr["CollectValue"].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
             tabUnit.ConvertValue = Convert.ToDouble(dr["ConvertValue"].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
             List<LTabUnit> tabUnits = new List<LTabUnit>();
             string key = tabUnit.TabName;
             if (!dicTabs.ContainsKey(key)) dicTabs.Add(key, tabUnits);
             else tabUnits = dicTabs[key];
             tabUnits.Add(tabUnit);
-            tabUnits.Sort((l1, l2) => { return l1.ColletcValue.CompareTo(l2.ColletcValue); });
+            tabUnits.Sort((l1, l2) => { return l1.CollectValue.CompareTo(l2.CollectValue); });
             return true;
         }
 
@@ -389,11 +389,11 @@ namespace PELNOZA
                 LTabUnit tabUnit = new LTabUnit();
                 tabUnit.TabId = mId;
                 tabUnit.TabName = dr["tablename"].ToString();
-                tabUnit.ColletcValue = Convert.ToDouble(dr["CollectValue"].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
+                tabUnit.CollectValue = Convert.ToDouble(dr["CollectValue"].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
                 tabUnit.ConvertValue = Convert.ToDouble(dr["ConvertValue"].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
                 tabUnits.Add(tabUnit);
             }
-            tabUnits.Sort((l1, l2) => { return l1.ColletcValue.CompareTo(l2.ColletcValue); });
+            tabUnits.Sort((l1, l2) => { return l1.CollectValue.CompareTo(l2.CollectValue); });
 
             return ret;
         }
@@ -423,7 +423,7 @@ namespace PELNOZA
         /// <summary>
         /// 采集值
         /// </summary>
-        public double ColletcValue { get; set; }
+        public double CollectValue { get; set; }
         /// <summary>
         /// 转换值
         /// </summary>

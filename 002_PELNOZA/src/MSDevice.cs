@@ -60,7 +60,7 @@ namespace PELNOZA
         /// <summary>
         /// Modbus设备浮点数据类型
         /// </summary>
-        public enum MSDFloatConvet : int
+        public enum MSDFloatConvert : int
         {
             MSDFC_NONE,     /// 不转换
             MSDFC_UINT16,   /// 转换为16位无符号整型
@@ -155,7 +155,7 @@ namespace PELNOZA
         /// <summary>
         /// 设备浮点数据转换
         /// </summary>
-        public MSDFloatConvet FloatConvet
+        public MSDFloatConvert FloatConvert
         {
             get;
             set;

@@ -77,7 +77,7 @@ namespace PELNOZA
                 dev.ByteOrder = (MSDevice.MSDByteOrder)Convert.ToInt32(dataRow["ByteOrder"].ToString());
                 if (dev.ByteOrder <= 0) dev.ByteOrder = MSDevice.MSDByteOrder.MSDBO_LE_FRONT;
 
-                dev.FloatConvet = (MSDevice.MSDFloatConvet)Convert.ToInt32(dataRow["FloatConvert"].ToString());
+                dev.FloatConvert = (MSDevice.MSDFloatConvert)Convert.ToInt32(dataRow["FloatConvert"].ToString());
                 dev.ConvertPGMName = dataRow["ConvertName"].ToString();
 
                 if (dataRow.Table.Columns.Contains("DevType"))//加入DevType字段
@@ -296,7 +296,7 @@ namespace PELNOZA
         }
 
         // 根据MSI创建相应的对象
-        private bool CeateObjectByMSI(DevMSI msi, MSDevice dev, ref uint objid)
+        private bool CreateObjectByMSI(DevMSI msi, MSDevice dev, ref uint objid)
         {
             if (msi == null) throw new ApplicationException(LanguageHelper.Globalization("Parameter is empty, please check"));
             List<DevMS> lstMS = DevModelMgr.GetInstance().GetModelByType(msi.Type);
@@ -357,7 +357,7 @@ namespace PELNOZA
                     DevMS ms = GetMSByMSI(iter);
                     if (ms == null) continue;
                     uint objid = 0;
-                    if (CeateObjectByMSI(iter, dev, ref objid))
+                    if (CreateObjectByMSI(iter, dev, ref objid))
                     {
                         MSRecvDataMap map = new MSRecvDataMap();
                         map.IP = dev.IP;
@@ -497,7 +497,7 @@ namespace PELNOZA
                 if (iter.Func < 5) continue;
                 // 根据MSI类型添加相应的映射表对象
                 uint objid = 0;
-                if (CeateObjectByMSI(iter, dev, ref objid))
+                if (CreateObjectByMSI(iter, dev, ref objid))
                 {
                     MSWriteDataMap map = new MSWriteDataMap();
                     map.IP = dev.IP;
@@ -670,7 +670,7 @@ namespace PELNOZA
             dev1.IfSendToGW = dev.IfSendToGW;
             dev1.ConvertPGMName = dev.ConvertPGMName;
             dev1.ByteOrder = dev.ByteOrder;
-            dev1.FloatConvet = dev.FloatConvet;
+            dev1.FloatConvert = dev.FloatConvert;
             dev1.ObjectIdentifier = dev.ObjectIdentifier;
             dev1.VoltAccuracy = dev.VoltAccuracy;//加入VA
             dev1.CurrAccuracy = dev.CurrAccuracy;//加入CA
@@ -1121,7 +1121,7 @@ namespace PELNOZA
                     dev.Port,
                     dev.SlaveAddr,
                     (int)dev.ByteOrder,
-                    (int)dev.FloatConvet,
+                    (int)dev.FloatConvert,
                     dev.ConvertPGMName,
                     dev.DevType,
                     dev.IfSendToGW ? 1 : 0,
@@ -1290,7 +1290,7 @@ namespace PELNOZA
                         dev.ObjectIdentifier,
                         dev.ConvertPGMName,
                         (int)dev.ByteOrder,
-                        (int)dev.FloatConvet,
+                        (int)dev.FloatConvert,
                         dev.VoltAccuracy,//加入VA
                         dev.CurrAccuracy,//加入CA
                         dev.DefEnable,//加入默认值配置

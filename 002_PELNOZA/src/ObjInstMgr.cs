@@ -111,7 +111,7 @@ namespace PELNOZA
                     dataTable.Rows.Add(obj.ObjId, obj.ObjId,
                         obj.ObjName,
                         obj.PreValue.ToString(),
-                        ObjHelper.relia2Str(obj.Reliablity),
+                        ObjHelper.relia2Str(obj.Reliability),
                         obj.OutSrv ? "true" : "false",
                         obj.ObjDesc,
                         obj.ActText,
@@ -172,7 +172,7 @@ namespace PELNOZA
             // An unknown id is reported as having no fault.
             if (val == null)
                 return BacEnum.BACNET_RELIABILITY.RELIABILITY_NO_FAULT_DETECTED;
-            return val.Reliablity;
+            return val.Reliability;
         }
 
         //重置所有对象

@@ -43,7 +43,7 @@ namespace PELNOZA
         uint mMinOffTime;
         uint mMinOnTime;
         BACNET_POLARITY mPolarity;
-        BACNET_RELIABILITY mReliablity = BACNET_RELIABILITY.RELIABILITY_NO_FAULT_DETECTED;
+        BACNET_RELIABILITY mReliability = BACNET_RELIABILITY.RELIABILITY_NO_FAULT_DETECTED;
 
         int mStaId;
         uint mDrvId;
@@ -219,14 +219,14 @@ namespace PELNOZA
                 if (mPreValue.dVal < MinValue)
                 {
                     mPreValue.dVal = MinValue;
-                    mReliablity = BACNET_RELIABILITY.RELIABILITY_UNDER_RANGE;
+                    mReliability = BACNET_RELIABILITY.RELIABILITY_UNDER_RANGE;
                 }
                 else if (mPreValue.dVal > MaxValue)
                 {
                     mPreValue.dVal = MaxValue;
-                    mReliablity = BACNET_RELIABILITY.RELIABILITY_OVER_RANGE;
+                    mReliability = BACNET_RELIABILITY.RELIABILITY_OVER_RANGE;
                 }
-                else mReliablity = BACNET_RELIABILITY.RELIABILITY_NO_FAULT_DETECTED;
+                else mReliability = BACNET_RELIABILITY.RELIABILITY_NO_FAULT_DETECTED;
             }
         }
         #endregion
@@ -276,7 +276,7 @@ namespace PELNOZA
         public uint DrvId { get { return mDrvId; } }
         public bool OutSrv { get { return mOutSrv; } set { mOutSrv = value; } }
         public OBJECT_TYPE ObjType { get { return mObjType; } }
-        public BACNET_RELIABILITY Reliablity { get { return mReliablity; } }
+        public BACNET_RELIABILITY Reliability { get { return mReliability; } }
         public BACNET_ENGINEERING_UNITS Unit { get { return (BACNET_ENGINEERING_UNITS)mUnit; } }
         #endregion
     }

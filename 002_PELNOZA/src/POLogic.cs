@@ -5,7 +5,7 @@ namespace PELNOZA
     /// </summary>
     public class POLogic
     {
-        public double AccumulatePluse = 0;
+        public double AccumulatePulse = 0;
 
         public POLogic()
         {

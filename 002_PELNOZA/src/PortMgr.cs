@@ -371,7 +371,7 @@ namespace PELNOZA
             SB_1BIT = 1,
             SB_2BIT = 2
         }
-        public enum PalrityCheck : int
+        public enum ParityCheck : int
         {
             PC_NONE = 0,
             PC_ODD = 1,
@@ -390,7 +390,7 @@ namespace PELNOZA
             bitBaud = BitBaud.BB_9600;
             dataBit = DataBit.DB_8BITS;
             stopBit = StopBit.SB_1BIT;
-            palrityCheck = PalrityCheck.PC_NONE;
+            parityCheck = ParityCheck.PC_NONE;
             drvType = DRIVER_TYPE.DRV_NULL;
             mac = 1;
             maxMaster = 127;
@@ -482,7 +482,7 @@ namespace PELNOZA
                     stopBit = (StopBit)Convert.ToUInt32(value);
                     break;
                 case "Parity":
-                    palrityCheck = (PalrityCheck)Convert.ToUInt32(value);
+                    parityCheck = (ParityCheck)Convert.ToUInt32(value);
                     break;
                 case "MaxRtuLength":
                     maxRtuLen = Convert.ToUInt32(value);
@@ -550,7 +550,7 @@ namespace PELNOZA
                 case "Stop":
                     return (uint)stopBit;
                 case "Parity":
-                    return (uint)palrityCheck;
+                    return (uint)parityCheck;
                 case "MaxRtuLength":
                     return maxRtuLen;
                 case "SlaveId":
@@ -608,7 +608,7 @@ namespace PELNOZA
         public BitBaud bitBaud { get; set; }
         public DataBit dataBit { get; set; }
         public StopBit stopBit { get; set; }
-        public PalrityCheck palrityCheck { get; set; }
+        public ParityCheck parityCheck { get; set; }
         public UInt32 mac { get; set; }
         public UInt32 maxMaster { get; set; }
         public UInt32 maxInfoFrame { get; set; }

@@ -13,7 +13,7 @@ namespace PELNOZA {
         /// <summary>
         /// 字符池
         /// </summary>
-        List<byte> arrPlool = new List<byte>();
+        List<byte> arrPool = new List<byte>();
         /// <summary>
         /// 已创建的映射表
         /// </summary>
@@ -29,7 +29,7 @@ namespace PELNOZA {
         }
 
         public List<byte> GetPool() {
-            return arrPlool;
+            return arrPool;
         }
 
         /// <summary>
@@ -48,23 +48,23 @@ namespace PELNOZA {
                 // The ushort prefix wraps past 65535 bytes, so longer strings get a wrong length.
                 ushort sBytelen = (ushort)sBuffer.Length;
                 // The offset recorded points at the length prefix, not the text.
-                lstRrd.Add(value, arrPlool.Count);
-                arrPlool.AddRange(BitConverter.GetBytes(sBytelen));
+                lstRrd.Add(value, arrPool.Count);
+                arrPool.AddRange(BitConverter.GetBytes(sBytelen));
                 for (var t = 0; t < sBuffer.Length; t++) {
                     // Each UTF-8 byte is XORed with 0xA5; the trailing terminator is left as plain
                     // zero.
                     sBuffer[t] ^= 0xA5;
                 }
-                arrPlool.AddRange(sBuffer);
-                arrPlool.Add(0);
+                arrPool.AddRange(sBuffer);
+                arrPool.Add(0);
             } else {
                 // This counts UTF-16 chars, not UTF-8 bytes, so non-ASCII text stores a prefix
                 // smaller than the bytes written. For example, "é" stores 1 but writes 2 bytes.
                 ushort sLen = (ushort)value.Length;
-                lstRrd.Add(value, arrPlool.Count);
-                arrPlool.AddRange(BitConverter.GetBytes(sLen));
-                arrPlool.AddRange(Encoding.UTF8.GetBytes(value));
-                arrPlool.Add(0);
+                lstRrd.Add(value, arrPool.Count);
+                arrPool.AddRange(BitConverter.GetBytes(sLen));
+                arrPool.AddRange(Encoding.UTF8.GetBytes(value));
+                arrPool.Add(0);
             }
             return lstRrd[value];
         }
@@ -73,11 +73,11 @@ namespace PELNOZA {
         /// 清空字符池
         /// </summary>
         public void Clear() {
-            arrPlool.Clear();
+            arrPool.Clear();
             lstRrd.Clear();
             // Reserves two zero bytes at offset 0, so the first string stored after Clear sits at
             // offset 2.
-            arrPlool.AddRange(new byte[2]);
+            arrPool.AddRange(new byte[2]);
         }
     }
 }

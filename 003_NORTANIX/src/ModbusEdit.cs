@@ -410,7 +410,7 @@ namespace NORTANIX
                     dev.IfSendToGW = false;
                     dev.ConvertPGMName = comboBoxEditMBTP.Text;
                     dev.ByteOrder = (MSDevice.MSDByteOrder)(comboBoxEditMBBO.SelectedIndex + 1);
-                    dev.FloatConvet = (MSDevice.MSDFloatConvet)comboBoxEditMBFT.SelectedIndex;
+                    dev.FloatConvert = (MSDevice.MSDFloatConvert)comboBoxEditMBFT.SelectedIndex;
                     dev.ObjectIdentifier = DBNull.Value;
                     dev.DefTimeout = Convert.ToInt32(textEditDefTimeout.Text);
                     dev.DefEnable = comboBoxEditDefEnable.SelectedIndex;

@@ -317,7 +317,7 @@ namespace NORTANIX
                 comboBoxEditBitRate.Text = BitBaud2String(pt.bitBaud);
                 comboBoxEditDataBit.SelectedIndex = DataBit2Index(pt.dataBit);
                 comboBoxEditStopBit.SelectedIndex = StopBit2Index(pt.stopBit);
-                comboBoxEditParityMode.SelectedIndex = (int)pt.palrityCheck;
+                comboBoxEditParityMode.SelectedIndex = (int)pt.parityCheck;
                 comboBoxEditBitRate.ReadOnly = comboBoxEditDataBit.ReadOnly = comboBoxEditStopBit.ReadOnly = comboBoxEditParityMode.ReadOnly = isNetPort() || pt.drvType == ObjHelper.DRIVER_TYPE.Lora_Gateway;
                 comboBoxEditBitRate.Enabled = comboBoxEditDataBit.Enabled = comboBoxEditStopBit.Enabled = comboBoxEditParityMode.Enabled = !isNetPort() && pt.drvType != ObjHelper.DRIVER_TYPE.Lora_Gateway;
                 if (pt.portType == Port.PortType.PT_MAX)
@@ -469,7 +469,7 @@ namespace NORTANIX
         private void comboBoxEditParityMode_SelectedIndexChanged(object sender, EventArgs e)
         {
             Port pt = mPorts[PortIndex()];
-            pt.palrityCheck = (Port.PalrityCheck)comboBoxEditParityMode.SelectedIndex;
+            pt.parityCheck = (Port.ParityCheck)comboBoxEditParityMode.SelectedIndex;
 
             if (!mPortGenFlg) BacSerMgr.GetInstance().Database_Revision_Inc();
         }

@@ -345,7 +345,7 @@ namespace NORTANIX {
                             port.bitBaud = Port.BitBaud.BB_38400;
                             port.dataBit = Port.DataBit.DB_8BITS;
                             port.stopBit = Port.StopBit.SB_1BIT;
-                            port.palrityCheck = Port.PalrityCheck.PC_NONE;
+                            port.parityCheck = Port.ParityCheck.PC_NONE;
                             port.forceOpen = true;
                         }
                     }

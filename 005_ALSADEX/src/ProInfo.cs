@@ -526,7 +526,7 @@ namespace ALSADEX
                 }
 
                 mCfgInfo.SetDDCDBDownloadPwd(GetConfigDBPwd());
-                mCfgInfo.SetDCCDBUplaodPwd(GetDDCDBUploadPwd());
+                mCfgInfo.SetDDCDBUploadPwd(GetDDCDBUploadPwd());
 
                 //Save DDC
                 mCfgInfo.SaveDataBase("ProjectMsg");
@@ -1052,7 +1052,7 @@ namespace ALSADEX
 
             //Save the project password be more easily to find when test
             mCfgInfo.SetDDCDBDownloadPwd(GetConfigDBPwd());
-            mCfgInfo.SetDCCDBUplaodPwd(GetDDCDBUploadPwd());
+            mCfgInfo.SetDDCDBUploadPwd(GetDDCDBUploadPwd());
 
             UpdateConfig(strCfg, true);
         }

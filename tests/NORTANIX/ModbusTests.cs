@@ -327,7 +327,7 @@ namespace Tests.NORTANIX
             Call(me, "simpleButtonMBSave_Click");
             Assert.Empty(errors.Concat(answer.Texts));
             MSDevice dev = MSlaveMgr.GetInstance().GetDevByPortAndSAddr("", 1, 5);
-            Assert.Equal(MSDevice.MSDFloatConvet.MSDFC_NONE, dev.FloatConvet);
+            Assert.Equal(MSDevice.MSDFloatConvert.MSDFC_NONE, dev.FloatConvert);
 
             DevModel1 dm = Docked(new DevModel1(dev));
             ((ComboBoxEdit)Field(dm, "comboBoxEditRFunc")).SelectedIndex = 2;     // 3-Read Holding Registers
