@@ -520,7 +520,7 @@ namespace PELNOZA
         #region 程序模块实现 VAR
         public static void INST_VAR_BOOL(FuncUnit func, RectUnit rect, List<PortUnit> inports, List<PortUnit> outports, Dictionary<string, string> dicAttrs = null)
         {
-            Boolean haven = false;
+            Boolean hasWiredInput = false;
             if (func == null || rect == null || inports == null || outports == null)
                 return;
             foreach (PortUnit pt in inports)
@@ -528,12 +528,12 @@ namespace PELNOZA
                 PortUnit ip = func.FindPortById(pt.InCellId, pt.InPortId);
                 if (ip != null && ip.prevalue != null)
                     pt.prevalue.CopyValue(ip.prevalue);
-                // haven is true when any input is wired to a source port, even one without a
+                // hasWiredInput is true when any input is wired to a source port, even one without a
                 // value. Only then is the stored variable overwritten. Unwired blocks just read
                 // the stored value.
                 if (ip!=null)
                 {
-                    haven = true;
+                    hasWiredInput = true;
                 }
             }
             UInt32 slotid = Convert.ToUInt32(dicAttrs["VarSlotId"]);
@@ -547,7 +547,7 @@ namespace PELNOZA
             }
             if (Json2Cct.GetInstance().dictVar.ContainsKey(key))
             {
-               if (haven)
+               if (hasWiredInput)
                 {
                     Json2Cct.GetInstance().dictVar[key] = inports[0].prevalue.bBool;
                 }
@@ -559,7 +559,7 @@ namespace PELNOZA
         }
         public static void INST_VAR_ENUM(FuncUnit func, RectUnit rect, List<PortUnit> inports, List<PortUnit> outports, Dictionary<string, string> dicAttrs = null)
         {
-            Boolean haven = false;
+            Boolean hasWiredInput = false;
             if (func == null || rect == null || inports == null || outports == null)
                 return;
             foreach (PortUnit pt in inports)
@@ -569,7 +569,7 @@ namespace PELNOZA
                     pt.prevalue.CopyValue(ip.prevalue);
                 if (ip != null)
                 {
-                    haven = true;
+                    hasWiredInput = true;
                 }
             }
             UInt32 slotid = Convert.ToUInt32(dicAttrs["VarSlotId"]);
@@ -583,7 +583,7 @@ namespace PELNOZA
             }
             if (Json2Cct.GetInstance().dictVar.ContainsKey(key))
             {
-                if (haven)
+                if (hasWiredInput)
                 {
                     Json2Cct.GetInstance().dictVar[key] = inports[0].prevalue.iEnum;
                 }
@@ -595,7 +595,7 @@ namespace PELNOZA
         }
         public static void INST_VAR_FLOAT(FuncUnit func, RectUnit rect, List<PortUnit> inports, List<PortUnit> outports, Dictionary<string, string> dicAttrs = null)
         {
-            Boolean haven = false;
+            Boolean hasWiredInput = false;
             if (func == null || rect == null || inports == null || outports == null)
                 return;
             foreach (PortUnit pt in inports)
@@ -605,7 +605,7 @@ namespace PELNOZA
                     pt.prevalue.CopyValue(ip.prevalue);
                 if (ip != null)
                 {
-                    haven = true;
+                    hasWiredInput = true;
                 }
             }
             UInt32 slotid = Convert.ToUInt32(dicAttrs["VarSlotId"]);
@@ -616,7 +616,7 @@ namespace PELNOZA
             }
             if (Json2Cct.GetInstance().dictVar.ContainsKey(key))
             {
-                if(haven)
+                if(hasWiredInput)
                 {
                     Json2Cct.GetInstance().dictVar[key] = inports[0].prevalue.dFloat;
                 }

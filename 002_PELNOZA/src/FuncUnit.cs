@@ -80,8 +80,8 @@ namespace PELNOZA {
         /// </summary>
         public void GenNewJson() {
             //初始化
-            var inres = 0;
-            var ourres = 0;
+            var lineIndex = 0;
+            var rectIndex = 0;
             newObjs = new JObject();
             var cells = new JArray();
             if(rawObjs != null) {
@@ -91,21 +91,21 @@ namespace PELNOZA {
                         // Edges are matched to connections by position, so the k-th "edge" in
                         // rawObjs must be the k-th added connection. Otherwise this reads the
                         // wrong flag or goes out of range.
-                        var line = lines[inres];
+                        var line = lines[lineIndex];
                         if(line.good) {
                             cells.Add(obj);
                         }
-                        inres++;
+                        lineIndex++;
                         continue;
                     }
                     // Cells with any other shape are dropped from the new diagram.
                     if( obj["shape"].ToString() == "rect") {
                         // Rects are likewise matched to blocks in the order they were added.
-                        var rect = rects[ourres];
+                        var rect = rects[rectIndex];
                         if (rect.good) {
                             cells.Add(obj);
                         }
-                        ourres++;
+                        rectIndex++;
                         continue;
                     }
                 }
