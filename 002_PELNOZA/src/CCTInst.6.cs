@@ -454,8 +454,6 @@ namespace PELNOZA
                 else if (ti < minPulse)//当脉冲输出小于最低脉宽时
                 {
                     pl.AccumulatePulse = Math.Round(ti + pl.AccumulatePulse, 5);//累计脉冲
-                    double tithis = 1;
-                    tithis = dT / 1000;
                     if (pl.AccumulatePulse >= minPulse)//当累计脉冲超过最低脉宽时
                     {
                         outresult = minPulse;//连续输出最低脉宽

@@ -996,9 +996,6 @@ namespace PELNOZA
             hideLogicMaps[HLDTYPE.HLDT_METTECMULTI2PIPE].Add(0x15D.ToString());
             hideLogicMaps[HLDTYPE.HLDT_METTECFLOAT].Add(0x15D.ToString());
             hideLogicMaps[HLDTYPE.HLDT_METTECMULTI4PIPE].Add(0x15D.ToString());
-
-            string s = JsonConvert.SerializeObject(uintMaps);
-            string s1 = JsonConvert.SerializeObject(unitTypeStrMaps);
         }
         /// <summary>
         /// 获取类型转换码
