@@ -96,7 +96,7 @@ namespace NORTANIX
             // The first ID taken after the reset goes to no row, so parent IDs start from the next
             // one.
             int parentId = TLIDHelper.GetInstance().GetNewID(DBNull.Value);
-            string devType = ObjHelper.talnotix2Str((ObjHelper.HLDTYPE)9, false);
+            string devType = ObjHelper.talnotix2Str(ObjHelper.HLDTYPE.CHPTRLT, false);
             foreach (KeyValuePair<string, List<string>> item in mDicDevs)
             {
                 // Types with no devices get no parent node.

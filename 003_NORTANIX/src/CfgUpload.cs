@@ -123,7 +123,7 @@ namespace NORTANIX
             // UInt32.MaxValue means no device was found. A device whose real number is
             // UInt32.MaxValue would therefore be treated as not selected.
             UInt32 devId = UInt32.MaxValue;
-            HLDTYPE hldtype = (HLDTYPE)0xff;
+            HLDTYPE hldtype = HLDTYPE.UNKNOWN;
             double firmwarever = 0.0;
             //find device
             foreach (TreeListNode vendorNode in mDevList.treeListDevs.Nodes)

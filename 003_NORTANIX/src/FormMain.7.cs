@@ -134,7 +134,7 @@ namespace NORTANIX
                         return;
                     if (string.IsNullOrEmpty(hitInfo.Node[ObjHelper.Localize("名称")].ToString()))
                         return;
-                    if (hitInfo.HitInfoType == (HitInfoType)12 && ObjHelper.Localize("名称") == hitInfo.Column.FieldName)
+                    if (hitInfo.HitInfoType == HitInfoType.Cell && ObjHelper.Localize("名称") == hitInfo.Column.FieldName)
                     {
                         string devName = hitInfo.Node[ObjHelper.Localize("名称")].ToString();
                         string busName = hitInfo.Node.ParentNode[ObjHelper.Localize("名称")].ToString();
@@ -187,7 +187,7 @@ namespace NORTANIX
                         return;
                     if (string.IsNullOrEmpty(hitInfo.Node[ObjHelper.Localize("类型")].ToString()))
                         return;
-                    if (hitInfo.HitInfoType == (HitInfoType)12 && ObjHelper.Localize("类型") == hitInfo.Column.FieldName)
+                    if (hitInfo.HitInfoType == HitInfoType.Cell && ObjHelper.Localize("类型") == hitInfo.Column.FieldName)
                     {
                         string typeStr = hitInfo.Node[ObjHelper.Localize("类型")].ToString();
                         uint typeId = ObjHelper.GetObjId(typeStr);

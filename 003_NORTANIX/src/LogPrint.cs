@@ -30,7 +30,7 @@ namespace NORTANIX
         private static bool s_telnet_open = false;
         private static bool canRecvData = false;
         private uint mDevId = 0;
-        private ObjHelper.HLDTYPE mDevType = (ObjHelper.HLDTYPE)0xFF;
+        private ObjHelper.HLDTYPE mDevType = ObjHelper.HLDTYPE.UNKNOWN;
         private double devfVer = 0;
         private long timerCount = 0;
         private bool bgWorker_CanContinueRun = false;
