@@ -154,7 +154,7 @@ namespace NORTANIX
             {
                 id = TLIDHelper.GetInstance().GetNewID(DBNull.Value);
                 dtDev.Rows.Add(id, DBNull.Value, item);
-                uint dt = (uint)(int)DevTypeMgr.GetTypeByName(item);
+                uint dt = (uint)DevTypeMgr.GetTypeByName(item);
                 List<string> DevName = BacInstMgr.GetInstance().GetDevNameList(dt);
                 foreach (var p in DevName)
                 {
@@ -197,7 +197,7 @@ namespace NORTANIX
                 if (dr.Table.Columns.Contains(ObjHelper.Localize("Model")))
                 {
                     treeListLookUpEdit.Text = dr[ObjHelper.Localize("Model")].ToString();
-                    mDevType = (uint)(int)DevTypeMgr.GetTypeByName(treeListLookUpEdit.Text);
+                    mDevType = (uint)DevTypeMgr.GetTypeByName(treeListLookUpEdit.Text);
                 }
 
                 if(dr.Table.Columns.Contains(ObjHelper.Localize("DefaultValueEnable")))

@@ -579,7 +579,7 @@ namespace NORTANIX
                 // without throwing, so nothing is stored and the title is not marked.
                 if (objType >= ObjHelper.OBJECT_TYPE.K_OT_BI && objType <= ObjHelper.OBJECT_TYPE.K_OT_BV)
                 {
-                    if (LibHelper.UintBitsCount((uint) bitsMask) > 1)
+                    if (LibHelper.UintBitsCount(bitsMask) > 1)
                     {
                         LogHelper.Error(typeof(MBAsso), "The bit mask format is incorrect, please check");
                         return;

@@ -233,7 +233,7 @@ namespace NORTANIX
                 wait.ProgressScreen_HideMe(this);
                 // The device is reset after a successful configuration upload; the argument 1 is
                 // passed unchanged to the device manager.
-                DevMgr.GetInstance().SetDevReset((uint)mDevId, (byte)(1));
+                DevMgr.GetInstance().SetDevReset(mDevId, 1);
                 AlnoTor.Show(
                     "Import complete",
                     "System Prompt",
@@ -453,7 +453,7 @@ namespace NORTANIX
             if (DevMgr.GetInstance().SetFile(mDevId, mPubFileId, luaPath))
             {
                 wait.ProgressScreen_HideMe(this);
-                DevMgr.GetInstance().SetDevReset((uint)mDevId, (byte)(1));
+                DevMgr.GetInstance().SetDevReset(mDevId, 1);
                 AlnoTor.Show(
                     "Library file imported successfully",
                     "System Prompt",
@@ -694,7 +694,7 @@ namespace NORTANIX
                 wait.ProgressScreen_HideMe(this);
                 // The controller is reset only after SetFile reports success, so a failed transfer
                 // leaves the running device untouched.
-                DevMgr.GetInstance().SetDevReset((uint)mDevId, (byte)(1));
+                DevMgr.GetInstance().SetDevReset(mDevId, 1);
                 AlnoTor.Show(
                     "Import File complete",
                     "System Prompt",
@@ -769,7 +769,7 @@ namespace NORTANIX
             if (DevMgr.GetInstance().SetFile(mDevId, mHDTDLLFileId, hdtdllPath))
             {
                 wait.ProgressScreen_HideMe(this);
-                DevMgr.GetInstance().SetDevReset((uint)mDevId, (byte)(1));
+                DevMgr.GetInstance().SetDevReset(mDevId, 1);
                 AlnoTor.Show(
                     "Library file imported successfully",
                     "System Prompt",
