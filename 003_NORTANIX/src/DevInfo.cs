@@ -91,8 +91,8 @@ namespace NORTANIX
             //等待提示
             WaitFrm frm = WaitFrm.Instance;
             // Type 3 asks the device for the BACnet MSTP port.
-            int dddType = 3;
-            string modbase = DevMgr.GetInstance().GetMSTPPortInfo(mDevId, dddType);
+            int port = 3;
+            string modbase = DevMgr.GetInstance().GetMSTPPortInfo(mDevId, port);
             var mod = LibHelper.str2HexBytes(modbase).ToList();
             // An empty or zero-led reply hides the wait form before returning.
             if (mod.Count < 1 || mod[0] < 1)

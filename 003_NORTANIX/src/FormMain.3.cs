@@ -395,13 +395,13 @@ namespace NORTANIX
                 DockPanel dPanel = sender as DockPanel;
                 // The current AllowDockLeft value serves as the state of all six options, so each
                 // click flips them together between locked-floating and dockable.
-                bool jinzhinorl = !dPanel.Options.AllowDockLeft;
-                dPanel.Options.AllowDockLeft = jinzhinorl;
-                dPanel.Options.AllowDockRight = jinzhinorl;
-                dPanel.Options.AllowDockTop = jinzhinorl;
-                dPanel.Options.AllowDockBottom = jinzhinorl;
-                dPanel.Options.AllowDockFill = jinzhinorl;
-                dPanel.Options.FloatOnDblClick = jinzhinorl;
+                bool allowDock = !dPanel.Options.AllowDockLeft;
+                dPanel.Options.AllowDockLeft = allowDock;
+                dPanel.Options.AllowDockRight = allowDock;
+                dPanel.Options.AllowDockTop = allowDock;
+                dPanel.Options.AllowDockBottom = allowDock;
+                dPanel.Options.AllowDockFill = allowDock;
+                dPanel.Options.FloatOnDblClick = allowDock;
             }
         }
 
