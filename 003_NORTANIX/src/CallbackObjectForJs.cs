@@ -27,8 +27,7 @@ namespace NORTANIX
         public string getObjectNameByType(string strType)
         {
             DataTable dt = ObjMgr.GetInstance().GetObjsDataTable(ObjHelper.Str2ObjType(strType));
-            string jsonData = Newtonsoft.Json.JsonConvert.SerializeObject(dt);
-            return jsonData;
+            return Newtonsoft.Json.JsonConvert.SerializeObject(dt);
         }
 
         public string getProgramInfo(string id)

@@ -39,8 +39,7 @@ namespace NORTANIX
 
                 if (fbd.ShowDialog() == DialogResult.OK)
                 {
-                    string folderPath = fbd.SelectedPath;
-                    ppath = folderPath;
+                    ppath = fbd.SelectedPath;
 
                 }
             }
