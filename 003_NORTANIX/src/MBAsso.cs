@@ -78,18 +78,18 @@ namespace NORTANIX
             bool listen = MSlaveMgr.GetInstance().GetWDevList((int)mMBDev.DevType).Count > 0;
             List<MSDevice> dl = MSlaveMgr.GetInstance().GetWDevList(-1);
             List<uint> lstFunc;
-            if (mMBDev.DevType == 12 ||
-                mMBDev.DevType == 522)
+            if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8UI ||
+                mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_4UI)
             {
                 lstFunc = lstFIM;
             }
-            else if (mMBDev.DevType == 13 ||
-                     mMBDev.DevType == 16 ||
-                     mMBDev.DevType == 17 ||
-                     mMBDev.DevType == 15 ||
-                     mMBDev.DevType == 18 ||
-                     mMBDev.DevType == 523 ||
-                     mMBDev.DevType == 521)
+            else if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4VO ||
+                     mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_1405 ||
+                     mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_0704 ||
+                     mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DO ||
+                     mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4AO ||
+                     mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_4X ||
+                     mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301)
             {
                 lstFunc = lstIOU1;
             }
@@ -131,11 +131,11 @@ namespace NORTANIX
 
             // For these device types the linear table and offsets are always blank and disabled.
             // Every handler that enables them repeats this block as its last step.
-            if (mMBDev.DevType == 13 ||
-               mMBDev.DevType == 15 ||
-               mMBDev.DevType == 18 ||
-               mMBDev.DevType == 16 ||
-               mMBDev.DevType == 521)
+            if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4VO ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DO ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4AO ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_1405 ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301)
             {
                 //表地址
                 this.comboBoxEditLinear.Text = "";
@@ -146,8 +146,8 @@ namespace NORTANIX
                 this.textEditOffset2.Enabled = false;
             }
 
-            if (mMBDev.DevType == 522 ||
-                mMBDev.DevType == 523)
+            if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_4UI ||
+                mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_4X)
             {
                 // The data type is fixed here. The handler is called directly so the bit-mask
                 // enablement and default mask follow the forced index.
@@ -156,7 +156,7 @@ namespace NORTANIX
                 comboBoxEditDataType_SelectedIndexChanged(comboBoxEditDataType, null);
             }
 
-            if (mMBDev.DevType == 521)
+            if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301)
             {
                 comboBoxEditDataType.Enabled = false;
                 comboBoxEditDataType.SelectedIndex = 0;
@@ -295,11 +295,11 @@ namespace NORTANIX
 
             // For these device types the table and offsets stay blank and disabled. This is
             // reapplied last, because earlier steps here may have enabled them.
-            if (mMBDev.DevType == 13 ||
-                mMBDev.DevType == 15 ||
-                mMBDev.DevType == 18 ||
-                mMBDev.DevType == 16 ||
-                mMBDev.DevType == 521)
+            if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4VO ||
+                mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DO ||
+                mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4AO ||
+                mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_1405 ||
+                mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301)
             {
                 //表地址
                 this.comboBoxEditLinear.Text = "";
@@ -532,20 +532,20 @@ namespace NORTANIX
                         }
 
                         if ((!DevTypeMgr.IsPriIOM(mMBDev.DevType) ||
-                            mMBDev.DevType == 13 ||
-                            mMBDev.DevType == 16 ||
-                            mMBDev.DevType == 17 ||
-                            mMBDev.DevType == 15 ||
-                            mMBDev.DevType == 18 ||
-                            mMBDev.DevType == 521 ||
-                            mMBDev.DevType == 523) && otype != ObjHelper.OBJECT_TYPE.OBJECT_AI &&
+                            mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4VO ||
+                            mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_1405 ||
+                            mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_0704 ||
+                            mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DO ||
+                            mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4AO ||
+                            mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301 ||
+                            mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_4X) && otype != ObjHelper.OBJECT_TYPE.OBJECT_AI &&
                             otype != ObjHelper.OBJECT_TYPE.OBJECT_BI)
                         {
                             if (currIfrmRw && func == 3)
                             {
                                 // For the first two data types, or for device type 523, the
                                 // companion is write code 6. All other data types get code 16.
-                                if (datatype <= 2 || mMBDev.DevType == 523)
+                                if (datatype <= 2 || mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_4X)
                                 {
                                     if (AlnoTor.Show("Do you want to enable Write-Single-Register (06) automatically?","System Prompt",
                                         MessageBoxButtons.OKCancel) == DialogResult.OK)
@@ -774,11 +774,11 @@ namespace NORTANIX
                 this.textEditOffset2.Enabled = true;
             }
 
-            if (mMBDev.DevType == 13 ||
-               mMBDev.DevType == 15 ||
-               mMBDev.DevType == 18 ||
-               mMBDev.DevType == 16 ||
-               mMBDev.DevType == 521)
+            if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4VO ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DO ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4AO ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_1405 ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301)
             {
                 //表地址
                 this.comboBoxEditLinear.Text = "";
@@ -886,11 +886,11 @@ namespace NORTANIX
             this.textEditOffset1.Enabled =
             this.textEditOffset2.Enabled = (func == 3 || func == 4);
 
-            if (mMBDev.DevType == 13 ||
-                mMBDev.DevType == 15 ||
-                mMBDev.DevType == 18 ||
-                mMBDev.DevType == 16 ||
-                mMBDev.DevType == 521)
+            if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4VO ||
+                mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DO ||
+                mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4AO ||
+                mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_1405 ||
+                mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301)
             {
                 //表地址
                 this.comboBoxEditLinear.Text = "";
@@ -981,13 +981,13 @@ namespace NORTANIX
                 CfgInfo ci = SysInfo.GetInstance().CurCfg;
                 if (ci.CfgModel >= ObjHelper.HLDTYPE.TYPE_IOU)
                 {
-                    if (mMBDev.DevType == 12 ||
-                        mMBDev.DevType == 13 ||
-                        mMBDev.DevType == 15 ||
-                        mMBDev.DevType == 14 ||
-                        mMBDev.DevType == 18 ||
-                        mMBDev.DevType == 522 ||
-                        mMBDev.DevType == 523)
+                    if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8UI ||
+                        mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4VO ||
+                        mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DO ||
+                        mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DI ||
+                        mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4AO ||
+                        mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_4UI ||
+                        mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_4X)
                     {
                         this.comboBoxEditSignalType.Properties.Items.Clear();
                         // Signal types for these devices are taken from the port type at address
@@ -1016,9 +1016,9 @@ namespace NORTANIX
                 uint regAddr = Convert.ToUInt32(this.comboBoxEditRegAddr.Text);
                 // For these device types the port type depends on the address, so the signal list
                 // is reloaded for each address.
-                if (mMBDev.DevType == 16 ||
-                    mMBDev.DevType == 17 ||
-                    mMBDev.DevType == 521)
+                if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_1405 ||
+                    mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_0704 ||
+                    mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301)
                 {
                     this.comboBoxEditSignalType.Properties.Items.Clear();
                     this.comboBoxEditSignalType.Properties.Items.AddRange(DevTypeMgr.GetTypeArray(
@@ -1084,11 +1084,11 @@ namespace NORTANIX
                             this.textEditOffset1.Text = this.textEditOffset2.Text = "0.0";
                         }
 
-                        if (mMBDev.DevType == 13 ||
-                            mMBDev.DevType == 15 ||
-                            mMBDev.DevType == 18 ||
-                            mMBDev.DevType == 16 ||
-                            mMBDev.DevType == 521)
+                        if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4VO ||
+                            mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DO ||
+                            mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4AO ||
+                            mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_1405 ||
+                            mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301)
                         {
                             //表地址
                             this.comboBoxEditLinear.Text = "";
@@ -1108,23 +1108,23 @@ namespace NORTANIX
         {
             switch (devType)
             {
-                case 12:
+                case (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8UI:
                     {
                         return IOUnit.IOPORTTYPE.PORT_TYPE_HRUNDI;
                     }
-                case 13:
+                case (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4VO:
                     {
                         return IOUnit.IOPORTTYPE.PORT_TYPE_LSJ;
                     }
-                case 14:
+                case (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DI:
                     {
                         return IOUnit.IOPORTTYPE.PORT_TYPE_HARTWAYS;
                     }
-                case 15:
+                case (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DO:
                     {
                         return IOUnit.IOPORTTYPE.PORT_TYPE_HRUNDI2;
                     }
-                case 16:
+                case (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_1405:
                     {
                         // Outside the listed ranges the result is PORT_TYPE_INVALID. For type 16,
                         // address 25 is invalid and 31 gives HRUNDI2.
@@ -1132,7 +1132,7 @@ namespace NORTANIX
                         if (addr >= 31 && addr <= 35) return IOUnit.IOPORTTYPE.PORT_TYPE_HRUNDI2;
                         break;
                     }
-                case 17:
+                case (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_0704:
                     {
                         // For type 17, address 805 gives HRUNDI and 16 gives HARTWAYS.
                         if ((addr >= 11 && addr <= 14) ||
@@ -1146,11 +1146,11 @@ namespace NORTANIX
                             return IOUnit.IOPORTTYPE.PORT_TYPE_HRUNDI2;
                         break;
                     }
-                case 18:
+                case (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4AO:
                     {
                         return IOUnit.IOPORTTYPE.PORT_TYPE_HRUNDI_SAT;
                     }
-                case 521:
+                case (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301:
                     {
                         if (addr >= 101 && addr <= 103)
                             return IOUnit.IOPORTTYPE.PORT_TYPE_HARTWAYS;
@@ -1158,11 +1158,11 @@ namespace NORTANIX
                             return IOUnit.IOPORTTYPE.PORT_TYPE_HRUNDI2;
                         break;
                     }
-                case 522:
+                case (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_4UI:
                     {
                         return IOUnit.IOPORTTYPE.PORT_TYPE_HRUNDI;
                     }
-                case 523:
+                case (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_4X:
                     {
                         return IOUnit.IOPORTTYPE.PORT_TYPE_SDMP;
                     }
@@ -1299,11 +1299,11 @@ namespace NORTANIX
             this.textEditBitOpt.Text = (type >= ObjHelper.OBJECT_TYPE.OBJECT_BI && type <= ObjHelper.OBJECT_TYPE.OBJECT_BV) ||
                 ObjHelper.IsModbusCoilFunc(func) ? "0x0000" : "0xFFFF";
 
-            if (mMBDev.DevType == 13 ||
-               mMBDev.DevType == 15 ||
-               mMBDev.DevType == 18 ||
-               mMBDev.DevType == 16 ||
-               mMBDev.DevType == 521)
+            if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4VO ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DO ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4AO ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_1405 ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301)
             {
                 //表地址
                 this.comboBoxEditLinear.Text = "";
@@ -1380,11 +1380,11 @@ namespace NORTANIX
                 this.textEditOffset2.Text = "0.0";
             }
 
-            if (mMBDev.DevType == 13 ||
-               mMBDev.DevType == 15 ||
-               mMBDev.DevType == 18 ||
-               mMBDev.DevType == 16 ||
-               mMBDev.DevType == 521)
+            if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4VO ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_8DO ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_4AO ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_1405 ||
+               mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301)
             {
                 //表地址
                 this.comboBoxEditLinear.Text = "";
@@ -1652,9 +1652,9 @@ namespace NORTANIX
         private bool fixedDataType()
         {
             // These device types always use a fixed data type, which handlers must not change.
-            if (mMBDev.DevType == 521 ||
-                mMBDev.DevType == 522 ||
-                mMBDev.DevType == 523)
+            if (mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_0301 ||
+                mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_4UI ||
+                mMBDev.DevType == (uint)DevTypeMgr.PRIOM_TYPE.PITYPE_LORA_4X)
             {
                 return true;
             }
