@@ -530,7 +530,7 @@ public class FunctionController : ApiController
         // Only letter-then-digit tokens in the expression are checked against the items; a bare
         // word such as a function name with no digits is never matched here.
         MatchCollection mc = Regex.Matches(express, "[a-zA-Z]+[0-9]+");
-        System.Console.WriteLine(((object)obj).ToString());
+        System.Console.WriteLine(obj.ToString());
         bool isok = true;
         string first_error = "";
         // Stops at the first unknown token, so first_error holds only one name. With no tokens at

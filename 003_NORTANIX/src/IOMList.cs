@@ -73,7 +73,7 @@ namespace NORTANIX
                 if (string.IsNullOrEmpty(strAllMD)) return;
 
                 List<byte> rcv = LibHelper.str2HexBytes(strAllMD).ToList();
-                if (rcv.Count > 0 && rcv[(int)0] == 1)
+                if (rcv.Count > 0 && rcv[0] == 1)
                 {
                     if (rcv.Count <= 2) return;
 
