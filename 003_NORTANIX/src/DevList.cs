@@ -64,7 +64,7 @@ namespace NORTANIX
         /// <summary>
         /// Reference size of PUBLIC.lua in bytes; 0 means unknown.
         /// </summary>
-        private static long luaSze = 0;
+        private static long luaSize = 0;
 
         public DevList()
         {
@@ -86,8 +86,8 @@ namespace NORTANIX
             {
                 string url = HttpsHelper.GetInstance().GetRemoteLuaPath();
                 dicVerList = HttpsHelper.GetInstance().GetDDCVerList(SysInfo.GetInstance().DftUdiskPath);
-                luaSze = HttpsHelper.GetInstance().GetFileSize(url);
-                if (!File.Exists(luaPath) || new FileInfo(luaPath).Length != luaSze)
+                luaSize = HttpsHelper.GetInstance().GetFileSize(url);
+                if (!File.Exists(luaPath) || new FileInfo(luaPath).Length != luaSize)
                 {
                     HttpsHelper.GetInstance().GetAsync(url, luaPath, null);
                 }
@@ -95,9 +95,9 @@ namespace NORTANIX
             catch (Exception)
             {
                 // If any remote call fails, the local file's size becomes the reference. If no
-                // local file exists either, luaSze keeps its previous value.
+                // local file exists either, luaSize keeps its previous value.
                 if (File.Exists(luaPath))
-                    luaSze = new FileInfo(luaPath).Length;
+                    luaSize = new FileInfo(luaPath).Length;
             }
 
             return true;
@@ -208,7 +208,7 @@ namespace NORTANIX
                                 {
                                     curState = LanguageHelper.Globalization(strLUAHint);
                                 }
-                                else if (isOnline && luaSze > 0 && !luaSze.Equals(filesize))
+                                else if (isOnline && luaSize > 0 && !luaSize.Equals(filesize))
                                 {
                                     curState = LanguageHelper.Globalization(strNewLUAHint);
                                 }
