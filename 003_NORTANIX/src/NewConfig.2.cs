@@ -364,7 +364,7 @@ namespace NORTANIX
                 // Index 3 is blocked only if MSTP devices exist and the first BACnet port is the
                 // port being edited.
                 if (comboBoxEditDevice.SelectedIndex == 3 &&
-                        BacnetMgr.GetInstance().GetDevCount((ObjHelper.BACNET_TYPE)ObjHelper.BACNET_TYPE.BACNET_TYPE_MSTP) > 0)
+                        BacnetMgr.GetInstance().GetDevCount(ObjHelper.BACNET_TYPE.BACNET_TYPE_MSTP) > 0)
                 {
                     PELNOZA.Port p = PELNOZA.PortMgr.GetInstance().GetPortByType(ObjHelper.DRIVER_TYPE.DRIVER_BACNET, 0);
                     if (p != null)

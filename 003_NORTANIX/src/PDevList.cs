@@ -72,7 +72,7 @@ namespace NORTANIX
                 List<byte> rcv = LibHelper.str2HexBytes(strAllMD).ToList();
                 // The first byte must be 1 for the reply to be used. A reply of two bytes or fewer
                 // has no records.
-                if (rcv.Count>0 && rcv[(int)0] == 1)
+                if (rcv.Count>0 && rcv[0] == 1)
                 {
                     if(rcv.Count<=2) return;
 
