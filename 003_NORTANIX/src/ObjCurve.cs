@@ -142,9 +142,9 @@ namespace NORTANIX
                 return;
 
             // Tree columns 3, 4 and 1 hold device id, object id and name.
-            uint devid = Convert.ToUInt32(node.GetDisplayText(3).Trim());
-            uint objid = Convert.ToUInt32(node.GetDisplayText(4).Trim());
-            string objname = node.GetDisplayText(1).Trim();
+            uint devid = Convert.ToUInt32(node.GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_DEVID).Trim());
+            uint objid = Convert.ToUInt32(node.GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_OBJID).Trim());
+            string objname = node.GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_OBJNAME).Trim();
             ObjHelper.OBJECT_TYPE type = ObjHelper.GetObjType(objid);
             if (type == ObjHelper.OBJECT_TYPE.OBJ_AA ||
                 type == ObjHelper.OBJECT_TYPE.OBJ_AV ||
@@ -187,7 +187,7 @@ namespace NORTANIX
                         LineSeriesView lineView = series.View as LineSeriesView;
                         XYDiagram xy = chartControlData.Diagram as XYDiagram;
 
-                        ((XYDiagramSeriesViewBase)lineView).AxisY = (int)type >= 3 && (int)type <= 5 ? xy.SecondaryAxesY[0] : xy.AxisY;
+                        ((XYDiagramSeriesViewBase)lineView).AxisY = type >= ObjHelper.OBJECT_TYPE.OBJECT_BINARY_INPUT && type <= ObjHelper.OBJECT_TYPE.OBJECT_BINARY_VALUE ? xy.SecondaryAxesY[0] : xy.AxisY;
                     }
                     //field timestamp
                     if (mStartSecs == 0)

@@ -2100,7 +2100,7 @@ namespace NORTANIX
                 {
                     // A subscription is only made when mCIL reports a model other than 0xff and
                     // the firmware version is at least 7.19; otherwise nothing is added.
-                    if ((int)mCIL.GetModel() != 0xff)
+                    if (mCIL.GetModel() != ObjHelper.HLDTYPE.UNKNOWN)
                     {
                         double sVersion = ObjHelper.sver2ver(DevMgr.GetInstance().GetSVerByDevId(mDevId));
                         if (sVersion >= 7.19)
