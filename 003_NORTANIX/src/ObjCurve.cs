@@ -402,10 +402,10 @@ namespace NORTANIX
             // Zero lets the next drop restart the clock and the worker.
             mStartSecs = 0;
             bgWorker_CanContinueRun = false;
-            var cntress = chartControlData.Series.Count;
+            var seriesCount = chartControlData.Series.Count;
             // Removes every series except the first, which the add and remove code expects to
             // keep.
-            for (int i = 0; i < cntress - 1; i++)
+            for (int i = 0; i < seriesCount - 1; i++)
             {
                 chartControlData.Series.RemoveAt(chartControlData.Series.Count - 1);
             }

@@ -661,15 +661,15 @@ namespace NORTANIX
                             // The stored priority list is parsed as hexadecimal, like the form
                             // field. It is compared against the value already cut to 16 bits.
                             uint pri = Convert.ToUInt32(row[ObjHelper.Localize("PriorityList")].ToString(), 16);
-                            bool vale = true;
+                            bool fits = true;
 
-                            if (ram && !tmp) vale = this.ramCheck(type, uiPri, 0);
+                            if (ram && !tmp) fits = this.ramCheck(type, uiPri, 0);
 
-                            if (vale && ram && tmp)
+                            if (fits && ram && tmp)
                                 if (pri != uiPri)
-                                    vale = this.ramCheck(type, uiPri, pri);
+                                    fits = this.ramCheck(type, uiPri, pri);
 
-                            if (vale) ObjMgr.GetInstance().Mod(type, (int)ObjHelper.GetObjIndex(id), parameters);
+                            if (fits) ObjMgr.GetInstance().Mod(type, (int)ObjHelper.GetObjIndex(id), parameters);
                         }
                         else
                             ObjMgr.GetInstance().Mod(type, (int)ObjHelper.GetObjIndex(id), parameters);

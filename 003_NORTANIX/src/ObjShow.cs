@@ -254,9 +254,9 @@ namespace NORTANIX
             // dropped first.
             lock (uplock)
             {
-                foreach (var getr in dicUpdateNodes.Values)
+                foreach (var node in dicUpdateNodes.Values)
                 {
-                    BacdllUtil.Subscription sid = getr.Tag as BacdllUtil.Subscription;
+                    BacdllUtil.Subscription sid = node.Tag as BacdllUtil.Subscription;
                     if (sid != null)
                     {
                         //删除订阅
@@ -716,9 +716,9 @@ namespace NORTANIX
 
             if (treeListObjs.Enabled == false) return;
 
-            foreach (var getr in dicNodes)
+            foreach (var entry in dicNodes)
             {
-                TreeListNode node = getr.Value;
+                TreeListNode node = entry.Value;
                 if (node == null || node.TreeList.IsDisposed)
                     continue;
                 BacdllUtil.Subscription sid = node.Tag as BacdllUtil.Subscription;
@@ -876,9 +876,9 @@ namespace NORTANIX
                 BacEnum.BACNET_PROPERTY_ID.PROP_PRESENT_VALUE ,
                 BacEnum.BACNET_PROPERTY_ID.PROP_OUT_OF_SERVICE ,
                 BacEnum.BACNET_PROPERTY_ID.PROP_RELIABILITY };
-            foreach (var getr in dicNodes)
+            foreach (var entry in dicNodes)
             {
-                TreeListNode node = getr.Value;
+                TreeListNode node = entry.Value;
                 if (node.TreeList.IsDisposed)
                     continue;
 
@@ -912,9 +912,9 @@ namespace NORTANIX
             else
             {
                 int readcount = 0;
-                foreach (var getr in dicNodes)
+                foreach (var entry in dicNodes)
                 {
-                    TreeListNode node = getr.Value;
+                    TreeListNode node = entry.Value;
                     if (node.TreeList.IsDisposed)
                         continue;
                     BacdllUtil.Subscription sid = node.Tag as BacdllUtil.Subscription;
@@ -1870,17 +1870,17 @@ namespace NORTANIX
             List<Control> lstCtrl = new List<Control>() { simpleButtonTD, simpleButtonRefresh, simpleButtonLoad, simpleButtonFind, simpleButtonFS };
             // Buttons share the width equally, and the last one takes the rounding remainder. For
             // example, 403 pixels give four buttons of 80 and a last one of 83.
-            int inR = panelControlOption.Size.Width / lstCtrl.Count;
-            int inG = panelControlOption.Size.Height;
-            int inCX = 0;
+            int width = panelControlOption.Size.Width / lstCtrl.Count;
+            int height = panelControlOption.Size.Height;
+            int x = 0;
             for (int indx = 0; indx < lstCtrl.Count; indx++)
             {
                 Control ctrl = lstCtrl[indx];
                 if (indx + 1 == lstCtrl.Count)
-                    inR = panelControlOption.Size.Width - inCX;
-                ctrl.Size = new Size(inR, inG);
-                ctrl.Location = new Point(inCX, 0);
-                inCX += inR;
+                    width = panelControlOption.Size.Width - x;
+                ctrl.Size = new Size(width, height);
+                ctrl.Location = new Point(x, 0);
+                x += width;
             }
         }
 
@@ -1970,9 +1970,9 @@ namespace NORTANIX
         {
             lock (uplock)
             {
-                foreach (var getr in dicUpdateNodes.Values)
+                foreach (var node in dicUpdateNodes.Values)
                 {
-                    BacdllUtil.Subscription sid = getr.Tag as BacdllUtil.Subscription;
+                    BacdllUtil.Subscription sid = node.Tag as BacdllUtil.Subscription;
                     if (sid != null)
                     {
                         //删除订阅

@@ -84,14 +84,14 @@ namespace NORTANIX
         /// <param name="e"></param>
         private void View_QueryControl(object sender, QueryControlEventArgs e)
         {
-            MyXtraUserControl ccc = new MyXtraUserControl();
+            MyXtraUserControl tile = new MyXtraUserControl();
             TreeListNode node = (e.Document as Document).Tag as TreeListNode;
             // A parent node that is not MB_RTU keeps the plain MyXtraUserControl.
             if (node.HasChildren)
             {
                 PELNOZA.DevInfo di = node.Tag as PELNOZA.DevInfo;
                 if (di.Type == ObjHelper.DRIVER_TYPE.DRIVER_MB_RTU) //child of mbs,也就是mb dev
-                    ccc = new MbTile(node, this);
+                    tile = new MbTile(node, this);
             }
             else
             {
@@ -104,11 +104,11 @@ namespace NORTANIX
                 uint devid = Convert.ToUInt32(val[0].Trim());
                 uint objid = Convert.ToUInt32(val[1].Trim());
                 uint usrid = Convert.ToUInt32(val[2].Trim());
-                ccc = new ObjTile(devid, objid, usrid, dicObjs[key], this);
+                tile = new ObjTile(devid, objid, usrid, dicObjs[key], this);
             }
-            ccc.Tag = GetNodeKey(node);
-            (e.Document as Document).Height = ccc.Height+20;
-            e.Control = ccc;
+            tile.Tag = GetNodeKey(node);
+            (e.Document as Document).Height = tile.Height+20;
+            e.Control = tile;
         }
 
         /// <summary>
