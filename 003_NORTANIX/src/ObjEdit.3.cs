@@ -255,7 +255,7 @@ namespace NORTANIX
                     {
                         String objName = row[ObjHelper.Localize("ObjectName")].ToString();
                         ObjMgr.GetInstance().SetOutSer(ObjMgr.GetInstance().GetIdByName(
-                            objName, ObjHelper.OBJECT_TYPE.OBJECT_NONE, false), (bool)oos);
+                            objName, ObjHelper.OBJECT_TYPE.OBJECT_NONE, false), oos);
                         this.SetPageChge(LibHelper.SyncDataTable2(this.mCurTable, this.GetShowTable(objHld)));
                     }
                 }

@@ -28,7 +28,7 @@ namespace NORTANIX {
                 int x = int.Parse(ss);
                 if(x > 0)
                 {
-                    versiontemp += ss.ToString().PadLeft(2, '0') + ".";
+                    versiontemp += ss.PadLeft(2, '0') + ".";
                 }
                 
             }
