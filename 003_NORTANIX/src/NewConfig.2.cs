@@ -217,15 +217,15 @@ namespace NORTANIX
             }
             if (tabNavigationPageRouter.PageVisible && checkEditRouter.Checked)
             {
-                int isIP = (int)spinEditRouterIPNN.Value;
-                int isMSTP1 = (int)spinEditRouterMSTPNN1.Value;
-                int isMSTP2 = (int)spinEditRouterMSTPNN2.Value;
+                int ipNetNum = (int)spinEditRouterIPNN.Value;
+                int mstp1NetNum = (int)spinEditRouterMSTPNN1.Value;
+                int mstp2NetNum = (int)spinEditRouterMSTPNN2.Value;
                 // The three router network numbers must each lie in 0 to 65535. The range check
                 // runs before the duplicate check, so an out-of-range value is reported first.
-                bool bIsRange = (isIP >= 0 && isIP <= 65535 && isMSTP1 >= 0 && isMSTP1 <= 65535 && isMSTP2 >= 0 && isMSTP2 <= 65535);
+                bool bIsRange = (ipNetNum >= 0 && ipNetNum <= 65535 && mstp1NetNum >= 0 && mstp1NetNum <= 65535 && mstp2NetNum >= 0 && mstp2NetNum <= 65535);
                 // bIsEqual is true when any two of the three network numbers match. For example,
                 // IP 1, MSTP1 2 and MSTP2 1 is rejected, while 1, 2 and 3 passes.
-                bool bIsEqual = (isIP != isMSTP1 && isIP != isMSTP2 && isMSTP1 != isMSTP2)?false:true;
+                bool bIsEqual = (ipNetNum != mstp1NetNum && ipNetNum != mstp2NetNum && mstp1NetNum != mstp2NetNum)?false:true;
                 if(bIsRange==false)
                 {
                     tabPaneNewCfg.SelectedPageIndex = 7;

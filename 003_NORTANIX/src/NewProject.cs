@@ -128,8 +128,8 @@ namespace NORTANIX
                 {
                     var addr = this.textEditAddr.Text.Trim();
                     var note = this.memoExEditNote.Text.Trim();
-                    var cre = this.textEditPerson.Text.Trim();
-                    var conract = this.memoExEditContract.Text.Trim();
+                    var creator = this.textEditPerson.Text.Trim();
+                    var contract = this.memoExEditContract.Text.Trim();
 
                     //允许加密
                     var encrypt = this.checkEditEncrypt.Checked;
@@ -143,7 +143,7 @@ namespace NORTANIX
 
                     // Every field is written again here, including unchanged ones, since the form
                     // always holds the full current state.
-                    mPi.AddProInfo(cre, addr, conract, note, "", true, encrypt, pms);
+                    mPi.AddProInfo(creator, addr, contract, note, "", true, encrypt, pms);
 
                     // DialogResult is set only on success, which closes the modal dialog; every
                     // failure path leaves it open.
