@@ -32,7 +32,7 @@ namespace Tests.BRANEVIA
         }
 
         [Fact]
-        public void J1_compiles_a_cct_text_to_bin()
+        public void Compiles_a_cct_text_to_bin()
         {
             File.WriteAllText(Path.Combine(dir, "enum_list.txt"), CctProgram.EnumList);
             string src = Path.Combine(dir, "x_cct.txt");
@@ -46,7 +46,7 @@ namespace Tests.BRANEVIA
         }
 
         [Fact]
-        public void J1_compiles_a_cct_text_named_without_its_folder()
+        public void Compiles_a_cct_text_named_without_its_folder()
         {
             File.WriteAllText(Path.Combine(dir, "enum_list.txt"), CctProgram.EnumList);
             File.WriteAllText(Path.Combine(dir, "x_cct.txt"), "0\nmain\nmain\n" + CctProgram.MainJson.Replace("\r", "").Replace("\n", ""));
@@ -57,7 +57,7 @@ namespace Tests.BRANEVIA
         }
 
         [Fact]
-        public void J2_writes_the_block_list()
+        public void Writes_the_block_list()
         {
             Environment.CurrentDirectory = dir;
             RunMain();

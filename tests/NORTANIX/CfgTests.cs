@@ -148,7 +148,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J23_the_tool_items_compare_two_configurations_convert_db_to_ddc_and_back_and_pack_a_folder()
+        public void The_tool_items_compare_two_configurations_convert_db_to_ddc_and_back_and_pack_a_folder()
         {
             NewCfg("cmpA");
             string a = si.GetCfgFullPath(CfgWorkspace.Pro, "cmpA");
@@ -215,7 +215,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J24_ModUpdate_imports_a_module_pack_and_ParamSet_points_the_PC_link_at_an_address()
+        public void ModUpdate_imports_a_module_pack_and_ParamSet_points_the_PC_link_at_an_address()
         {
             Dialogs boxes = new Dialogs();
             string iface = Environment.GetEnvironmentVariable("BACNET_IFACE"), port = Environment.GetEnvironmentVariable("BACNET_IP_PORT");
@@ -268,7 +268,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J24_ParamSet_stores_the_MSTP_baud_rate_picked()
+        public void ParamSet_stores_the_MSTP_baud_rate_picked()
         {
             string[] vars = { "BACNET_DATALINK", "BACNET_IFACE", "BACNET_MSTP_BAUD", "BACNET_MSTP_MAC", "BACNET_MAX_MASTER", "BACNET_APDU_TIMEOUT" };
             string[] env = vars.Select(Environment.GetEnvironmentVariable).ToArray();
@@ -299,7 +299,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J3_the_title_bar_X_of_a_floating_panel_closes_it_as_its_own_x_does()
+        public void The_title_bar_X_of_a_floating_panel_closes_it_as_its_own_x_does()
         {
             WithMain((fm, boxes) =>
             {
@@ -316,7 +316,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J24_the_main_window_switches_language_and_encoding_resorts_and_clears_objects()
+        public void The_main_window_switches_language_and_encoding_resorts_and_clears_objects()
         {
             NewCfg("resort");
             ObjMgr om = ObjMgr.GetInstance();
@@ -356,7 +356,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J24_NewConfig_renames_the_checked_objects_in_bulk()
+        public void NewConfig_renames_the_checked_objects_in_bulk()
         {
             NewCfg("rename");
             uint id = 0;
@@ -387,7 +387,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J7_NewConfig_creates_a_configuration_and_its_pages_save_and_read_again()
+        public void NewConfig_creates_a_configuration_and_its_pages_save_and_read_again()
         {
             Assert.Equal("ahu", NewCfg("ahu"));
 
@@ -409,7 +409,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J10_ObjEdit_adds_modifies_and_deletes_objects_refuses_an_empty_name_and_IDMod_renumbers()
+        public void ObjEdit_adds_modifies_and_deletes_objects_refuses_an_empty_name_and_IDMod_renumbers()
         {
             NewCfg("objs");
             ws.Errors.Clear();
@@ -464,7 +464,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J11_SchEdit_saves_a_weekly_schedule_with_an_exception()
+        public void SchEdit_saves_a_weekly_schedule_with_an_exception()
         {
             NewCfg("sch");
             ObjEdit bo = ObjEditOn("BV");
@@ -500,7 +500,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J12_StatesEdit_adds_a_table_exported_and_imported_back()
+        public void StatesEdit_adds_a_table_exported_and_imported_back()
         {
             NewCfg("states");
             StatesEdit st = Docked(new StatesEdit());
@@ -525,7 +525,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J12_StatesEdit_save_writes_the_tables_to_the_configuration()
+        public void StatesEdit_save_writes_the_tables_to_the_configuration()
         {
             NewCfg("states_saved");
             StatesEdit st = Docked(new StatesEdit());
@@ -541,7 +541,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J13_LinearTable_adds_points_exported_and_imported_back()
+        public void LinearTable_adds_points_exported_and_imported_back()
         {
             NewCfg("linear");
             LinearTable lt = Docked(new LinearTable());
@@ -565,7 +565,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J13_LinearTable_adds_and_deletes_fractional_points_under_a_comma_locale()
+        public void LinearTable_adds_and_deletes_fractional_points_under_a_comma_locale()
         {
             NewCfg("linear_de");
             LinearTable lt = Docked(new LinearTable());

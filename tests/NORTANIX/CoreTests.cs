@@ -17,7 +17,7 @@ using Xunit;
 namespace Tests.NORTANIX
 {
     /// <summary>
-    /// The main window's own jobs (J3-J6, J8): start and close, new/edit project, open, save and the
+    /// The main window's own jobs: start and close, new/edit project, open, save and the
     /// project tree, each through FormMain's and NewProject's handlers on a workspace made for the test.
     /// </summary>
     [Collection("PELNOZA singletons")]
@@ -93,7 +93,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J3_the_main_window_opens_with_ribbon_tree_and_panels_and_closing_saves_the_layout()
+        public void The_main_window_opens_with_ribbon_tree_and_panels_and_closing_saves_the_layout()
         {
             ws.Project("Start1");
             FormMain fm = Start();
@@ -134,7 +134,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J3_the_start_logs_errors_to_the_file_beside_the_program()
+        public void The_start_logs_errors_to_the_file_beside_the_program()
         {
             string log = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NORTANIX.log");
             File.Delete(log);
@@ -146,7 +146,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J3_every_exit_packs_the_last_layout_into_config_dcf()
+        public void Every_exit_packs_the_last_layout_into_config_dcf()
         {
             File.Delete(si.GetCurSIPath());
             RunMain(fm => Field<DockPanel>(fm, "dockPanelProInfo").Close());
@@ -156,7 +156,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J4_NewProject_creates_a_project_with_its_passwords_and_edits_it()
+        public void NewProject_creates_a_project_with_its_passwords_and_edits_it()
         {
             string dir = ws.NewDir();
             NewProject dlg = new NewProject(null);
@@ -191,7 +191,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J5_J6_Open_puts_a_db_into_the_tree_and_Save_writes_the_change()
+        public void Open_puts_a_db_into_the_tree_and_Save_writes_the_change()
         {
             string db = Path.Combine(ws.NewDir(), "loose1.db");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet.db"), db, true);
@@ -221,7 +221,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J8_the_tree_renames_copies_and_deletes_configurations()
+        public void The_tree_renames_copies_and_deletes_configurations()
         {
             ws.Project("TreeA", "ca1", "ca2");
             ws.Project("TreeB");

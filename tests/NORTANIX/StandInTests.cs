@@ -41,7 +41,7 @@ namespace Tests.NORTANIX
         private static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(All(k)));
 
         [Fact]
-        public void J30_a_maximised_Modbus_tile_fills_the_view_and_a_click_on_its_splitter_expands_the_button_panel_showing_its_buttons()
+        public void A_maximised_Modbus_tile_fills_the_view_and_a_click_on_its_splitter_expands_the_button_panel_showing_its_buttons()
         {
             // the Modbus slave group of ObjShow's device view, as dragged onto Real Time
             TreeList tree = new TreeList();
@@ -77,7 +77,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J24_ParamSet_does_not_take_a_typed_address_that_is_not_listed()
+        public void ParamSet_does_not_take_a_typed_address_that_is_not_listed()
         {
             string[] vars = { "BACNET_IFACE", "BACNET_IP_PORT", "BACNET_DATALINK", "BACNET_APDU_TIMEOUT" };
             string[] old = vars.Select(Environment.GetEnvironmentVariable).ToArray();
@@ -104,7 +104,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J15_a_click_on_a_template_in_ModbusEdit_picks_it()
+        public void A_click_on_a_template_in_ModbusEdit_picks_it()
         {
             string pro = "P" + Guid.NewGuid().ToString("N").Substring(0, 8);
             ws.Project(pro, "c1");
@@ -132,7 +132,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J26_ObjSCH_shows_the_schedules_effective_period_in_its_date_edits()
+        public void ObjSCH_shows_the_schedules_effective_period_in_its_date_edits()
         {
             using (new Dialogs())
             using (ObjSCH sch = new ObjSCH(ControllerFixture.DevId, DeviceTests.SCH1, DeviceTests.SCH1))
@@ -141,7 +141,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J26_the_object_list_window_stays_on_screen_and_keeps_the_users_height_when_a_property_panel_opens()
+        public void The_object_list_window_stays_on_screen_and_keeps_the_users_height_when_a_property_panel_opens()
         {
             using (new Dialogs())
             using (FormMain fm = new FormMain())

@@ -82,7 +82,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J32_AsyncVer_lists_the_server_versions_and_downloads_the_checked_one()
+        public void AsyncVer_lists_the_server_versions_and_downloads_the_checked_one()
         {
             string dl = Path.Combine(fx.Root, "dl");
             Directory.CreateDirectory(dl);
@@ -108,7 +108,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J32_without_the_server_AsyncVer_asks_to_check_the_connection()
+        public void Without_the_server_AsyncVer_asks_to_check_the_connection()
         {
             // the setting points at a loopback port nothing listens on
             HttpsHelper.SetServer("http://upd:pw@127.0.0.1:" + LogicFixture.FreePort() + "/");
@@ -126,7 +126,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J32_FlushDDCUpgradeInfo_fetches_PUBLIC_lua_and_the_versions()
+        public void FlushDDCUpgradeInfo_fetches_PUBLIC_lua_and_the_versions()
         {
             string lua = SysInfo.GetInstance().GetCurDirectory() + "\\PUBLIC.lua";
             if (File.Exists(lua)) File.Delete(lua);
@@ -137,7 +137,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J32_UpdateHdtPack_fetches_and_unpacks_the_packs()
+        public void UpdateHdtPack_fetches_and_unpacks_the_packs()
         {
             SysInfo si = SysInfo.GetInstance();
             foreach (string pack in new[] { "html", "DDC_VM", "MOD1" })
@@ -159,7 +159,7 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
-        public void J33_each_About_box_opens_with_the_version()
+        public void Each_About_box_opens_with_the_version()
         {
             foreach (Form box in new Form[] { new AboutBox(), new AboutBox_sydetro(), new AboutBox_midevel(), new AboutBox_selrevo() })
             {
