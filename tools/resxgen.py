@@ -3,7 +3,7 @@
 # reads through ComponentResourceManager (GetObject/GetString/ApplyResources), typed as the casts
 # show, captions derived from control names, and a plain working layout (Location/Size/Dock).
 #
-# usage: resxgen.py <003_NORTANIX/src> [<stubs/DevExpress>] [Class ...]
+# usage: resxgen.py <NORTANIX/src> [<stubs/DevExpress>] [Class ...]
 #   With class names, only those classes' .resx are (re)written; else all classes that use
 #   ComponentResourceManager. Enum values are written by their type (the stand-in DevExpress
 #   assembly's enums are looked up in its sources; an enum the stand-in lacks is written as its
