@@ -252,10 +252,10 @@ namespace NORTANIX
                     string strSubVer = strVer.Substring(1, strVer.Length - 1);
 
                     int cv_big, cv_small;
-                    splitVer(cver, out cv_big, out cv_small);
+                    LibHelper.SplitVer(cver, out cv_big, out cv_small);
 
                     int sv_big, sv_small;
-                    splitVer(strSubVer, out sv_big, out sv_small);
+                    LibHelper.SplitVer(strSubVer, out sv_big, out sv_small);
 
                     if (cv_big < sv_big)
                         return true;
@@ -270,13 +270,6 @@ namespace NORTANIX
             }
 
             return false;
-        }
-
-        private static void splitVer(string ver, out int big, out int small)
-        {
-            string[] parts = ver.Split('.');
-            big = Convert.ToInt32(parts[0]);
-            small = parts.Length > 1 ? Convert.ToInt32(parts[1]) : 0;
         }
     }
 }

@@ -190,6 +190,13 @@ namespace SYLETIX
             Match m = Regex.Match(sver ?? "", @"\d+(\.\d+)?");
             return m.Success ? Convert.ToDouble(m.Value, System.Globalization.CultureInfo.InvariantCulture) : 0;
         }
+        /// <summary>Major and minor number of a "major.minor" version: "3.12" gives 3 and 12.</summary>
+        public static void SplitVer(string ver, out int major, out int minor)
+        {
+            string[] parts = ver.Split('.');
+            major = Convert.ToInt32(parts[0]);
+            minor = parts.Length > 1 ? Convert.ToInt32(parts[1]) : 0;
+        }
         #endregion
 
         #region 位操作
