@@ -1311,7 +1311,7 @@ namespace PELNOZA
             dt.Columns.Add("RegAddr", typeof(uint));
             if (showTabId)
             {
-                if (DevTypeMgr.IsPriIOM(dev.DevType)) dt.Columns.Add("IoCollectType");//加入CollMode字段
+                if (dev != null && DevTypeMgr.IsPriIOM(dev.DevType)) dt.Columns.Add("IoCollectType");//加入CollMode字段
                 else dt.Columns.Add("BitMask");//加入BitMask字段
             }
             dt.Columns.Add("DataType");

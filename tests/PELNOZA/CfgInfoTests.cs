@@ -231,5 +231,14 @@ namespace Tests.PELNOZA
             Assert.True(DevModelMgr.GetInstance().DevExist("M1", 101));
             Assert.NotNull(BacnetMgr.GetInstance().GetDevById(3, 0, 2001));
         }
+
+        [Fact]
+        public void MSlaveMgr_shows_an_empty_map_table_without_a_device()
+        {
+            DataTable dt = MSlaveMgr.GetInstance().GetRWShowTable(null);
+            Assert.Empty(dt.Rows);
+            Assert.Equal("Function,RegAddr,BitMask,DataType,TableId,Offset1,Offset2,ObjectIdentifier,WritePriority,FuncDescription",
+                string.Join(",", dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName)));
+        }
     }
 }
