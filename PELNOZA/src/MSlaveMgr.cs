@@ -685,8 +685,7 @@ namespace PELNOZA
                     map.Port = dev.Port;
                     map.SlaveAddr = dev.SlaveAddr;
                 }
-                // IP is not copied onto the read command itself, while the maps under it do get
-                // the new IP.
+                readCmd.IP = dev.IP;
                 readCmd.Port = dev.Port;
                 readCmd.SlaveAddr = dev.SlaveAddr;
             }

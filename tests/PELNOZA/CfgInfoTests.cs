@@ -233,6 +233,25 @@ namespace Tests.PELNOZA
         }
 
         [Fact]
+        public void A_Modbus_device_moved_to_another_IP_keeps_its_read_commands_through_save_and_reload()
+        {
+            CfgInfo ci = NewCfg(dir, "c1", ObjHelper.HLDTYPE.HD2);
+            uint av = AddAV("av_sp");
+            MSDevice md = new MSDevice { IP = "127.0.0.1", Port = 1, SlaveAddr = 3, ObjectIdentifier = DBNull.Value };
+            MSlaveMgr.GetInstance().AddDevice(md, null);
+            MSlaveMgr.GetInstance().AddReadCmd(md, 3, 100, 10, 0);
+            MSlaveMgr.GetInstance().AddMapData(md, 3, 102, av, 16, 1, 0, 0, 0, 0, 0, "sp");
+            MSlaveMgr.GetInstance().ModDevice(new MSDevice { IP = "127.0.0.2", Port = 1, SlaveAddr = 3, ObjectIdentifier = DBNull.Value }, "127.0.0.1", 1, 3);
+            ci.SaveDataBase();
+
+            new CfgInfo("c1", dir);
+            Assert.Equal("", errors);
+            MSDevice back = MSlaveMgr.GetInstance().GetDevByPortAndSAddr("127.0.0.2", 1, 3);
+            Assert.Equal(1, back.ReadCmdList.Count);
+            Assert.Equal(av, back.ReadCmdList[0].RecvMapList[0].ObjectIdentifier);
+        }
+
+        [Fact]
         public void MSlaveMgr_shows_an_empty_map_table_without_a_device()
         {
             DataTable dt = MSlaveMgr.GetInstance().GetRWShowTable(null);
