@@ -974,8 +974,9 @@ namespace PELNOZA
         {
             foreach (MSDevice dev in mLstDevs)
             {
-                // The cast to UInt32 assumes the object is a boxed uint whenever it is not DBNull.
-                if (dev.ObjectIdentifier != System.DBNull.Value && (UInt32)dev.ObjectIdentifier == orgid)
+                // The cast to UInt32 assumes the object is a boxed uint whenever it is not null or
+                // DBNull.
+                if (dev.ObjectIdentifier != null && dev.ObjectIdentifier != System.DBNull.Value && (UInt32)dev.ObjectIdentifier == orgid)
                 {
                     dev.ObjectIdentifier = newid;
                     BacSerMgr.GetInstance().Database_Revision_Inc();

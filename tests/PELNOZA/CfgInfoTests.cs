@@ -252,6 +252,23 @@ namespace Tests.PELNOZA
         }
 
         [Fact]
+        public void MSlaveMgr_renames_an_object_on_a_device_from_a_table_without_its_ObjectIdentifier_column()
+        {
+            DataSet ds = new DataSet();
+            DataTable t = ds.Tables.Add("ModbusSlaveDevList");
+            foreach (string c in new[] { "SlaveAddr", "Port", "ByteOrder", "FloatConvert", "ConvertName" }) t.Columns.Add(c);
+            t.Rows.Add("3", "1", "1", "0", "");
+            MSlaveMgr.GetInstance().DataLoad(ds, ObjHelper.HLDTYPE.HD2);
+            MSDevice md = MSlaveMgr.GetInstance().GetDevByPortAndSAddr("", 1, 3);
+            MSlaveMgr.GetInstance().AddReadCmd(md, 3, 100, 10, 0);
+            uint av = ObjHelper.GetObjId(ObjHelper.OBJECT_TYPE.OT_ANALOG_VALUE, 5);
+            MSlaveMgr.GetInstance().AddMapData(md, 3, 102, av, 16, 1, 0, 0, 0, 0, 0, "sp");
+
+            MSlaveMgr.GetInstance().ModObjId(av, av + 1);
+            Assert.Equal(av + 1, md.ReadCmdList[0].RecvMapList[0].ObjectIdentifier);
+        }
+
+        [Fact]
         public void MSlaveMgr_shows_an_empty_map_table_without_a_device()
         {
             DataTable dt = MSlaveMgr.GetInstance().GetRWShowTable(null);
