@@ -1085,6 +1085,8 @@ namespace PELNOZA
             if (!LibHelper.IsValidJson(jsonString)) return;
             List<UnitDataObject> jsonData = 
                 JsonConvert.DeserializeObject<List<UnitDataObject>>(jsonString);
+            unitTypeStrMaps.Clear();
+            uintMaps.Clear();
 
             List<KeyValuePair<string, List<string>>> listOfKeyValues = 
                 new List<KeyValuePair<string, List<string>>>();
@@ -1106,12 +1108,11 @@ namespace PELNOZA
 
             for (int i = 0;  i < listOfKeyValues.Count; i++)
             {
-                // Names are renumbered by their position in this list, starting at 1. Tables are
-                // not cleared first, so an old name keeps its entry unless the same name is
-                // registered again here.
+                // Names are renumbered by their position in this list, starting at 1. The tables
+                // were cleared above, so only the names in this list are registered.
                 AddTypeStrMaps(listOfKeyValues[i].Key, (CCTUnitMgr.DATA_TYPE)(i + 1));
-                // If a type number already has a code map, it is kept. Only the name points to it,
-                // so renaming or reordering does not replace that type's codes.
+                // Always true here, since uintMaps was just cleared, so each type's codes come
+                // from this list.
                 if (!uintMaps.ContainsKey((CCTUnitMgr.DATA_TYPE)(i + 1)))
                 {
                     uintMaps[(CCTUnitMgr.DATA_TYPE)(i + 1)] = new Dictionary<string, ushort>();
@@ -1130,6 +1131,7 @@ namespace PELNOZA
                     }
                 }
             }
+            AddDef();
         }
     }
 }

@@ -541,6 +541,28 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void The_block_editors_list_sent_back_after_a_states_edit_gives_its_own_codes()
+        {
+            NewCfg("states_listed");
+            StatesEdit st = Docked(new StatesEdit());
+            foreach (string[] s in new[] { new[] { "pump_states", "stopped" }, new[] { "valve_states", "shut" } })
+            {
+                F<ComboBoxEdit>(st, "comboBoxEditStasName").Text = s[0];
+                F<TextEdit>(st, "textEditStaValue").Text = "1";
+                F<TextEdit>(st, "textEditStaName").Text = s[1];
+                Click(st, "simpleButtonAction_Click");
+            }
+            CCTUnitMgr um = CCTUnitMgr.GetInstance();
+            um.GetUnints();
+            // Sent back with the sets swapped and a state added to the pump's.
+            um.UpdateEnumUintList(@"[{""objectKey"":""ENUM Data"",""objectArray"":[""valve_states"",""pump_states""]},
+ {""objectKey"":""valve_states"",""objectArray"":[""shut""]},{""objectKey"":""pump_states"",""objectArray"":[""stopped"",""running""]}]");
+            Assert.Equal(2, um.GetType2Value(um.GetStrType2Unit("pump_states"), "running"));
+            Assert.Equal(1, um.GetType2Value(um.GetStrType2Unit("valve_states"), "shut"));
+            Assert.Equal(0, um.GetType2Value(um.GetStrType2Unit("Boolean"), "false"));
+        }
+
+        [Fact]
         public void LinearTable_adds_points_exported_and_imported_back()
         {
             NewCfg("linear");
