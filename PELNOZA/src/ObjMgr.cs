@@ -653,18 +653,19 @@ namespace PELNOZA
             }
 
             if (IsAddNum) dataTable.Columns.Add("number", typeof(Int32));
+            if (type == ObjHelper.OBJECT_TYPE.OT_FILE)
+            {
+                // Default files are added to the list only when there are at most 4 file objects,
+                // before the rows are built, so the table holds them too. LoadFile reads the
+                // present names from a table built without a device type, which adds nothing.
+                if (devType != ObjHelper.HLDTYPE.UNKNOWN && GetObjCount(type) <= 4) LoadFile(devType, GetObjsDataTable(type));
+            }
             List<ObjModel> lstObj = lstObjAll[(int)type];
             for (int i = 0; i < lstObj.Count; ++i)
             {
                 ObjModel obj = lstObj[i];
                 if (!obj.IsValid()) continue;
                 obj.AddTableRow(dataTable, i + 1, dicObjBindString, IsCompress);
-            }
-
-            if (type == ObjHelper.OBJECT_TYPE.OT_FILE)
-            {
-                // Default files are added to the table only when there are at most 4 file objects.
-                if (GetObjCount(type) <= 4) LoadFile(devType, dataTable);
             }
             return dataTable;
         }

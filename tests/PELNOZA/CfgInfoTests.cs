@@ -81,6 +81,18 @@ namespace Tests.PELNOZA
             Assert.False(back.dataChaged());
             Assert.False(back.SaveDataBase());
         }
+
+        [Fact]
+        public void A_file_table_built_after_the_files_were_deleted_holds_the_default_files_added_back()
+        {
+            CfgInfo ci = NewCfg(dir, "c1", ObjHelper.HLDTYPE.HD2);
+            var file = ObjHelper.OBJECT_TYPE.OT_FILE;
+            for (int n = ObjMgr.GetInstance().GetObjCount(file); n > 0; n--)
+                ObjMgr.GetInstance().Remove(file, ObjMgr.GetInstance().GetObjValue(file, 0, "ObjectName").ToString());
+            DataTable files = ci.GetNewDataSet().Tables["FileMsg"];
+            Assert.Contains(files.Rows.Cast<DataRow>(), r => r["ObjectName"].ToString() == "runlog");
+            Assert.Equal(ObjMgr.GetInstance().GetObjCount(file), files.Rows.Count);
+        }
     
 
         [Fact]
