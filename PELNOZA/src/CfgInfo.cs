@@ -401,6 +401,9 @@ namespace PELNOZA
             }
             catch (Exception ex)
             {
+                // After a failed full load the managers do not hold this file's data, so the
+                // baseline is dropped: without one nothing is built from them or saved over the file.
+                if (onlyOrg == false) mOrgDBSet = null;
                 LogHelper.Error(typeof(CfgInfo), ex);
             }
         }
@@ -610,6 +613,8 @@ namespace PELNOZA
         /// <returns></returns>
         public bool SaveDataBase(string tabName = "", bool force = false)
         {
+            // No baseline means the file could not be loaded, and nothing is written over it.
+            if (mOrgDBSet == null) return false;
             // Read-only flags on both the .db and .ddc files are cleared first, since either file
             // may be deleted or rewritten below.
             FileInfo fInfo = new FileInfo(FullPath);

@@ -83,6 +83,40 @@ namespace Tests.PELNOZA
         }
 
         [Fact]
+        public void A_configuration_that_fails_to_load_is_not_saved_over_with_another_ones_objects()
+        {
+            CfgInfo c1 = NewCfg(dir, "c1", ObjHelper.HLDTYPE.HD2);
+            AddAV("av_one");
+            c1.SaveDataBase();
+            CfgInfo c2 = NewCfg(dir, "c2", ObjHelper.HLDTYPE.HD2);
+            AddAV("av_two");
+            c2.SaveDataBase();
+            // c2's project row with an empty random id, which its load cannot parse.
+            SQLiteHelper.ConnectionString = c2.FullPath;
+            DataTable prj = SQLiteHelper.GetAll2DataSet("ProjectMsg").Tables["ProjectMsg"];
+            prj.Rows[0]["LogInedex"] = "";
+            SQLiteHelper.UpdateDataTable2DB(prj);
+            SQLiteHelper.ResetDataSet();
+            SQLiteHelper.ConnectionString = null;
+
+            new CfgInfo("c1", dir);
+            CfgInfo back = new CfgInfo("c2", dir);
+            Assert.NotEqual("", errors);
+            back.SaveDataBase();
+            SQLiteHelper.ConnectionString = c2.FullPath;
+            DataTable avs = SQLiteHelper.GetAll2DataSet("AVMsg").Tables["AVMsg"];
+            SQLiteHelper.ResetDataSet();
+            SQLiteHelper.ConnectionString = null;
+            Assert.Equal(new[] { "av_two" }, avs.Rows.Cast<DataRow>().Select(r => r["ObjectName"].ToString()));
+
+            // A good configuration still opens and saves after it.
+            CfgInfo good = new CfgInfo("c1", dir);
+            Assert.NotEqual(0u, ObjMgr.GetInstance().GetIdByName("av_one"));
+            AddAV("av_three");
+            Assert.True(good.SaveDataBase());
+        }
+
+        [Fact]
         public void A_file_table_built_after_the_files_were_deleted_holds_the_default_files_added_back()
         {
             CfgInfo ci = NewCfg(dir, "c1", ObjHelper.HLDTYPE.HD2);
