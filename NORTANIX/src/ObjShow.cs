@@ -183,8 +183,8 @@ namespace NORTANIX
             while (bgWorker_CanContinueRun)
             {
                 // The worker enumerates its own copy, so the UI thread can add or remove watched
-                // nodes meanwhile. The copy is refreshed only when the two counts differ.
-                if (dicTempUpNodes.Count != dicUpdateNodes.Count)
+                // nodes meanwhile. The copy is taken under uplock at the start of every pass.
+                lock (uplock)
                     dicTempUpNodes = new Dictionary<uint, TreeListNode>(dicUpdateNodes);
                 // Polling runs every RFInterval seconds, while cached COV values are applied on
                 // every pass, about once a second.
@@ -195,9 +195,9 @@ namespace NORTANIX
                 }
                 updateCovNodes(dicTempUpNodes);
 
-                if (dicUpdateNodes.Count > 0)
+                if (dicTempUpNodes.Count > 0)
                 {
-                    foreach (TreeListNode node in dicUpdateNodes.Values)
+                    foreach (TreeListNode node in dicTempUpNodes.Values)
                     {
                         BacdllUtil.Subscription sid = node.Tag as BacdllUtil.Subscription;
                         if (sid != null)

@@ -271,6 +271,33 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void ObjShowPollsANodeWatchedInPlaceOfAnother()
+        {
+            using (Dialogs dlg = new Dialogs())
+            using (DevExpress.XtraBars.Docking.DockPanel panel = new DevExpress.XtraBars.Docking.DockPanel())
+            {
+                ObjShow show = new ObjShow(null, ControllerFixture.DevId, false);
+                panel.Controls.Add(show);
+                IntPtr h = show.Handle;
+                show.RefreshAll(true);
+                TreeList tree = (TreeList)Dialogs.Field(show, "treeListObjs");
+                Func<string, TreeListNode> row = name => tree.Nodes.SelectMany(n => n.Nodes).Single(n => n.GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_OBJNAME) == name);
+                FieldInfo clicked = typeof(ObjShow).GetField("mUpdateNode", BindingFlags.Instance | BindingFlags.NonPublic);
+                Action<string> watch = name => { clicked.SetValue(show, row(name)); typeof(ObjShow).GetMethod("barButtonItemUpdate_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(show, new object[] { show, null }); };
+                watch("AV1");
+                Assert.True(Until(() => ((Dictionary<uint, TreeListNode>)Dialogs.Field(show, "dicTempUpNodes")).ContainsKey(AV1)));
+                watch("AV1");           // unwatched, and AV2 watched before the worker's next pass
+                watch("AV2");
+                DevMgr.GetInstance().SetPresValue(ControllerFixture.DevId, AV2, 6.5, (BacEnum.BACNET_OBJECT_PRIORITY)9);
+                bool seen = Until(() => row("AV2").GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_PRESVALUE).StartsWith("6.5"), 6000);
+                show.closeFromHandle();
+                DevMgr.GetInstance().SetPresValueNull(ControllerFixture.DevId, AV2, (BacEnum.BACNET_OBJECT_PRIORITY)9);
+                Assert.True(seen, row("AV2").GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_PRESVALUE));
+                Assert.Empty(dlg.Texts);
+            }
+        }
+
+        [Fact]
         public void FileLoadSendsAndFetchesALibraryFile()
         {
             string dir = Path.Combine(fx.Folder, "pc");
