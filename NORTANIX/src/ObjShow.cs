@@ -332,13 +332,14 @@ namespace NORTANIX
                                 // The cached local file is tried only on the first attempt; later
                                 // attempts download the file again into cfgPath. When the cache is
                                 // used, || short-circuits and GetFile is not called.
-                                if ((randomId > 0 && File.Exists(locPath) && trycount <= 1) || DevMgr.GetInstance().GetFile(mDevId, objCfgFileID, cfgPath))
+                                bool cached = randomId > 0 && File.Exists(locPath) && trycount <= 1;
+                                if (cached || DevMgr.GetInstance().GetFile(mDevId, objCfgFileID, cfgPath))
                                 {
                                     try
                                     {
                                         //保存文件
-                                        if (!File.Exists(locPath))
-                                            File.Copy(cfgPath, locPath);
+                                        if (!cached)
+                                            File.Copy(cfgPath, locPath, true);
 
                                         // SQLiteHelper takes its connection through a static
                                         // property, so the property is reset to null right after

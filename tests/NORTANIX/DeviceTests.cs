@@ -162,6 +162,23 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void ObjShowsDeviceViewTakesTheDownloadedConfigurationOverAnOlderCopy()
+        {
+            // the copy an earlier refresh left, of a configuration without the linked devices
+            string cache = global::ALSADEX.SysInfo.GetInstance().GetTmpPath(DevMgr.GetInstance().IsDevMstpMode(ControllerFixture.DevId)) + @"\ddc" + ControllerFixture.DevId;
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet.db"), cache, true);
+            using (DevExpress.XtraBars.Docking.DockPanel panel = new DevExpress.XtraBars.Docking.DockPanel())
+            {
+                ObjShow show = new ObjShow(null, ControllerFixture.DevId, true);
+                panel.Controls.Add(show);
+                show.RefreshAll(true);
+                Dialogs.Call(show, "simpleButtonTD_Click");
+                TreeList tree = (TreeList)Dialogs.Field(show, "treeListObjs");
+                Assert.Equal(2, tree.Nodes.Count(n => n.GetDisplayText(0).Contains("Modbus")));
+            }
+        }
+
+        [Fact]
         public void ObjAVWritesAValueAtAPriorityAndReadsItBack()
         {
             using (Dialogs dlg = new Dialogs())
