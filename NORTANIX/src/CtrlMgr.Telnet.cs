@@ -6,7 +6,7 @@ namespace NORTANIX
     {
         /// <summary>
         /// 连接设备的 telnet 口（23）。login: older device types (below 6) are logged in with the
-        /// day password that LogPrint/MBSData set on the device before connecting.
+        /// password that LogPrint/MBSData set on the device before connecting.
         /// </summary>
         public static void Telnet_Init(Telnet telnet, string ip, int devType, bool login)
         {

@@ -108,9 +108,9 @@ namespace NORTANIX
 
                 if (s_telnet_open == false)
                 {
-                    // The password is the day value wrapped in '?', e.g. "?123?". It is stored
-                    // only if SetTelnet succeeds, but Telnet_Init runs either way.
-                    string pPwd = "?" + LibHelper.TimeDateDay(DateTime.Now).ToString() + "?";
+                    // The password is eight random digits wrapped in '?', e.g. "?12345678?". It is
+                    // stored only if SetTelnet succeeds, but Telnet_Init runs either way.
+                    string pPwd = "?" + LibHelper.RandomDigits(8) + "?";
                     if (DevMgr.GetInstance().SetTelnet(mDevId, true, false, pPwd))
                     {
                         LibHelper.SetTelnetPwd(pPwd);

@@ -225,6 +225,22 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void LogPrintSetsATelnetPasswordThatIsNotTheDate()
+        {
+            string before = LibHelper.GetTelnetPwd(), key = LibHelper.GetTelnetAesPwd();
+            LibHelper.SetTelnetAesPwd("0123456789abcdef");       // the key the admin-auth file gives
+            try
+            {
+                // an older controller: telnet on port 23, which nothing serves here
+                try { new LogPrint(ControllerFixture.DevId, ObjHelper.HLDTYPE.TALNOTIX17, 7.0); }
+                catch (System.Net.Sockets.SocketException) { }
+                Assert.Matches(@"^\?\d{8}\?$", LibHelper.GetTelnetPwd());
+                Assert.NotEqual("?" + DateTime.Now.ToString("yyyyMMdd") + "?", LibHelper.GetTelnetPwd());
+            }
+            finally { LibHelper.SetTelnetPwd(before); LibHelper.SetTelnetAesPwd(key); }
+        }
+
+        [Fact]
         public void DevListWithoutALinkSettingSaysSo()
         {
             string iface = Environment.GetEnvironmentVariable("BACNET_IFACE");

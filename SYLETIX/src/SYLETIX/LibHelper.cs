@@ -243,6 +243,13 @@ namespace SYLETIX
         {
             return dt.ToString("yyyyMMdd");
         }
+        /// <summary>count decimal digits from a cryptographic random source</summary>
+        public static string RandomDigits(int count)
+        {
+            byte[] r = new byte[count * 4];
+            using (System.Security.Cryptography.RandomNumberGenerator rand = new System.Security.Cryptography.RNGCryptoServiceProvider()) rand.GetBytes(r);
+            return string.Concat(Enumerable.Range(0, count).Select(i => BitConverter.ToUInt32(r, i * 4) % 10));
+        }
         #endregion
 
         #region 集合与DataTable
