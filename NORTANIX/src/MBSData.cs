@@ -78,9 +78,9 @@ namespace NORTANIX
 
                 if (s_telnet_open == false)
                 {
-                    // The password is the current date text wrapped in '?'; it is stored locally
+                    // The password is eight random digits wrapped in '?'; it is stored locally
                     // only if SetTelnet returns true.
-                    string rs = "?" + LibHelper.TimeDateDay(System.DateTime.Now).ToString() + "?";
+                    string rs = "?" + LibHelper.RandomDigits(8) + "?";
                     if (DevMgr.GetInstance().SetTelnet(mDevId, true, false, rs))
                         LibHelper.SetTelnetPwd(rs);
 
