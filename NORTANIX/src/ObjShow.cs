@@ -183,8 +183,8 @@ namespace NORTANIX
             while (bgWorker_CanContinueRun)
             {
                 // The worker enumerates its own copy, so the UI thread can add or remove watched
-                // nodes meanwhile. The copy is refreshed only when the two counts differ.
-                if (dicTempUpNodes.Count != dicUpdateNodes.Count)
+                // nodes meanwhile. The copy is taken under uplock at the start of every pass.
+                lock (uplock)
                     dicTempUpNodes = new Dictionary<uint, TreeListNode>(dicUpdateNodes);
                 // Polling runs every RFInterval seconds, while cached COV values are applied on
                 // every pass, about once a second.
@@ -195,9 +195,9 @@ namespace NORTANIX
                 }
                 updateCovNodes(dicTempUpNodes);
 
-                if (dicUpdateNodes.Count > 0)
+                if (dicTempUpNodes.Count > 0)
                 {
-                    foreach (TreeListNode node in dicUpdateNodes.Values)
+                    foreach (TreeListNode node in dicTempUpNodes.Values)
                     {
                         BacdllUtil.Subscription sid = node.Tag as BacdllUtil.Subscription;
                         if (sid != null)
@@ -332,13 +332,14 @@ namespace NORTANIX
                                 // The cached local file is tried only on the first attempt; later
                                 // attempts download the file again into cfgPath. When the cache is
                                 // used, || short-circuits and GetFile is not called.
-                                if ((randomId > 0 && File.Exists(locPath) && trycount <= 1) || DevMgr.GetInstance().GetFile(mDevId, objCfgFileID, cfgPath))
+                                bool cached = randomId > 0 && File.Exists(locPath) && trycount <= 1;
+                                if (cached || DevMgr.GetInstance().GetFile(mDevId, objCfgFileID, cfgPath))
                                 {
                                     try
                                     {
                                         //保存文件
-                                        if (!File.Exists(locPath))
-                                            File.Copy(cfgPath, locPath);
+                                        if (!cached)
+                                            File.Copy(cfgPath, locPath, true);
 
                                         // SQLiteHelper takes its connection through a static
                                         // property, so the property is reset to null right after

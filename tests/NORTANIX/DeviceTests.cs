@@ -162,6 +162,23 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void ObjShowsDeviceViewTakesTheDownloadedConfigurationOverAnOlderCopy()
+        {
+            // the copy an earlier refresh left, of a configuration without the linked devices
+            string cache = global::ALSADEX.SysInfo.GetInstance().GetTmpPath(DevMgr.GetInstance().IsDevMstpMode(ControllerFixture.DevId)) + @"\ddc" + ControllerFixture.DevId;
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "templet.db"), cache, true);
+            using (DevExpress.XtraBars.Docking.DockPanel panel = new DevExpress.XtraBars.Docking.DockPanel())
+            {
+                ObjShow show = new ObjShow(null, ControllerFixture.DevId, true);
+                panel.Controls.Add(show);
+                show.RefreshAll(true);
+                Dialogs.Call(show, "simpleButtonTD_Click");
+                TreeList tree = (TreeList)Dialogs.Field(show, "treeListObjs");
+                Assert.Equal(2, tree.Nodes.Count(n => n.GetDisplayText(0).Contains("Modbus")));
+            }
+        }
+
+        [Fact]
         public void ObjAVWritesAValueAtAPriorityAndReadsItBack()
         {
             using (Dialogs dlg = new Dialogs())
@@ -205,6 +222,22 @@ namespace Tests.NORTANIX
                 DevMgr.GetInstance().SetPresValueNull(ControllerFixture.DevId, AV2, (BacEnum.BACNET_OBJECT_PRIORITY)9);
                 Assert.True(seen, memo.Text);
             }
+        }
+
+        [Fact]
+        public void LogPrintSetsATelnetPasswordThatIsNotTheDate()
+        {
+            string before = LibHelper.GetTelnetPwd(), key = LibHelper.GetTelnetAesPwd();
+            LibHelper.SetTelnetAesPwd("0123456789abcdef");       // the key the admin-auth file gives
+            try
+            {
+                // an older controller: telnet on port 23, which nothing serves here
+                try { new LogPrint(ControllerFixture.DevId, ObjHelper.HLDTYPE.TALNOTIX17, 7.0); }
+                catch (System.Net.Sockets.SocketException) { }
+                Assert.Matches(@"^\?\d{8}\?$", LibHelper.GetTelnetPwd());
+                Assert.NotEqual("?" + DateTime.Now.ToString("yyyyMMdd") + "?", LibHelper.GetTelnetPwd());
+            }
+            finally { LibHelper.SetTelnetPwd(before); LibHelper.SetTelnetAesPwd(key); }
         }
 
         [Fact]
@@ -266,6 +299,33 @@ namespace Tests.NORTANIX
                 show.closeFromHandle();
                 DevMgr.GetInstance().SetPresValueNull(ControllerFixture.DevId, AV2, (BacEnum.BACNET_OBJECT_PRIORITY)9);
                 Assert.True(seen, av2.GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_PRESVALUE));
+                Assert.Empty(dlg.Texts);
+            }
+        }
+
+        [Fact]
+        public void ObjShowPollsANodeWatchedInPlaceOfAnother()
+        {
+            using (Dialogs dlg = new Dialogs())
+            using (DevExpress.XtraBars.Docking.DockPanel panel = new DevExpress.XtraBars.Docking.DockPanel())
+            {
+                ObjShow show = new ObjShow(null, ControllerFixture.DevId, false);
+                panel.Controls.Add(show);
+                IntPtr h = show.Handle;
+                show.RefreshAll(true);
+                TreeList tree = (TreeList)Dialogs.Field(show, "treeListObjs");
+                Func<string, TreeListNode> row = name => tree.Nodes.SelectMany(n => n.Nodes).Single(n => n.GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_OBJNAME) == name);
+                FieldInfo clicked = typeof(ObjShow).GetField("mUpdateNode", BindingFlags.Instance | BindingFlags.NonPublic);
+                Action<string> watch = name => { clicked.SetValue(show, row(name)); typeof(ObjShow).GetMethod("barButtonItemUpdate_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(show, new object[] { show, null }); };
+                watch("AV1");
+                Assert.True(Until(() => ((Dictionary<uint, TreeListNode>)Dialogs.Field(show, "dicTempUpNodes")).ContainsKey(AV1)));
+                watch("AV1");           // unwatched, and AV2 watched before the worker's next pass
+                watch("AV2");
+                DevMgr.GetInstance().SetPresValue(ControllerFixture.DevId, AV2, 6.5, (BacEnum.BACNET_OBJECT_PRIORITY)9);
+                bool seen = Until(() => row("AV2").GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_PRESVALUE).StartsWith("6.5"), 6000);
+                show.closeFromHandle();
+                DevMgr.GetInstance().SetPresValueNull(ControllerFixture.DevId, AV2, (BacEnum.BACNET_OBJECT_PRIORITY)9);
+                Assert.True(seen, row("AV2").GetDisplayText((int)ObjShow.TREECOLIDX.TREECOLIDX_PRESVALUE));
                 Assert.Empty(dlg.Texts);
             }
         }
