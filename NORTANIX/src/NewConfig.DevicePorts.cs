@@ -127,7 +127,9 @@ namespace NORTANIX
             }
             if (ced.SelectedIndex == 1)
             {
-                pt.portType = isNetPort() ? Port.PortType.PT_UDP : Port.PortType.PT_RS485;
+                // As for the slave below, PT_TCP is kept; any other type is reset to UDP for a
+                // network port or RS485 for a serial one.
+                if (pt.portType != Port.PortType.PT_TCP) pt.portType = isNetPort() ? Port.PortType.PT_UDP : Port.PortType.PT_RS485;
                 pt.drvType = ObjHelper.DRIVER_TYPE.Modbus_Master;
 
                 spinEditMinFrameInterval.Value = pt.minRtuTime;

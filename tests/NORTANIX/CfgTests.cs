@@ -409,6 +409,22 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void NewConfig_shows_a_stored_TCP_Modbus_master_port_as_TCP_and_keeps_it()
+        {
+            using (new Dialogs())
+            {
+                NewConfig nc = new NewConfig(null, CfgWorkspace.Pro, NewConfig.STR_PAGE_NONE);
+                Port p = F<List<Port>>(nc, "mPorts").Single(x => x.portNum == 502);
+                p.portType = Port.PortType.PT_TCP;
+                p.drvType = ObjHelper.DRIVER_TYPE.Modbus_Master;
+                F<ComboBoxEdit>(nc, "comboBoxEditPort").Text = "502";
+                Assert.Equal(1, F<ComboBoxEdit>(nc, "comboBoxEditDevice").SelectedIndex);
+                Assert.Equal(Port.PortType.PT_TCP, p.portType);
+                Assert.Equal((int)Port.PortType.PT_TCP, F<ComboBoxEdit>(nc, "comboBoxEditMMType").SelectedIndex);
+            }
+        }
+
+        [Fact]
         public void ObjEdit_adds_modifies_and_deletes_objects_refuses_an_empty_name_and_IDMod_renumbers()
         {
             NewCfg("objs");
