@@ -121,9 +121,11 @@ namespace NORTANIX
                 // other than the slave releases it if this port held it.
                 if (mNewLocalPort == PortIndex()) mNewLocalPort = -1;
                 if (!mPortGenFlg) BacSerMgr.GetInstance().Database_Revision_Inc();
+                comboBoxEditBitRate.ReadOnly = false;
                 comboBoxEditDataBit.ReadOnly = false;
                 comboBoxEditStopBit.ReadOnly = false;
                 comboBoxEditParityMode.ReadOnly = false;
+                comboBoxEditBitRate.Enabled = comboBoxEditDataBit.Enabled = comboBoxEditStopBit.Enabled = comboBoxEditParityMode.Enabled = !isNetPort();
             }
             if (ced.SelectedIndex == 1)
             {
@@ -193,11 +195,13 @@ namespace NORTANIX
                     pt.dftRateSet = true;
                 }
                 // MS/TP is fixed to 8 data bits, 1 stop bit and parity index 0, and these boxes
-                // are locked.
+                // are locked; the bit rate stays open.
                 comboBoxEditDataBit.SelectedIndex = DataBit2Index(Port.DataBit.DB_8BITS);
                 comboBoxEditStopBit.SelectedIndex = StopBit2Index(Port.StopBit.SB_1BIT);
                 comboBoxEditParityMode.SelectedIndex = 0;
                 comboBoxEditDataBit.ReadOnly = comboBoxEditStopBit.ReadOnly = comboBoxEditParityMode.ReadOnly = true;
+                comboBoxEditBitRate.ReadOnly = false;
+                comboBoxEditBitRate.Enabled = comboBoxEditDataBit.Enabled = comboBoxEditStopBit.Enabled = comboBoxEditParityMode.Enabled = true;
             }
             if (ced.SelectedIndex == 4)//lora
             {

@@ -425,6 +425,33 @@ namespace Tests.NORTANIX
         }
 
         [Fact]
+        public void NewConfig_unlocks_the_serial_boxes_when_a_LoRa_port_is_set_to_MSTP_or_none()
+        {
+            using (new Dialogs())
+            {
+                NewConfig nc = new NewConfig(null, CfgWorkspace.Pro, NewConfig.STR_PAGE_NONE);
+                // Ports 2 and 3 stored with the LoRa gateway, whose serial boxes are locked.
+                foreach (Port p in F<List<Port>>(nc, "mPorts").Where(x => x.portNum == 2 || x.portNum == 3))
+                {
+                    p.portType = Port.PortType.PT_LORA;
+                    p.drvType = ObjHelper.DRIVER_TYPE.Lora_Gateway;
+                }
+                ComboBoxEdit port = F<ComboBoxEdit>(nc, "comboBoxEditPort"), device = F<ComboBoxEdit>(nc, "comboBoxEditDevice");
+                ComboBoxEdit[] boxes = new[] { "BitRate", "DataBit", "StopBit", "ParityMode" }.Select(n => F<ComboBoxEdit>(nc, "comboBoxEdit" + n)).ToArray();
+                port.Text = LanguageHelper.Globalization("Port2");
+                Assert.False(boxes[0].Enabled);
+                // MS/TP keeps the frame boxes read-only but the bit rate is chosen.
+                device.SelectedIndex = 3;
+                Assert.All(boxes, b => Assert.True(b.Enabled));
+                Assert.False(boxes[0].ReadOnly);
+                port.Text = LanguageHelper.Globalization("Port3");
+                Assert.False(boxes[0].Enabled);
+                device.SelectedIndex = 0;
+                Assert.All(boxes, b => Assert.True(b.Enabled && !b.ReadOnly));
+            }
+        }
+
+        [Fact]
         public void ObjEdit_adds_modifies_and_deletes_objects_refuses_an_empty_name_and_IDMod_renumbers()
         {
             NewCfg("objs");
